@@ -1,0 +1,7 @@
+namespace Alvonix.Droid.Services.Player
+{
+   public interface IOnMediaServiceReadyListener
+    {
+       void OnMediaPlayerReady();
+    }
+}
