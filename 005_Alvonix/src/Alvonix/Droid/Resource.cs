@@ -190,6 +190,9 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f040005
 			public const int abc_slide_out_top = 2130968581;
 			
+			// aapt resource value: 0x7f04000e
+			public const int card_flip_left_out = 2130968590;
+			
 			// aapt resource value: 0x7f040006
 			public const int fadein = 2130968582;
 			
@@ -246,8 +249,23 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f0c0007
 			public const int numbers_zero_to_ten = 2131492871;
 			
+			// aapt resource value: 0x7f0c0008
+			public const int projectTextEditingOptions_lines_array = 2131492872;
+			
+			// aapt resource value: 0x7f0c0009
+			public const int project_files_statuses = 2131492873;
+			
+			// aapt resource value: 0x7f0c000a
+			public const int projects_context_menu_entries = 2131492874;
+			
 			// aapt resource value: 0x7f0c0005
 			public const int projects_item_options_dialog = 2131492869;
+			
+			// aapt resource value: 0x7f0c000b
+			public const int readingSpeedIntItems = 2131492875;
+			
+			// aapt resource value: 0x7f0c000c
+			public const int readingSpeeds = 2131492876;
 			
 			// aapt resource value: 0x7f0c0003
 			public const int settings_locales_names = 2131492867;
@@ -260,6 +278,21 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f0c0002
 			public const int settings_reading_speed_values = 2131492866;
+			
+			// aapt resource value: 0x7f0c000d
+			public const int settings_ui_language_array_names = 2131492877;
+			
+			// aapt resource value: 0x7f0c000e
+			public const int settings_ui_language_array_values = 2131492878;
+			
+			// aapt resource value: 0x7f0c000f
+			public const int settings_voice_speed_array_names = 2131492879;
+			
+			// aapt resource value: 0x7f0c0010
+			public const int settings_voice_speed_array_values = 2131492880;
+			
+			// aapt resource value: 0x7f0c0011
+			public const int ticket_topics = 2131492881;
 			
 			/// <summary>
 			/// Accessing the array table triggers the id update before any of its values are used.
@@ -779,6 +812,12 @@ namespace Alvonix.Droid {
 		/// </summary>
 		public class Color {
 			
+			// aapt resource value: 0x7f09002c
+			public const int EvenListItencColors = 2131296300;
+			
+			// aapt resource value: 0x7f09002d
+			public const int OddListItemColors = 2131296301;
+			
 			// aapt resource value: 0x7f090027
 			public const int abc_search_url_text_holo = 2131296295;
 			
@@ -841,6 +880,9 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f09001f
 			public const int player_bg = 2131296287;
+			
+			// aapt resource value: 0x7f09002e
+			public const int primary = 2131296302;
 			
 			// aapt resource value: 0x7f090024
 			public const int project_item_text_dark = 2131296292;
@@ -1275,6 +1317,9 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f020056
 			public const int abc_textfield_searchview_right_holo_light = 2130837590;
 			
+			// aapt resource value: 0x7f0200d6
+			public const int Action_Add = 2130837718;
+			
 			// aapt resource value: 0x7f020057
 			public const int action_bar_gradient = 2130837591;
 			
@@ -1284,8 +1329,17 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f020059
 			public const int action_bar_text = 2130837593;
 			
+			// aapt resource value: 0x7f0200d7
+			public const int Action_Ok_Light = 2130837719;
+			
 			// aapt resource value: 0x7f02005a
 			public const int activity_background = 2130837594;
+			
+			// aapt resource value: 0x7f0200d8
+			public const int background_projectpage_gradient = 2130837720;
+			
+			// aapt resource value: 0x7f0200d9
+			public const int background_projectpage_gradient_inverted = 2130837721;
 			
 			// aapt resource value: 0x7f02005b
 			public const int bg_library = 2130837595;
@@ -1316,6 +1370,9 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f020064
 			public const int blue_button = 2130837604;
+			
+			// aapt resource value: 0x7f0200da
+			public const int bronze_s = 2130837722;
 			
 			// aapt resource value: 0x7f020065
 			public const int btn_long_bg = 2130837605;
@@ -1398,14 +1455,35 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f02007f
 			public const int common_signin_btn_text_pressed_light = 2130837631;
 			
+			// aapt resource value: 0x7f0200db
+			public const int continueFromLastPosition = 2130837723;
+			
+			// aapt resource value: 0x7f0200dc
+			public const int control_blue30_pause = 2130837724;
+			
+			// aapt resource value: 0x7f0200dd
+			public const int control_blue30_play = 2130837725;
+			
 			// aapt resource value: 0x7f020080
 			public const int drop_shadow = 2130837632;
+			
+			// aapt resource value: 0x7f0200de
+			public const int EvenListItemInnerBackground = 2130837726;
+			
+			// aapt resource value: 0x7f0200df
+			public const int EvenListItemOuterBackground = 2130837727;
 			
 			// aapt resource value: 0x7f020081
 			public const int file = 2130837633;
 			
 			// aapt resource value: 0x7f020082
 			public const int folder = 2130837634;
+			
+			// aapt resource value: 0x7f0200e0
+			public const int gd_icon = 2130837728;
+			
+			// aapt resource value: 0x7f0200e1
+			public const int gold_s = 2130837729;
 			
 			// aapt resource value: 0x7f020083
 			public const int green_button = 2130837635;
@@ -1415,6 +1493,39 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f020085
 			public const int ic__add_pages = 2130837637;
+			
+			// aapt resource value: 0x7f0200e2
+			public const int ic_action_bold = 2130837730;
+			
+			// aapt resource value: 0x7f0200e3
+			public const int ic_action_cloud = 2130837731;
+			
+			// aapt resource value: 0x7f0200e4
+			public const int ic_action_headphones = 2130837732;
+			
+			// aapt resource value: 0x7f0200e5
+			public const int ic_action_invertcolors_new = 2130837733;
+			
+			// aapt resource value: 0x7f0200e6
+			public const int ic_action_new_doc = 2130837734;
+			
+			// aapt resource value: 0x7f0200e7
+			public const int ic_action_overflow = 2130837735;
+			
+			// aapt resource value: 0x7f0200e8
+			public const int ic_action_refresh = 2130837736;
+			
+			// aapt resource value: 0x7f0200e9
+			public const int ic_action_shopping_cart = 2130837737;
+			
+			// aapt resource value: 0x7f0200ea
+			public const int ic_action_textsize = 2130837738;
+			
+			// aapt resource value: 0x7f0200eb
+			public const int ic_action_translation_new = 2130837739;
+			
+			// aapt resource value: 0x7f0200ec
+			public const int ic_action_view_as_list = 2130837740;
 			
 			// aapt resource value: 0x7f020086
 			public const int ic_add_document = 2130837638;
@@ -1475,6 +1586,9 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f020099
 			public const int ic_menu_overflow = 2130837657;
+			
+			// aapt resource value: 0x7f0200ed
+			public const int ic_menu_right = 2130837741;
 			
 			// aapt resource value: 0x7f02009a
 			public const int ic_navigation_collapse = 2130837658;
@@ -1548,8 +1662,35 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f0200b1
 			public const int ic_waiting = 2130837681;
 			
+			// aapt resource value: 0x7f0200ee
+			public const int ico_allow_upload = 2130837742;
+			
+			// aapt resource value: 0x7f0200ef
+			public const int ico_project_status_cloud = 2130837743;
+			
+			// aapt resource value: 0x7f0200f0
+			public const int ico_project_status_download_arrow = 2130837744;
+			
+			// aapt resource value: 0x7f0200f1
+			public const int ico_project_status_exclamation = 2130837745;
+			
+			// aapt resource value: 0x7f0200f2
+			public const int ico_project_status_play = 2130837746;
+			
+			// aapt resource value: 0x7f0200f3
+			public const int ico_project_status_upload_arrow = 2130837747;
+			
+			// aapt resource value: 0x7f0200f4
+			public const int ico_project_status_x = 2130837748;
+			
 			// aapt resource value: 0x7f0200b2
 			public const int icon = 2130837682;
+			
+			// aapt resource value: 0x7f0200f5
+			public const int icon_notificaion = 2130837749;
+			
+			// aapt resource value: 0x7f0200f6
+			public const int logo48 = 2130837750;
 			
 			// aapt resource value: 0x7f0200b3
 			public const int mr_ic_audio_vol = 2130837683;
@@ -1602,6 +1743,24 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f0200c3
 			public const int mr_ic_media_route_on_holo_light = 2130837699;
 			
+			// aapt resource value: 0x7f0200f7
+			public const int navigation_next = 2130837751;
+			
+			// aapt resource value: 0x7f0200f8
+			public const int navigation_prev = 2130837752;
+			
+			// aapt resource value: 0x7f0200f9
+			public const int no_ads = 2130837753;
+			
+			// aapt resource value: 0x7f0200fa
+			public const int OddListItemInnerBackground = 2130837754;
+			
+			// aapt resource value: 0x7f0200fb
+			public const int OddListItemOuterBackground = 2130837755;
+			
+			// aapt resource value: 0x7f0200fc
+			public const int pages_s = 2130837756;
+			
 			// aapt resource value: 0x7f0200c4
 			public const int player_bg = 2130837700;
 			
@@ -1629,6 +1788,9 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f0200cc
 			public const int project_item_text_bg_light = 2130837708;
 			
+			// aapt resource value: 0x7f0200fd
+			public const int project_no_project_background = 2130837757;
+			
 			// aapt resource value: 0x7f0200cd
 			public const int purple_button = 2130837709;
 			
@@ -1637,6 +1799,18 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f0200cf
 			public const int section_header = 2130837711;
+			
+			// aapt resource value: 0x7f0200fe
+			public const int sendEmail = 2130837758;
+			
+			// aapt resource value: 0x7f0200ff
+			public const int settings48 = 2130837759;
+			
+			// aapt resource value: 0x7f020100
+			public const int silver_s = 2130837760;
+			
+			// aapt resource value: 0x7f020101
+			public const int small_logo = 2130837761;
 			
 			// aapt resource value: 0x7f0200d0
 			public const int tab_content_text_tab = 2130837712;
@@ -1647,11 +1821,20 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f0200d2
 			public const int tab_content_text_tab_inverted = 2130837714;
 			
+			// aapt resource value: 0x7f020102
+			public const int tableItem = 2130837762;
+			
 			// aapt resource value: 0x7f0200d3
 			public const int tb_corners = 2130837715;
 			
+			// aapt resource value: 0x7f020103
+			public const int url_icon = 2130837763;
+			
 			// aapt resource value: 0x7f0200d4
 			public const int vb_ic_audiobook = 2130837716;
+			
+			// aapt resource value: 0x7f020104
+			public const int White_BkG = 2130837764;
 			
 			// aapt resource value: 0x7f0200d5
 			public const int yellow_button = 2130837717;
@@ -1673,6 +1856,24 @@ namespace Alvonix.Droid {
 		/// shared with the libraries.
 		/// </summary>
 		public class Id {
+			
+			// aapt resource value: 0x7f0700b5
+			public const int BTN_VIEW_DIALOG_btn_neautral = 2131165365;
+			
+			// aapt resource value: 0x7f0700b6
+			public const int BTN_VIEW_DIALOG_btn_negative = 2131165366;
+			
+			// aapt resource value: 0x7f0700b7
+			public const int BTN_VIEW_DIALOG_btn_positive = 2131165367;
+			
+			// aapt resource value: 0x7f0700b8
+			public const int FragmentHolder = 2131165368;
+			
+			// aapt resource value: 0x7f0700b9
+			public const int TV_VIEW_DIALOG_txtContent = 2131165369;
+			
+			// aapt resource value: 0x7f0700ba
+			public const int TV_VIEW_DIALOG_txtTitle = 2131165370;
 			
 			// aapt resource value: 0x7f07002e
 			public const int action_bar = 2131165230;
@@ -1734,6 +1935,18 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f070055
 			public const int audioPlayerSeekBar = 2131165269;
 			
+			// aapt resource value: 0x7f0700bb
+			public const int bGotoRegister = 2131165371;
+			
+			// aapt resource value: 0x7f0700bc
+			public const int bLogin = 2131165372;
+			
+			// aapt resource value: 0x7f0700bd
+			public const int bLoginFacebook = 2131165373;
+			
+			// aapt resource value: 0x7f0700be
+			public const int bLoginGuest = 2131165374;
+			
 			// aapt resource value: 0x7f070011
 			public const int beginning = 2131165201;
 			
@@ -1763,6 +1976,18 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f070028
 			public const int book_now = 2131165224;
+			
+			// aapt resource value: 0x7f0700bf
+			public const int btnPoduceAudioFrom = 2131165375;
+			
+			// aapt resource value: 0x7f0700c0
+			public const int btnProjectOptions = 2131165376;
+			
+			// aapt resource value: 0x7f0700c1
+			public const int btnTTSEngine = 2131165377;
+			
+			// aapt resource value: 0x7f0700c2
+			public const int btnTranslateFrom = 2131165378;
 			
 			// aapt resource value: 0x7f070022
 			public const int buyButton = 2131165218;
@@ -1799,6 +2024,18 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f070013
 			public const int end = 2131165203;
+			
+			// aapt resource value: 0x7f0700c3
+			public const int etLoginEmail = 2131165379;
+			
+			// aapt resource value: 0x7f0700c4
+			public const int etLoginPassword = 2131165380;
+			
+			// aapt resource value: 0x7f0700c5
+			public const int evEmail = 2131165381;
+			
+			// aapt resource value: 0x7f0700c6
+			public const int evMessage = 2131165382;
 			
 			// aapt resource value: 0x7f070038
 			public const int expand_activities_button = 2131165240;
@@ -1857,6 +2094,9 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f070064
 			public const int file_picker_text = 2131165284;
 			
+			// aapt resource value: 0x7f0700c7
+			public const int fragment_container = 2131165383;
+			
 			// aapt resource value: 0x7f07002a
 			public const int grayscale = 2131165226;
 			
@@ -1911,14 +2151,32 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f07004f
 			public const int ivCover = 2131165263;
 			
+			// aapt resource value: 0x7f0700c8
+			public const int ivProductImage = 2131165384;
+			
 			// aapt resource value: 0x7f07006f
 			public const int lLaunch = 2131165295;
+			
+			// aapt resource value: 0x7f0700c9
+			public const int layout_main = 2131165385;
 			
 			// aapt resource value: 0x7f070001
 			public const int listMode = 2131165185;
 			
 			// aapt resource value: 0x7f07003b
 			public const int list_item = 2131165243;
+			
+			// aapt resource value: 0x7f0700ca
+			public const int listenFragment_mediaPlayerView = 2131165386;
+			
+			// aapt resource value: 0x7f0700cb
+			public const int listenFragment_viewpager = 2131165387;
+			
+			// aapt resource value: 0x7f0700cc
+			public const int loginFrame = 2131165388;
+			
+			// aapt resource value: 0x7f0700cd
+			public const int lvProducts = 2131165389;
 			
 			// aapt resource value: 0x7f070024
 			public const int match_parent = 2131165220;
@@ -1961,6 +2219,18 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f070019
 			public const int progress_horizontal = 2131165209;
+			
+			// aapt resource value: 0x7f0700ce
+			public const int projectDetailsButtonConvertAlvonix = 2131165390;
+			
+			// aapt resource value: 0x7f0700cf
+			public const int projectDetailsButtonReadingSpeed = 2131165391;
+			
+			// aapt resource value: 0x7f0700d0
+			public const int projectDetailsButtonTTSEngine = 2131165392;
+			
+			// aapt resource value: 0x7f0700d1
+			public const int projectDetailsButtonTTSLanguage = 2131165393;
 			
 			// aapt resource value: 0x7f07008d
 			public const int projectDetailsExProjectBtnSpeed = 2131165325;
@@ -2034,6 +2304,24 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f0700a0
 			public const int projectDetailsProjectFilesTxtItem = 2131165344;
 			
+			// aapt resource value: 0x7f0700d2
+			public const int projectDetailsTextCreationTime = 2131165394;
+			
+			// aapt resource value: 0x7f0700d3
+			public const int projectDetailsTextName = 2131165395;
+			
+			// aapt resource value: 0x7f0700d4
+			public const int projectDetailsTextReadingSpeed = 2131165396;
+			
+			// aapt resource value: 0x7f0700d5
+			public const int projectDetailsTextTTSEngine = 2131165397;
+			
+			// aapt resource value: 0x7f0700d6
+			public const int projectDetailsTextTTSLanguage = 2131165398;
+			
+			// aapt resource value: 0x7f0700d7
+			public const int projectDetailsTextTextLanguage = 2131165399;
+			
 			// aapt resource value: 0x7f070092
 			public const int projectDetailsTxtName = 2131165330;
 			
@@ -2046,11 +2334,32 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f0700a2
 			public const int projectFileSourceTxtFreeText = 2131165346;
 			
+			// aapt resource value: 0x7f0700d8
+			public const int project_file_current_project_file_layout = 2131165400;
+			
+			// aapt resource value: 0x7f0700d9
+			public const int project_file_item_progress_bar = 2131165401;
+			
+			// aapt resource value: 0x7f0700da
+			public const int project_file_iv = 2131165402;
+			
+			// aapt resource value: 0x7f0700db
+			public const int project_file_tv = 2131165403;
+			
+			// aapt resource value: 0x7f0700dc
+			public const int project_files_fragment_lv = 2131165404;
+			
 			// aapt resource value: 0x7f0700a3
 			public const int projectsIvNoProjects = 2131165347;
 			
 			// aapt resource value: 0x7f0700a4
 			public const int projectsLvProjects = 2131165348;
+			
+			// aapt resource value: 0x7f0700dd
+			public const int projects_listView = 2131165405;
+			
+			// aapt resource value: 0x7f0700de
+			public const int projects_no_images_imageview = 2131165406;
 			
 			// aapt resource value: 0x7f0700a5
 			public const int projects_project_itemIvIcon = 2131165349;
@@ -2136,6 +2445,9 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f070006
 			public const int showTitle = 2131165190;
 			
+			// aapt resource value: 0x7f0700df
+			public const int spType = 2131165407;
+			
 			// aapt resource value: 0x7f070030
 			public const int split_action_bar = 2131165232;
 			
@@ -2172,6 +2484,9 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f07004b
 			public const int submit_area = 2131165259;
 			
+			// aapt resource value: 0x7f0700e0
+			public const int svFileStatus = 2131165408;
+			
 			// aapt resource value: 0x7f070002
 			public const int tabMode = 2131165186;
 			
@@ -2184,11 +2499,62 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f070032
 			public const int top_action_bar = 2131165234;
 			
+			// aapt resource value: 0x7f0700e1
+			public const int tvAlekPrice = 2131165409;
+			
+			// aapt resource value: 0x7f0700e2
+			public const int tvAuthorName = 2131165410;
+			
+			// aapt resource value: 0x7f0700e3
+			public const int tvBookName = 2131165411;
+			
+			// aapt resource value: 0x7f0700e4
+			public const int tvDescription = 2131165412;
+			
+			// aapt resource value: 0x7f0700e5
+			public const int tvEula = 2131165413;
+			
+			// aapt resource value: 0x7f0700e6
+			public const int tvFileName = 2131165414;
+			
+			// aapt resource value: 0x7f0700e7
+			public const int tvInstalled = 2131165415;
+			
+			// aapt resource value: 0x7f0700e8
+			public const int tvPercent = 2131165416;
+			
+			// aapt resource value: 0x7f0700e9
+			public const int tvPrice = 2131165417;
+			
+			// aapt resource value: 0x7f0700ea
+			public const int tvPrivacyPolicy = 2131165418;
+			
+			// aapt resource value: 0x7f0700eb
+			public const int tvProductName = 2131165419;
+			
+			// aapt resource value: 0x7f0700ec
+			public const int tvProjectName = 2131165420;
+			
+			// aapt resource value: 0x7f0700ed
+			public const int tvProjectStatus = 2131165421;
+			
+			// aapt resource value: 0x7f0700ee
+			public const int tvSaleTag = 2131165422;
+			
+			// aapt resource value: 0x7f0700ef
+			public const int txtProjectName = 2131165423;
+			
+			// aapt resource value: 0x7f0700f0
+			public const int txt_free_text = 2131165424;
+			
 			// aapt resource value: 0x7f070033
 			public const int up = 2131165235;
 			
 			// aapt resource value: 0x7f070003
 			public const int useLogo = 2131165187;
+			
+			// aapt resource value: 0x7f0700f1
+			public const int vHelpContainer = 2131165425;
 			
 			// aapt resource value: 0x7f070057
 			public const int vb_book = 2131165271;
@@ -2335,6 +2701,9 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f030018
 			public const int activity_main = 2130903064;
 			
+			// aapt resource value: 0x7f03003c
+			public const int activity_projectfile_source = 2130903100;
+			
 			// aapt resource value: 0x7f030019
 			public const int audiobook_listen_fragment = 2130903065;
 			
@@ -2353,8 +2722,26 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f03001e
 			public const int Book_Item_Saved = 2130903070;
 			
+			// aapt resource value: 0x7f03003d
+			public const int BookLayout = 2130903101;
+			
+			// aapt resource value: 0x7f03003e
+			public const int BooksListItem = 2130903102;
+			
+			// aapt resource value: 0x7f03003f
+			public const int file_group_item = 2130903103;
+			
+			// aapt resource value: 0x7f030040
+			public const int file_item = 2130903104;
+			
 			// aapt resource value: 0x7f03001f
 			public const int file_picker_list_item = 2130903071;
+			
+			// aapt resource value: 0x7f030041
+			public const int fragment_listen = 2130903105;
+			
+			// aapt resource value: 0x7f030042
+			public const int fragment_login = 2130903106;
 			
 			// aapt resource value: 0x7f030020
 			public const int Help = 2130903072;
@@ -2368,6 +2755,18 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f030023
 			public const int help_instructions_fragment = 2130903075;
 			
+			// aapt resource value: 0x7f030043
+			public const int HelpAboutLayout = 2130903107;
+			
+			// aapt resource value: 0x7f030044
+			public const int HelpContactLayout = 2130903108;
+			
+			// aapt resource value: 0x7f030045
+			public const int HelpContainer = 2130903109;
+			
+			// aapt resource value: 0x7f030046
+			public const int HelpInstructionsLayout = 2130903110;
+			
 			// aapt resource value: 0x7f030024
 			public const int Launch = 2130903076;
 			
@@ -2380,6 +2779,12 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f030027
 			public const int Library = 2130903079;
 			
+			// aapt resource value: 0x7f030047
+			public const int LibraryLayout = 2130903111;
+			
+			// aapt resource value: 0x7f030048
+			public const int Login = 2130903112;
+			
 			// aapt resource value: 0x7f030028
 			public const int mr_media_route_chooser_dialog = 2130903080;
 			
@@ -2388,6 +2793,18 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f03002a
 			public const int mr_media_route_list_item = 2130903082;
+			
+			// aapt resource value: 0x7f030049
+			public const int NewProjectLayout = 2130903113;
+			
+			// aapt resource value: 0x7f03004a
+			public const int project_details_activity = 2130903114;
+			
+			// aapt resource value: 0x7f03004b
+			public const int project_files_fragment = 2130903115;
+			
+			// aapt resource value: 0x7f03004c
+			public const int project_list_item = 2130903116;
 			
 			// aapt resource value: 0x7f03002b
 			public const int ProjectDetails = 2130903083;
@@ -2410,6 +2827,9 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f030031
 			public const int projectDetails_project_files_item = 2130903089;
 			
+			// aapt resource value: 0x7f03004d
+			public const int ProjectDetailsFragment = 2130903117;
+			
 			// aapt resource value: 0x7f030032
 			public const int ProjectFileSource = 2130903090;
 			
@@ -2422,11 +2842,17 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f030035
 			public const int ProjectTextEditingOptions = 2130903093;
 			
+			// aapt resource value: 0x7f03004e
+			public const int SavedBooksListItem = 2130903118;
+			
 			// aapt resource value: 0x7f030036
 			public const int Settings = 2130903094;
 			
 			// aapt resource value: 0x7f030037
 			public const int spinner_item = 2130903095;
+			
+			// aapt resource value: 0x7f03004f
+			public const int spinner_text = 2130903119;
 			
 			// aapt resource value: 0x7f030038
 			public const int Store = 2130903096;
@@ -2434,11 +2860,20 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f030039
 			public const int store_product_item = 2130903097;
 			
+			// aapt resource value: 0x7f030050
+			public const int StoreActivity = 2130903120;
+			
+			// aapt resource value: 0x7f030051
+			public const int StoreProductListItem = 2130903121;
+			
 			// aapt resource value: 0x7f03003a
 			public const int support_simple_spinner_dropdown_item = 2130903098;
 			
 			// aapt resource value: 0x7f03003b
 			public const int Alvonix_dialog = 2130903099;
+			
+			// aapt resource value: 0x7f030052
+			public const int view_dilaog = 2130903122;
 			
 			/// <summary>
 			/// Accessing the layout table triggers the id update before any layout id is used.
@@ -2491,6 +2926,9 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f050040
 			public const int CopyrightsWarning = 2131034176;
 			
+			// aapt resource value: 0x7f050130
+			public const int Details = 2131034416;
+			
 			// aapt resource value: 0x7f050044
 			public const int Email = 2131034180;
 			
@@ -2502,6 +2940,15 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f050042
 			public const int FacebookName = 2131034178;
+			
+			// aapt resource value: 0x7f050131
+			public const int FacebookShareValues_picture1Caption = 2131034417;
+			
+			// aapt resource value: 0x7f050132
+			public const int FacebookShareValues_picture1Desc = 2131034418;
+			
+			// aapt resource value: 0x7f050133
+			public const int FacebookShareValues_picture1Name = 2131034419;
 			
 			// aapt resource value: 0x7f050041
 			public const int FacebookSlogen = 2131034177;
@@ -2572,6 +3019,9 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f050048
 			public const int Submit = 2131034184;
 			
+			// aapt resource value: 0x7f050134
+			public const int TTS_ttsOffline = 2131034420;
+			
 			// aapt resource value: 0x7f050053
 			public const int To = 2131034195;
 			
@@ -2626,11 +3076,47 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f050011
 			public const int abc_shareactionprovider_share_with_application = 2131034129;
 			
+			// aapt resource value: 0x7f050135
+			public const int accountLocked = 2131034421;
+			
 			// aapt resource value: 0x7f05003c
 			public const int action_settings = 2131034172;
 			
+			// aapt resource value: 0x7f050136
+			public const int alert = 2131034422;
+			
+			// aapt resource value: 0x7f050137
+			public const int alert_btnWaitForNetwork = 2131034423;
+			
+			// aapt resource value: 0x7f050138
+			public const int alert_msgRestartApp = 2131034424;
+			
+			// aapt resource value: 0x7f050139
+			public const int alert_msgSignOutOnMobileError = 2131034425;
+			
+			// aapt resource value: 0x7f05013a
+			public const int alvonix = 2131034426;
+			
 			// aapt resource value: 0x7f05003b
 			public const int app_name = 2131034171;
+			
+			// aapt resource value: 0x7f05013b
+			public const int app_subscription = 2131034427;
+			
+			// aapt resource value: 0x7f05013c
+			public const int app_subscription_description = 2131034428;
+			
+			// aapt resource value: 0x7f05013d
+			public const int audio_book_generator_dialog_not_enough_credits = 2131034429;
+			
+			// aapt resource value: 0x7f05013e
+			public const int audio_book_generator_dialog_title = 2131034430;
+			
+			// aapt resource value: 0x7f05013f
+			public const int audiobook_dialog_title = 2131034431;
+			
+			// aapt resource value: 0x7f050140
+			public const int audiobook_menu_item = 2131034432;
 			
 			// aapt resource value: 0x7f050014
 			public const int auth_client_needs_enabling_title = 2131034132;
@@ -2649,6 +3135,27 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f050013
 			public const int auth_client_using_bad_version_title = 2131034131;
+			
+			// aapt resource value: 0x7f050141
+			public const int authentication_failed = 2131034433;
+			
+			// aapt resource value: 0x7f050142
+			public const int btn_selectlanguage = 2131034434;
+			
+			// aapt resource value: 0x7f050143
+			public const int buildAudioBook = 2131034435;
+			
+			// aapt resource value: 0x7f050144
+			public const int cancel = 2131034436;
+			
+			// aapt resource value: 0x7f050145
+			public const int cant_give_no_credits = 2131034437;
+			
+			// aapt resource value: 0x7f050146
+			public const int changeFontSizeDialog_title = 2131034438;
+			
+			// aapt resource value: 0x7f050147
+			public const int close = 2131034439;
 			
 			// aapt resource value: 0x7f050024
 			public const int common_google_play_services_enable_button = 2131034148;
@@ -2719,14 +3226,80 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f050025
 			public const int common_google_play_services_update_title = 2131034149;
 			
+			// aapt resource value: 0x7f050148
+			public const int common_no = 2131034440;
+			
+			// aapt resource value: 0x7f050149
+			public const int common_ok = 2131034441;
+			
 			// aapt resource value: 0x7f050030
 			public const int common_signin_button_text = 2131034160;
 			
 			// aapt resource value: 0x7f050031
 			public const int common_signin_button_text_long = 2131034161;
 			
+			// aapt resource value: 0x7f05014a
+			public const int common_yes = 2131034442;
+			
+			// aapt resource value: 0x7f05014b
+			public const int convert_to_alvonix_voice = 2131034443;
+			
+			// aapt resource value: 0x7f05014c
+			public const int convert_to_offline_tts = 2131034444;
+			
+			// aapt resource value: 0x7f05014d
+			public const int converted_to_alvonix = 2131034445;
+			
+			// aapt resource value: 0x7f05014e
+			public const int converted_to_alvonix_error = 2131034446;
+			
+			// aapt resource value: 0x7f05014f
+			public const int cupon_verification_fail = 2131034447;
+			
+			// aapt resource value: 0x7f050150
+			public const int cupon_verification_success = 2131034448;
+			
+			// aapt resource value: 0x7f050151
+			public const int delete_file = 2131034449;
+			
+			// aapt resource value: 0x7f050152
+			public const int delete_project = 2131034450;
+			
+			// aapt resource value: 0x7f050153
+			public const int detect_language = 2131034451;
+			
+			// aapt resource value: 0x7f050154
+			public const int done = 2131034452;
+			
+			// aapt resource value: 0x7f050155
+			public const int download = 2131034453;
+			
+			// aapt resource value: 0x7f050156
+			public const int end = 2131034454;
+			
+			// aapt resource value: 0x7f050157
+			public const int exitConfirmMessage = 2131034455;
+			
+			// aapt resource value: 0x7f050158
+			public const int exitConfirmTitle = 2131034456;
+			
+			// aapt resource value: 0x7f050159
+			public const int failDownload = 2131034457;
+			
+			// aapt resource value: 0x7f05015a
+			public const int fail_create_audiobook = 2131034458;
+			
+			// aapt resource value: 0x7f05015b
+			public const int file_options_alert = 2131034459;
+			
+			// aapt resource value: 0x7f05015c
+			public const int free = 2131034460;
+			
 			// aapt resource value: 0x7f05003e
 			public const int ga_trackingId = 2131034174;
+			
+			// aapt resource value: 0x7f05015d
+			public const int getOldProjects = 2131034461;
 			
 			// aapt resource value: 0x7f050069
 			public const int global_go_offline = 2131034217;
@@ -2745,6 +3318,15 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f05006a
 			public const int global_wait_for_internet = 2131034218;
+			
+			// aapt resource value: 0x7f05015e
+			public const int globalschanged_loginfailed = 2131034462;
+			
+			// aapt resource value: 0x7f05015f
+			public const int googleLicense = 2131034463;
+			
+			// aapt resource value: 0x7f050160
+			public const int goto_listen = 2131034464;
 			
 			// aapt resource value: 0x7f05003d
 			public const int hello_world = 2131034173;
@@ -2782,14 +3364,68 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f0500bc
 			public const int help_instructions = 2131034300;
 			
+			// aapt resource value: 0x7f050161
+			public const int help_requestSupport = 2131034465;
+			
+			// aapt resource value: 0x7f050162
+			public const int howToCreateNewProject_content = 2131034466;
+			
+			// aapt resource value: 0x7f050163
+			public const int howToCreateNewProject_title = 2131034467;
+			
+			// aapt resource value: 0x7f050164
+			public const int invalidEmail = 2131034468;
+			
+			// aapt resource value: 0x7f050165
+			public const int invalidTicket = 2131034469;
+			
+			// aapt resource value: 0x7f050166
+			public const int invalidUsernameOrPassword = 2131034470;
+			
+			// aapt resource value: 0x7f050167
+			public const int invalid_cupon = 2131034471;
+			
+			// aapt resource value: 0x7f050168
+			public const int label_none = 2131034472;
+			
+			// aapt resource value: 0x7f050169
+			public const int label_phone_engine = 2131034473;
+			
+			// aapt resource value: 0x7f05016a
+			public const int label_projectnameinput = 2131034474;
+			
+			// aapt resource value: 0x7f05016b
+			public const int label_selectlanguage = 2131034475;
+			
+			// aapt resource value: 0x7f05016c
+			public const int label_translatefrom = 2131034476;
+			
+			// aapt resource value: 0x7f05016d
+			public const int label_tts_engine = 2131034477;
+			
+			// aapt resource value: 0x7f05016e
+			public const int label_voice = 2131034478;
+			
+			// aapt resource value: 0x7f05016f
+			public const int later = 2131034479;
+			
 			// aapt resource value: 0x7f050036
 			public const int library_name = 2131034166;
+			
+			// aapt resource value: 0x7f050170
+			public const int listen_page = 2131034480;
 			
 			// aapt resource value: 0x7f050038
 			public const int loading_content = 2131034168;
 			
 			// aapt resource value: 0x7f050037
 			public const int loading_title = 2131034167;
+			
+			// aapt resource value: 0x7f050171
+			public const int loading_waitingForNetwork = 2131034481;
+			
+			// aapt resource value: 0x7f050172
+			public const int loginNotAllowed = 2131034482;
 			
 			// aapt resource value: 0x7f050074
 			public const int login_facebook_login_failed = 2131034228;
@@ -2836,11 +3472,38 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f05007b
 			public const int login_user_not_found = 2131034235;
 			
+			// aapt resource value: 0x7f050173
+			public const int majorUpdateDescription = 2131034483;
+			
+			// aapt resource value: 0x7f050174
+			public const int maximum_file_size = 2131034484;
+			
+			// aapt resource value: 0x7f050175
+			public const int menu_goOnline = 2131034485;
+			
+			// aapt resource value: 0x7f050176
+			public const int menu_goToProjects = 2131034486;
+			
 			// aapt resource value: 0x7f050064
 			public const int menu_help = 2131034212;
 			
 			// aapt resource value: 0x7f050060
 			public const int menu_home = 2131034208;
+			
+			// aapt resource value: 0x7f050177
+			public const int menu_listendocument_bold = 2131034487;
+			
+			// aapt resource value: 0x7f050178
+			public const int menu_listendocument_fontsize = 2131034488;
+			
+			// aapt resource value: 0x7f050179
+			public const int menu_listendocument_invertcolors = 2131034489;
+			
+			// aapt resource value: 0x7f05017a
+			public const int menu_listendocument_translation = 2131034490;
+			
+			// aapt resource value: 0x7f05017b
+			public const int menu_options = 2131034491;
 			
 			// aapt resource value: 0x7f050061
 			public const int menu_settings = 2131034209;
@@ -2848,8 +3511,20 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f050063
 			public const int menu_shop = 2131034211;
 			
+			// aapt resource value: 0x7f05017c
+			public const int menu_star = 2131034492;
+			
+			// aapt resource value: 0x7f05017d
+			public const int menu_voxBoox = 2131034493;
+			
 			// aapt resource value: 0x7f050062
 			public const int menu_voxbox = 2131034210;
+			
+			// aapt resource value: 0x7f05017e
+			public const int messageMinimumLength = 2131034494;
+			
+			// aapt resource value: 0x7f05017f
+			public const int message_create_audiobook = 2131034495;
 			
 			// aapt resource value: 0x7f050002
 			public const int mr_media_route_button_content_description = 2131034114;
@@ -2878,8 +3553,62 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f050071
 			public const int newVersion_title = 2131034225;
 			
+			// aapt resource value: 0x7f050180
+			public const int newproject_activity_pop_title = 2131034496;
+			
+			// aapt resource value: 0x7f050181
+			public const int no = 2131034497;
+			
+			// aapt resource value: 0x7f050182
+			public const int no_items = 2131034498;
+			
+			// aapt resource value: 0x7f050183
+			public const int no_ready_files_toast = 2131034499;
+			
+			// aapt resource value: 0x7f050184
+			public const int not_allowed_click_to_upgrade_title = 2131034500;
+			
+			// aapt resource value: 0x7f050185
+			public const int notification_quit = 2131034501;
+			
 			// aapt resource value: 0x7f05003a
 			public const int oauth_warning = 2131034170;
+			
+			// aapt resource value: 0x7f050186
+			public const int offlineLogin = 2131034502;
+			
+			// aapt resource value: 0x7f050187
+			public const int ok = 2131034503;
+			
+			// aapt resource value: 0x7f050188
+			public const int page = 2131034504;
+			
+			// aapt resource value: 0x7f050189
+			public const int pages_block = 2131034505;
+			
+			// aapt resource value: 0x7f05018a
+			public const int pages_block_description = 2131034506;
+			
+			// aapt resource value: 0x7f05018b
+			public const int percentRead = 2131034507;
+			
+			// aapt resource value: 0x7f05018c
+			public const int pref_summary_account_subscription = 2131034508;
+			
+			// aapt resource value: 0x7f05018d
+			public const int pref_summary_account_subscription_none = 2131034509;
+			
+			// aapt resource value: 0x7f05018e
+			public const int pref_title_account_pages_left = 2131034510;
+			
+			// aapt resource value: 0x7f05018f
+			public const int pref_title_ui_default_language = 2131034511;
+			
+			// aapt resource value: 0x7f050190
+			public const int pref_title_ui_font_size = 2131034512;
+			
+			// aapt resource value: 0x7f050191
+			public const int pref_title_voice_speed = 2131034513;
 			
 			// aapt resource value: 0x7f0500e1
 			public const int projectDetailsExProject_convert_to_alvonix = 2131034337;
@@ -3079,8 +3808,20 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f050120
 			public const int projectFile_credits_title = 2131034400;
 			
+			// aapt resource value: 0x7f050192
+			public const int projectTextEditingOptions_from_page_title = 2131034514;
+			
+			// aapt resource value: 0x7f050193
+			public const int projectTextEditingOptions_invalid_value = 2131034515;
+			
+			// aapt resource value: 0x7f050194
+			public const int projectTextEditingOptions_lines_bottom_title = 2131034516;
+			
 			// aapt resource value: 0x7f050106
 			public const int projectTextEditingOptions_lines_category = 2131034374;
+			
+			// aapt resource value: 0x7f050195
+			public const int projectTextEditingOptions_lines_top_title = 2131034517;
 			
 			// aapt resource value: 0x7f050118
 			public const int projectTextEditingOptions_not_allowed_dialog_content = 2131034392;
@@ -3151,6 +3892,9 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f050100
 			public const int projectTextEditingOptions_title = 2131034368;
 			
+			// aapt resource value: 0x7f050196
+			public const int projectTextEditingOptions_to_page_title = 2131034518;
+			
 			// aapt resource value: 0x7f050116
 			public const int projectTextEditingOptions_value_not_num = 2131034390;
 			
@@ -3163,6 +3907,42 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f050099
 			public const int project_delete_success = 2131034265;
 			
+			// aapt resource value: 0x7f050197
+			public const int project_details_activity_add_file = 2131034519;
+			
+			// aapt resource value: 0x7f050198
+			public const int project_details_activity_alvonix_ledgend = 2131034520;
+			
+			// aapt resource value: 0x7f050199
+			public const int project_details_activity_delete_project_are_you_sure = 2131034521;
+			
+			// aapt resource value: 0x7f05019a
+			public const int project_details_activity_delete_project_failed = 2131034522;
+			
+			// aapt resource value: 0x7f05019b
+			public const int project_details_activity_delete_project_success = 2131034523;
+			
+			// aapt resource value: 0x7f05019c
+			public const int project_details_activity_no_tts_engine_are_available = 2131034524;
+			
+			// aapt resource value: 0x7f05019d
+			public const int project_details_activity_not_enough_credits_desc = 2131034525;
+			
+			// aapt resource value: 0x7f05019e
+			public const int project_details_activity_not_enough_credits_offline = 2131034526;
+			
+			// aapt resource value: 0x7f05019f
+			public const int project_details_activity_not_enough_credits_title = 2131034527;
+			
+			// aapt resource value: 0x7f0501a0
+			public const int project_file_made_audiobook = 2131034528;
+			
+			// aapt resource value: 0x7f0501a1
+			public const int project_file_made_audiobook_progress = 2131034529;
+			
+			// aapt resource value: 0x7f0501a2
+			public const int project_files_not_ready_error = 2131034530;
+			
 			// aapt resource value: 0x7f05009e
 			public const int project_menu_audiobook = 2131034270;
 			
@@ -3174,6 +3954,33 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f05009b
 			public const int project_menu_listen = 2131034267;
+			
+			// aapt resource value: 0x7f0501a3
+			public const int projectfilesource_camera_not_available = 2131034531;
+			
+			// aapt resource value: 0x7f0501a4
+			public const int projectfilesource_drm_message = 2131034532;
+			
+			// aapt resource value: 0x7f0501a5
+			public const int projectfilesource_example_url = 2131034533;
+			
+			// aapt resource value: 0x7f0501a6
+			public const int projectfilesource_invalid_url = 2131034534;
+			
+			// aapt resource value: 0x7f0501a7
+			public const int projectfilesource_min_text_length = 2131034535;
+			
+			// aapt resource value: 0x7f0501a8
+			public const int projectfilesource_problem_in_download = 2131034536;
+			
+			// aapt resource value: 0x7f0501a9
+			public const int projectfilesource_problem_in_media = 2131034537;
+			
+			// aapt resource value: 0x7f0501aa
+			public const int projectfilessource_title_pdf_password = 2131034538;
+			
+			// aapt resource value: 0x7f0501ab
+			public const int projectfilessource_title_url = 2131034539;
 			
 			// aapt resource value: 0x7f0500a3
 			public const int projects_error_getting_from_db = 2131034275;
@@ -3190,11 +3997,29 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f05009f
 			public const int projects_menu_add = 2131034271;
 			
+			// aapt resource value: 0x7f0501ac
+			public const int purchase_verification_failure_ticket = 2131034540;
+			
 			// aapt resource value: 0x7f050081
 			public const int rating_later = 2131034241;
 			
+			// aapt resource value: 0x7f0501ad
+			public const int rating_negative_btn_caption = 2131034541;
+			
+			// aapt resource value: 0x7f0501ae
+			public const int rating_neutral_btn_caption = 2131034542;
+			
 			// aapt resource value: 0x7f050082
 			public const int rating_never = 2131034242;
+			
+			// aapt resource value: 0x7f0501af
+			public const int rating_popup_content = 2131034543;
+			
+			// aapt resource value: 0x7f0501b0
+			public const int rating_popup_title = 2131034544;
+			
+			// aapt resource value: 0x7f0501b1
+			public const int rating_positive_btn_caption = 2131034545;
 			
 			// aapt resource value: 0x7f05007f
 			public const int rating_text = 2131034239;
@@ -3204,6 +4029,30 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f050080
 			public const int rating_yes = 2131034240;
+			
+			// aapt resource value: 0x7f0501b2
+			public const int readFAQ = 2131034546;
+			
+			// aapt resource value: 0x7f0501b3
+			public const int reading_speed = 2131034547;
+			
+			// aapt resource value: 0x7f0501b4
+			public const int redeem_cupon = 2131034548;
+			
+			// aapt resource value: 0x7f0501b5
+			public const int requestError = 2131034549;
+			
+			// aapt resource value: 0x7f0501b6
+			public const int retry = 2131034550;
+			
+			// aapt resource value: 0x7f0501b7
+			public const int retry_all_not_ready = 2131034551;
+			
+			// aapt resource value: 0x7f0501b8
+			public const int save = 2131034552;
+			
+			// aapt resource value: 0x7f0501b9
+			public const int select_voice = 2131034553;
 			
 			// aapt resource value: 0x7f050085
 			public const int settings_account_pages_left = 2131034245;
@@ -3268,6 +4117,15 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f050088
 			public const int settings_voice_title = 2131034248;
 			
+			// aapt resource value: 0x7f0501ba
+			public const int shop_failure = 2131034554;
+			
+			// aapt resource value: 0x7f0501bb
+			public const int shop_fb_failure = 2131034555;
+			
+			// aapt resource value: 0x7f0501bc
+			public const int shop_fb_success = 2131034556;
+			
 			// aapt resource value: 0x7f0500a6
 			public const int shop_purchase_error = 2131034278;
 			
@@ -3277,14 +4135,38 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f0500a5
 			public const int shop_purchase_success = 2131034277;
 			
+			// aapt resource value: 0x7f0501bd
+			public const int shop_success = 2131034557;
+			
 			// aapt resource value: 0x7f0500a4
 			public const int shop_validating_purchase = 2131034276;
+			
+			// aapt resource value: 0x7f0501be
+			public const int source_btn_from_camera = 2131034558;
+			
+			// aapt resource value: 0x7f0501bf
+			public const int source_btn_from_file = 2131034559;
+			
+			// aapt resource value: 0x7f0501c0
+			public const int source_btn_from_free_text = 2131034560;
+			
+			// aapt resource value: 0x7f0501c1
+			public const int source_btn_from_gallery = 2131034561;
+			
+			// aapt resource value: 0x7f0501c2
+			public const int source_btn_from_google_drive = 2131034562;
+			
+			// aapt resource value: 0x7f0501c3
+			public const int source_btn_from_url = 2131034563;
 			
 			// aapt resource value: 0x7f0500b4
 			public const int store_buy_error = 2131034292;
 			
 			// aapt resource value: 0x7f0500b5
 			public const int store_connection_error = 2131034293;
+			
+			// aapt resource value: 0x7f0501c4
+			public const int store_connection_fail = 2131034564;
 			
 			// aapt resource value: 0x7f0500b6
 			public const int store_cupon_cupon_failed = 2131034294;
@@ -3325,6 +4207,12 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f0500ae
 			public const int store_plus_ok = 2131034286;
 			
+			// aapt resource value: 0x7f0501c5
+			public const int store_promotion_subscription_body = 2131034565;
+			
+			// aapt resource value: 0x7f0501c6
+			public const int store_promotion_subscription_title = 2131034566;
+			
 			// aapt resource value: 0x7f0500a9
 			public const int store_sale = 2131034281;
 			
@@ -3339,6 +4227,90 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f0500aa
 			public const int store_tapjoy_name = 2131034282;
+			
+			// aapt resource value: 0x7f0501c7
+			public const int submit = 2131034567;
+			
+			// aapt resource value: 0x7f0501c8
+			public const int success_toast = 2131034568;
+			
+			// aapt resource value: 0x7f0501c9
+			public const int tab_author = 2131034569;
+			
+			// aapt resource value: 0x7f0501ca
+			public const int tab_authors = 2131034570;
+			
+			// aapt resource value: 0x7f0501cb
+			public const int tab_details = 2131034571;
+			
+			// aapt resource value: 0x7f0501cc
+			public const int tab_genre = 2131034572;
+			
+			// aapt resource value: 0x7f0501cd
+			public const int tab_listen = 2131034573;
+			
+			// aapt resource value: 0x7f0501ce
+			public const int tab_pages = 2131034574;
+			
+			// aapt resource value: 0x7f0501cf
+			public const int tab_saved = 2131034575;
+			
+			// aapt resource value: 0x7f0501d0
+			public const int tab_search = 2131034576;
+			
+			// aapt resource value: 0x7f0501d1
+			public const int textEditingOptionsAdvance_not_allowed_message = 2131034577;
+			
+			// aapt resource value: 0x7f0501d2
+			public const int textEditingOptionsAdvance_not_allowed_title = 2131034578;
+			
+			// aapt resource value: 0x7f0501d3
+			public const int ticketOk = 2131034579;
+			
+			// aapt resource value: 0x7f0501d4
+			public const int title_save = 2131034580;
+			
+			// aapt resource value: 0x7f0501d5
+			public const int toast_cannotTranslateToEspeak = 2131034581;
+			
+			// aapt resource value: 0x7f0501d6
+			public const int toast_namelengthrequirements = 2131034582;
+			
+			// aapt resource value: 0x7f0501d7
+			public const int toast_projectcouldnotbesaved = 2131034583;
+			
+			// aapt resource value: 0x7f0501d8
+			public const int toast_projectsaved = 2131034584;
+			
+			// aapt resource value: 0x7f0501d9
+			public const int toastmessage_documentended = 2131034585;
+			
+			// aapt resource value: 0x7f0501da
+			public const int toastmessage_documenterror = 2131034586;
+			
+			// aapt resource value: 0x7f0501db
+			public const int translated_text_summary_from = 2131034587;
+			
+			// aapt resource value: 0x7f0501dc
+			public const int translated_text_summary_to = 2131034588;
+			
+			// aapt resource value: 0x7f0501dd
+			public const int tts_subscription = 2131034589;
+			
+			// aapt resource value: 0x7f0501de
+			public const int tts_subscription_description = 2131034590;
+			
+			// aapt resource value: 0x7f0501df
+			public const int unknown_error = 2131034591;
+			
+			// aapt resource value: 0x7f0501e0
+			public const int updateAvailable = 2131034592;
+			
+			// aapt resource value: 0x7f0501e1
+			public const int updateDescription = 2131034593;
+			
+			// aapt resource value: 0x7f0501e2
+			public const int userEmailExists = 2131034594;
 			
 			// aapt resource value: 0x7f050128
 			public const int vb_book_author = 2131034408;
@@ -3379,6 +4351,9 @@ namespace Alvonix.Droid {
 			// aapt resource value: 0x7f050127
 			public const int vb_search_no_results = 2131034407;
 			
+			// aapt resource value: 0x7f0501e3
+			public const int voted_to_get_credits = 2131034595;
+			
 			// aapt resource value: 0x7f050122
 			public const int voxboox = 2131034402;
 			
@@ -3387,6 +4362,15 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f050032
 			public const int wallet_buy_button_place_holder = 2131034162;
+			
+			// aapt resource value: 0x7f0501e4
+			public const int watchVideo = 2131034596;
+			
+			// aapt resource value: 0x7f0501e5
+			public const int yes = 2131034597;
+			
+			// aapt resource value: 0x7f0501e6
+			public const int yes_exclamation = 2131034598;
 			
 			/// <summary>
 			/// Accessing the string table triggers the id update before any string id is used.
@@ -3414,6 +4398,9 @@ namespace Alvonix.Droid {
 			
 			// aapt resource value: 0x7f0600a1
 			public const int DefaultActivityLayout = 2131099809;
+			
+			// aapt resource value: 0x7f0600b2
+			public const int NavigationPages = 2131099826;
 			
 			// aapt resource value: 0x7f060067
 			public const int TextAppearance_AppCompat_Base_CompactMenu_Dialog = 2131099751;
@@ -4605,6 +5592,26 @@ namespace Alvonix.Droid {
 			}
 			
 			private Styleable() {
+			}
+		}
+		
+		/// <summary>
+		/// Xml resource ids. preferences is the settings screen hierarchy that SettingsActivity
+		/// loads with AddPreferencesFromResource.
+		/// </summary>
+		public class Xml {
+			
+			// aapt resource value: 0x7f0e0000
+			public const int preferences = 2131623936;
+			
+			/// <summary>
+			/// Accessing the xml table triggers the id update before the preference id is used.
+			/// </summary>
+			static Xml() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Xml() {
 			}
 		}
 	}
