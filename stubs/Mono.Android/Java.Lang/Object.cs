@@ -8,6 +8,7 @@ using Android.Runtime;
 
 namespace Java.Lang
 {
+    [Register("java/lang/Object", DoNotGenerateAcw = true)]
     public partial class Object : IJavaObject, IDisposable
     {
         static long lastHandle = 0x1000;
@@ -73,19 +74,30 @@ namespace Java.Lang
 
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
         {
+            return (T)GetObject(handle, transfer, typeof(T));
+        }
+
+        /// <summary>
+        /// The peer of a handle as the given type: the live peer, or a new wrapper of the most
+        /// derived bound type of the Java object's class that fits (an interface gets its Invoker).
+        /// </summary>
+        public static IJavaObject GetObject(IntPtr handle, JniHandleOwnership transfer, Type type)
+        {
             if (handle == IntPtr.Zero)
                 return null;
             var peer = PeekObject(handle);
-            if (peer is T found)
-                return found;
-            if (peer != null)
-                throw new InvalidCastException(peer.GetType() + " is not " + typeof(T));
+            if (peer != null && type.IsInstanceOfType(peer))
+                return peer;
+            if (peer != null && JNIEnv.IsManagedImplemented(peer.GetType()))
+                throw new InvalidCastException(peer.GetType() + " is not " + type);
+            // Another wrapper of a Java-side object may stand for it as another bound type, as
+            // JavaCast does.
             // No peer yet: wrap the handle in the bound type, as the runtime does with its
             // (IntPtr, JniHandleOwnership) constructor.
-            var type = typeof(T);
-            if (type.IsInterface || type.IsAbstract)
-                type = Type.GetType(type.AssemblyQualifiedName.Replace(type.Name + ",", type.Name + "Invoker,")) ?? type;
-            return (T)Activator.CreateInstance(type, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
+            var wrapper = JNIEnv.PeerTypeFor(handle, type);
+            if (wrapper.IsInterface || wrapper.IsAbstract)
+                wrapper = wrapper.Assembly.GetType(wrapper.FullName + "Invoker", false) ?? wrapper;
+            return (IJavaObject)Activator.CreateInstance(wrapper, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
                 null, new object[] { handle, JniHandleOwnership.DoNotTransfer }, null);
         }
 
@@ -153,24 +165,28 @@ namespace Java.Lang
         ulong IConvertible.ToUInt64(IFormatProvider p) { return Convert.ToUInt64(Value, p); }
     }
 
+    [Register("java/lang/Integer", DoNotGenerateAcw = true)]
     public sealed class Integer : BoxedValue<int>
     {
         public Integer(int value) : base(value) { }
         public int IntValue() { return Value; }
     }
 
+    [Register("java/lang/Long", DoNotGenerateAcw = true)]
     public sealed class Long : BoxedValue<long>
     {
         public Long(long value) : base(value) { }
         public long LongValue() { return Value; }
     }
 
+    [Register("java/lang/Boolean", DoNotGenerateAcw = true)]
     public sealed class Boolean : BoxedValue<bool>
     {
         public Boolean(bool value) : base(value) { }
         public bool BooleanValue() { return Value; }
     }
 
+    [Register("java/lang/String", DoNotGenerateAcw = true)]
     public sealed partial class String : BoxedValue<string>
     {
         public String(string value) : base(value) { }
