@@ -7,7 +7,12 @@ using Xunit;
 
 namespace Alvonix.Tests
 {
-    /// <summary>001's InAppPurchase through the Amazon binding, the JNI stand-in and the local (unpaid) purchasing service.</summary>
+    /// <summary>
+    /// 001's InAppPurchase through the Amazon binding, the JNI stand-in and the local (unpaid)
+    /// purchasing service. The service answers its one registered observer, so every test that
+    /// registers one belongs to this collection.
+    /// </summary>
+    [Collection("Amazon purchasing service")]
     public class AmazonPurchasingTests
     {
         static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
@@ -55,6 +60,21 @@ namespace Alvonix.Tests
             var result = await answer.Task.WaitAsync(Wait);
             Assert.Empty(result.Item1);
             Assert.Equal(new[] { "sku.a", "sku.b" }, result.Item2.ToArray().OrderBy(s => s));
+        }
+    
+        [Fact]
+        public async Task GetProductDetailsReportsAnItemOnSaleWithItsData()
+        {
+            JavaSide.AmazonPurchasing.AddItem("sku.onsale", "100 pages", "One hundred pages", "1.99");
+            var iap = await Connected();
+            var answer = new TaskCompletionSource<Tuple<List<Com.Amazon.Inapp.Purchasing.Item>, List<string>>>();
+
+            iap.GetProductDetails(new List<string> { "sku.onsale", "sku.c" }, (items, unavailable) => answer.TrySetResult(Tuple.Create(items, unavailable)));
+
+            var result = await answer.Task.WaitAsync(Wait);
+            var item = Assert.Single(result.Item1);
+            Assert.Equal(new[] { "sku.onsale", "100 pages", "One hundred pages", "1.99" }, new[] { item.Sku, item.Title, item.Description, item.Price });
+            Assert.Equal(new[] { "sku.c" }, result.Item2);
         }
     }
 }

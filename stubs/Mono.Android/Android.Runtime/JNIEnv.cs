@@ -65,7 +65,7 @@ namespace Android.Runtime
                     classesByHandle[c.Handle] = c;
                 }
                 if (superName != null)
-                    c.Super = DefineClass(superName, superName == "java/lang/Object" ? null : "java/lang/Object");
+                    c.Super = classesByName.TryGetValue(superName, out var known) ? known : DefineClass(superName, null);
                 else if (name != "java/lang/Object" && c.Super == null && !c.IsInterface)
                     c.Super = classesByName.TryGetValue("java/lang/Object", out var o) ? o : null;
                 foreach (var i in interfaces)
@@ -573,9 +573,23 @@ namespace Android.Runtime
         {
             var types = ParameterTypes(signature, out _);
             var jargs = new JValue[types.Count];
+            var strings = new List<IntPtr>();
             for (int n = 0; n < types.Count; n++)
+            {
                 jargs[n] = JValue.Of(types[n], args[n]);
-            return CallVirtual(self, GetMethodID(GetObjectClass(self), name, signature), jargs);
+                if (args[n] is string)
+                    strings.Add(jargs[n].Read('L') is IntPtr h ? h : IntPtr.Zero);
+            }
+            try
+            {
+                return CallVirtual(self, GetMethodID(GetObjectClass(self), name, signature), jargs);
+            }
+            finally
+            {
+                // The Java strings made for the call are local references of this frame.
+                foreach (var h in strings)
+                    DeleteLocalRef(h);
+            }
         }
 
         /// <summary>Calls a static Java method by class, name and signature.</summary>

@@ -3,8 +3,9 @@
 // objects) and the jar's com.amazon.payments.AppPurchasingObserver with its PurchaseDataStorage,
 // which turns the service's responses into AppPurchasingObserverListener calls. The service
 // answers the user id request with a local user, knows no SKU (every SKU is reported
-// unavailable), and fails every purchase: nothing is ever paid. Answers come later, on the main
-// thread, through the registered observer, as Amazon's service sends them.
+// unavailable unless a test's own call puts it on sale), and fails every purchase: nothing is
+// ever paid. Answers come later, on the main thread, through the registered observer, as
+// Amazon's service sends them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,6 +24,19 @@ namespace JavaSide
         const string ListenerSig = "L" + Payments + "AppPurchasingObserverListener;";
 
         static IntPtr observer;
+
+        /// <summary>
+        /// The SKUs on sale: none, unless a test's own call puts one in (AddItem). Nothing is
+        /// ever bought: a purchase fails even for these.
+        /// </summary>
+        static readonly Dictionary<string, Item> catalogue = new Dictionary<string, Item>();
+
+        /// <summary>Puts an item on sale (for a test's own use): item data requests then report it.</summary>
+        public static void AddItem(string sku, string title, string description, string price)
+        {
+            lock (catalogue)
+                catalogue[sku] = new Item { Sku = sku, Title = title, Description = description, Price = price };
+        }
         static int lastRequest;
 
         #region Java-side state
@@ -160,17 +174,28 @@ namespace JavaSide
             return requestId;
         }
 
-        /// <summary>No SKU is on sale here: every SKU asked for comes back unavailable.</summary>
+        /// <summary>Reports the SKUs on sale with their data, and every other SKU asked for as unavailable.</summary>
         static string InitiateItemDataRequest(IntPtr skus)
         {
             var requestId = NewRequestId();
-            var asked = new HashSet<object>(JNIEnv.GetJavaState<HashSet<object>>(skus) ?? new HashSet<object>());
+            var items = new Dictionary<object, object>();
+            var unavailable = new HashSet<object>();
+            foreach (string sku in JNIEnv.GetJavaState<HashSet<object>>(skus) ?? new HashSet<object>())
+            {
+                Item item;
+                lock (catalogue)
+                    catalogue.TryGetValue(sku, out item);
+                if (item != null)
+                    items[sku] = JNIEnv.CreateJavaObject(Purchasing + "Item", item);
+                else
+                    unavailable.Add(sku);
+            }
             var response = new ItemDataResponse
             {
                 RequestId = requestId,
-                Status = asked.Count == 0 ? "SUCCESSFUL" : "SUCCESSFUL_WITH_UNAVAILABLE_SKUS",
-                Items = new Dictionary<object, object>(),
-                UnavailableSkus = asked,
+                Status = unavailable.Count == 0 ? "SUCCESSFUL" : "SUCCESSFUL_WITH_UNAVAILABLE_SKUS",
+                Items = items,
+                UnavailableSkus = unavailable,
             };
             Send("onItemDataResponse", "(L" + Purchasing + "ItemDataResponse;)V", JNIEnv.CreateJavaObject(Purchasing + "ItemDataResponse", response));
             return requestId;
