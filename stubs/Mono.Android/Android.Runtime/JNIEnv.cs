@@ -314,6 +314,9 @@ namespace Android.Runtime
                 return null;
             if (value is string text)
                 return type.IsAssignableFrom(typeof(string)) ? text : (object)new Java.Lang.String(text);
+            if (value is bool || value is int || value is long)
+                if (typeof(IJavaObject).IsAssignableFrom(type))
+                    return value is bool b ? new Java.Lang.Boolean(b) : value is int i ? (object)new Java.Lang.Integer(i) : new Java.Lang.Long((long)value);
             if (!(value is IntPtr handle))
                 return type == typeof(object) || value == null ? value : Convert.ChangeType(value, type);
             if (type == typeof(IntPtr))

@@ -139,6 +139,7 @@ namespace Java.Lang
     public abstract class BoxedValue<T> : Object, IConvertible
     {
         protected BoxedValue(T value) { Value = value; }
+        protected BoxedValue(T value, IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { Value = value; }
 
         protected T Value { get; }
 
@@ -190,5 +191,6 @@ namespace Java.Lang
     public sealed partial class String : BoxedValue<string>
     {
         public String(string value) : base(value) { }
+        String(IntPtr handle, JniHandleOwnership transfer) : base(JNIEnv.GetString(handle, JniHandleOwnership.DoNotTransfer), handle, transfer) { }
     }
 }
