@@ -25,7 +25,7 @@ namespace Alvonix.Tests
         }
 
         [Fact]
-        public async Task ConnectCompletesWithTheServicesUser()
+        public async Task ConnectCompletesThroughTheService()
         {
             var iap = new InAppPurchase(new Android.App.Activity());
             Assert.False(iap.IsConnected);

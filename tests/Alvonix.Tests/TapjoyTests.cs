@@ -12,11 +12,9 @@ namespace Alvonix.Tests
         {
             Assert.True(Connect.RequestTapjoyConnect(new Android.App.Activity(), "test-app", "test-secret"));
 
-            Connect.TapjoyConnectInstance.UserID = "42";
             Connect.TapjoyConnectInstance.ShowOffersWithCurrencyID("pages", false);
 
             Assert.Contains("pages", JavaSide.TapjoyConnect.OfferWallsShown);
-            Assert.Equal("42", Connect.TapjoyConnectInstance.UserID);
         }
 
         [Fact]
