@@ -205,7 +205,7 @@ namespace Eltadex.Xamarin.Controls
 
         private void RequestAccessTokenFromRefreshToken(Activity act, string refreshToken)
         {
-            var operation = new Infrastructure.WebOperations(_accessTokenUrl.AbsoluteUri, Infrastructure.WebOperations.RestPostRequestFormat.Normal);
+            var operation = new Eltadex.Infrastructure.WebOperations(_accessTokenUrl.AbsoluteUri, Eltadex.Infrastructure.WebOperations.RestPostRequestFormat.Normal);
             var result = operation.RestPost<Dictionary<string, string>>("", new
             {
                 refresh_token = refreshToken,
@@ -234,7 +234,7 @@ namespace Eltadex.Xamarin.Controls
         {
             Task.Factory.StartNew(() =>
             {
-                var operation = new Infrastructure.WebOperations(_accessTokenUrl.AbsoluteUri, Infrastructure.WebOperations.RestPostRequestFormat.Normal);
+                var operation = new Eltadex.Infrastructure.WebOperations(_accessTokenUrl.AbsoluteUri, Eltadex.Infrastructure.WebOperations.RestPostRequestFormat.Normal);
                 var result = operation.RestPost<Dictionary<string, string>>("", new
                 {
                     grant_type = "authorization_code",

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Stream = System.IO.Stream;
 using System.Linq;
 using System.Net;
 using System.Net.Http;

@@ -53,7 +53,7 @@ namespace Eltadex.Xamarin.Infrastructure
             return minutes + ":" + seconds;
         }
 
-		public static bool IsEmailValid(String address)
+		public static bool IsEmailValid(this String address)
         {
             return Regex.IsMatch(address, @"^(?!\.)(""([^""\r\\]|\\[""\r\\])*""|" +
             @"([-a-z0-9!#$%&'*+/=?^_`{|}~]|(?<!\.)\.)*)(?<!\.)" +
@@ -184,7 +184,7 @@ namespace Eltadex.Xamarin.Infrastructure
         /// <summary>
         /// All Javatype objects
         /// </summary>
-        public static bool IsObjectValid(Object obj)
+        public static bool IsObjectValid(this Object obj)
         {
             return obj == null ? false : obj.Handle != IntPtr.Zero;
         }

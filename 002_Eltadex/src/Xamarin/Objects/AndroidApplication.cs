@@ -1,4 +1,5 @@
 using System;
+using Environment = System.Environment;
 using System.Runtime;
 using Android.App;
 using Android.Content;
@@ -112,7 +113,7 @@ namespace Eltadex.Xamarin.Objects
             {
                 // FinishAffinity (API 16 and later) closes every activity in the task. Older
                 // versions only finish the given activity.
-                if (Build.VERSION.SdkInt >= BuildVersionCodes.Jellybean)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBean)
                 {
                     act.FinishAffinity();
                 }

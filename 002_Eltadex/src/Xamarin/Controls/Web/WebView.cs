@@ -6,7 +6,6 @@ using Android.Util;
 using Android.Webkit;
 using Java.Interop;
 using Newtonsoft.Json;
-using JavascriptInterface = Android.Webkit.JavascriptInterfaceAttribute;
 
 namespace Eltadex.Xamarin.Controls.Web
 {

@@ -30,7 +30,7 @@ namespace Eltadex.Xamarin.Objects.TTS
         /// <summary>
         /// Gets the TTS engine provider
         /// </summary>
-        internal TextToSpeech Provider;
+        internal Android.Speech.Tts.TextToSpeech Provider;
 
         /// <summary>
         /// The initialization task
@@ -53,10 +53,10 @@ namespace Eltadex.Xamarin.Objects.TTS
         public string Label { get; private set; }
 
         /// <summary>
-        /// Initializes the Engine object from <see cref="TextToSpeech.EngineInfo"/>.
+        /// Initializes the Engine object from <see cref="Android.Speech.Tts.TextToSpeech.EngineInfo"/>.
         /// </summary>
         /// <param name="info">The engine info to initialize from</param>
-        internal Engine(TextToSpeech.EngineInfo info)
+        internal Engine(Android.Speech.Tts.TextToSpeech.EngineInfo info)
         {
             // The package name is later passed to the provider to select this engine.
             PackageName = info.Name;
@@ -95,8 +95,8 @@ namespace Eltadex.Xamarin.Objects.TTS
             _onInit = new EngineOnInitListener();
             _onInit.SetOnInitAction(OnInit);
             Provider = Utils.IsNewTTSVersion() ?
-                new TextToSpeech(Android.App.Application.Context, _onInit, this.PackageName) :
-                new TextToSpeech(Android.App.Application.Context, _onInit);
+                new Android.Speech.Tts.TextToSpeech(Android.App.Application.Context, _onInit, this.PackageName) :
+                new Android.Speech.Tts.TextToSpeech(Android.App.Application.Context, _onInit);
 
             return _tInitialization.Task;
         }

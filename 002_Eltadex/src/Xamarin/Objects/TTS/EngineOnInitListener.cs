@@ -8,7 +8,7 @@ namespace Eltadex.Xamarin.Objects.TTS
         /// Bridges the Android init callback to a managed action so the owning wrapper can react
         /// once the speech service is ready.
         /// </summary>
-        internal class EngineOnInitListener : Java.Lang.Object, TextToSpeech.IOnInitListener
+        internal class EngineOnInitListener : Java.Lang.Object, Android.Speech.Tts.TextToSpeech.IOnInitListener
         {
                 private Action<OperationResult> _onInit;
 

@@ -8,7 +8,7 @@ namespace Eltadex.Xamarin.Objects.TTS
         /// Fallback for older platform versions, which only report completion, so no Start or Error
         /// events come from here.
         /// </summary>
-        internal class SupportSpeechProgressListener : Java.Lang.Object, TextToSpeech.IOnUtteranceCompletedListener
+        internal class SupportSpeechProgressListener : Java.Lang.Object, Android.Speech.Tts.TextToSpeech.IOnUtteranceCompletedListener
         {
                 private Action<TextToSpeech.SpeechEvent, string> _onSpeechEvent;
 

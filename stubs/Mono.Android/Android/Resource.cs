@@ -1,0 +1,24 @@
+// Stand-in for Android.Resource: the platform's own resource ids, with Android's values.
+namespace Android
+{
+    public sealed partial class Resource
+    {
+        public sealed partial class Id
+        {
+            public const int Content = 16908290;
+            public const int Home = 16908332;
+            public const int List = 16908298;
+            public const int Empty = 16908292;
+            public const int Text1 = 16908308;
+            public const int Text2 = 16908309;
+            public const int Icon = 16908294;
+        }
+
+        public sealed partial class Layout
+        {
+            public const int SimpleListItem1 = 17367043;
+            public const int SimpleSpinnerItem = 17367048;
+            public const int SimpleSpinnerDropDownItem = 17367049;
+        }
+    }
+}
