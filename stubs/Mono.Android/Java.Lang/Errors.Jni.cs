@@ -1,6 +1,6 @@
 // Stand-in for the Java errors the JNI stand-in (Android.Runtime.JNIEnv) raises, as Java would:
 // a class, method or field that no Java-side stand-in has, or a null object handle. Written by
-// the JNI part; Java.Lang.Throwable itself is the Java.Lang owner's.
+// the JNI part; Throwable and RuntimeException are the Java.Lang owner's (Lang.cs).
 using System;
 using Android.Runtime;
 
@@ -34,5 +34,12 @@ namespace Java.Lang
     public partial class NoClassDefFoundError : LinkageError
     {
         public NoClassDefFoundError(string message) : base(message) { }
+    }
+
+    [Register("java/lang/NullPointerException", DoNotGenerateAcw = true)]
+    public partial class NullPointerException : RuntimeException
+    {
+        public NullPointerException() { }
+        public NullPointerException(string message) : base(message) { }
     }
 }

@@ -34,8 +34,10 @@ namespace JavaSide
             }
             catch (Exception e)
             {
-                // On a phone an exception here ends the app; here it is reported and the queue goes on.
-                Console.Error.WriteLine("Java main thread: " + e);
+                // On a phone an exception here goes to the app's handlers and, unhandled, ends the
+                // app; here it is reported and the queue goes on.
+                if (!Android.Runtime.AndroidEnvironment.RaiseUnhandled(e))
+                    Console.Error.WriteLine("Java main thread: " + e);
             }
         }
     }
