@@ -16,6 +16,9 @@ namespace Eltadex.Infrastructure
             Normal,
             XML,
             JSON,
+            Bson,
+            FormUrlEncoded,
+            ProtoBufStream,
         }
 
         private static WebOperations _defaultInstance;
@@ -114,13 +117,13 @@ namespace Eltadex.Infrastructure
             return response.StatusCode == HttpStatusCode.OK && response.ResponseStatus == ResponseStatus.Completed && response.Data != null;
         }
 
-        public IRestResponse<T> RestGet<T>(string method, object data, params string[] fields) where T : new()
+        public IRestResponse<T> RestGet<T>(string method, object data = null, params string[] fields) where T : new()
         {
             var response = GetClient().Execute<T>(GetRestRequest(method, Method.GET, data, null, fields));
             return response;
         }
 
-        public Task<IRestResponse<T>> RestGetAsync<T>(string method, object data, params string[] fields) where T : new()
+        public Task<IRestResponse<T>> RestGetAsync<T>(string method, object data = null, params string[] fields) where T : new()
         {
             return Task<IRestResponse<T>>.Factory.StartNew(() => RestGet<T>(method, data, fields));
         }
@@ -174,9 +177,13 @@ namespace Eltadex.Infrastructure
 
             if (data != null)
             {
-                if (hasFiles || format == RestPostRequestFormat.Normal || methodType != Method.POST)
+                if (hasFiles || format == RestPostRequestFormat.Normal || format == RestPostRequestFormat.FormUrlEncoded || methodType != Method.POST)
                 {
                     request.AddObject(data);
+                }
+                else if (format == RestPostRequestFormat.Bson)
+                {
+                    request.AddParameter("application/bson", ToBson(data), ParameterType.RequestBody);
                 }
                 else
                 {
@@ -208,6 +215,18 @@ namespace Eltadex.Infrastructure
             }
 
             return request;
+        }
+
+        private static byte[] ToBson(object data)
+        {
+            using (var ms = new MemoryStream())
+            {
+                using (var writer = new Newtonsoft.Json.Bson.BsonDataWriter(ms))
+                {
+                    Newtonsoft.Json.JsonSerializer.CreateDefault().Serialize(writer, data);
+                }
+                return ms.ToArray();
+            }
         }
     }
 }

@@ -17,6 +17,7 @@ using Eltadex.Xamarin.Base.Infrastructure;
 using Eltadex.Xamarin.Base.SQLite;
 using Eltadex.Xamarin.Infrastructure;
 using Eltadex.Xamarin.Social.Facebook;
+using Network = Eltadex.Xamarin.Infrastructure.Network;
 
 namespace Eltadex.Xamarin
 {

@@ -240,9 +240,9 @@ namespace Eltadex.Xamarin.Objects.TTS
         private void OnInit(OperationResult status)
         {
             // On older versions the engine is chosen after init by calling SetEngineByPackageName
-            // with the label.
+            // with the package name.
             if (status == OperationResult.Error ||
-                (!Utils.IsNewTTSVersion() && Provider.SetEngineByPackageName(this.Label) == OperationResult.Error))
+                (!Utils.IsNewTTSVersion() && Provider.SetEngineByPackageName(this.PackageName) == OperationResult.Error))
             {
                 // SetResult throws if the task is already complete; TrySetResult below does not.
                 _tInitialization.SetResult(false);

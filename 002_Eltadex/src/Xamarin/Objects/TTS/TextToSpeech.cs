@@ -24,7 +24,13 @@ namespace Eltadex.Xamarin.Objects.TTS
                         Done,
                         SentenceStarted,
                         SentenceCompleted,
-                        Pause
+                        Pause,
+
+                        // The names the app's player service reads for the events above.
+                        Started = Start,
+                        Completed = Done,
+                        Stopped = Pause,
+                        BackPressed = SentenceStarted
                 }
 
                 /// <summary>

@@ -22,6 +22,18 @@ namespace Eltadex.Xamarin.Services.MediaPlayer
             Finished,
             Prepared,
             SeekComplete,
+            Stopped,
+            Paused,
+
+            // The names the app's player service and its listeners use for the states above.
+            Started = Playing,
+            PLAYING = Playing,
+            Completed = Finished,
+            End = Finished,
+            Error = ErrorPreparing,
+            ErrorOccurred = ErrorPreparing,
+            Invalid = FileNotFound,
+            FileDoesNotExists = FileNotFound,
         }
 
         public PlayerStatus Status { get; set; }
