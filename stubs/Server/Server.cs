@@ -8,7 +8,6 @@ using System.IO;
 using System.Linq;
 using System.Text.Json;
 using System.Text.Json.Nodes;
-using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Hosting.Server;
@@ -16,6 +15,7 @@ using Microsoft.AspNetCore.Hosting.Server.Features;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 
 namespace Stubs.Server
@@ -84,6 +84,8 @@ namespace Stubs.Server
                 }
                 return next(context);
             });
+            // Routing runs after the rewrite above.
+            app.UseRouting();
             backend.Map(app);
             librivox.Map(app);
             MapSites(app);
@@ -136,11 +138,11 @@ namespace Stubs.Server
         {
             var config = new ConfigurationBuilder().AddCommandLine(args).Build();
             var server = Build(args, "http://127.0.0.1:5080", config["data"]);
+            // A page's URL that names one of the app's hosts is read from this server too.
+            HostMap.Apply(server.BaseUrl);
             Console.WriteLine("Server stand-in listening on " + server.BaseUrl + " (Ctrl+C stops it)");
-            var done = new TaskCompletionSource();
-            Console.CancelKeyPress += (s, e) => { e.Cancel = true; done.TrySetResult(); };
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => done.TrySetResult();
-            done.Task.Wait();
+            // Ctrl+C or SIGTERM stop the host; then the server is stopped.
+            server._app.WaitForShutdownAsync().GetAwaiter().GetResult();
             server.Stop();
         }
     }
