@@ -4,6 +4,7 @@
 // the app's help page. Start it in-process with Server.Start(), or run it:
 //     dotnet run --project stubs/Server -- --urls http://127.0.0.1:5080 [--data <folder>]
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.Json;
@@ -110,9 +111,21 @@ namespace Stubs.Server
                 "<p>Documents read aloud. <a href=\"market://details?id=org.apache.cordova.Alvonix\">Get the app</a>.</p></body></html>", "text/html"));
         }
 
+        #region Test hooks (in-process only; the app has no way to these)
+
+        /// <summary>A coupon code store/RedeemCupon then accepts, once per account, for that many pages.</summary>
         public void AddCoupon(string code, int pages) => _backend.AddCoupon(code, pages);
 
+        /// <summary>Credits (or, negative, takes) pages of the account with that e-mail.</summary>
         public void AddPages(string email, int pages) => _backend.AddPages(email, pages);
+
+        /// <summary>What the app reported through users/LogExceptionDebug.</summary>
+        public List<LoggedException> LoggedExceptions => _backend.Exceptions;
+
+        /// <summary>The tickets users/SubmitTicket took.</summary>
+        public List<Ticket> Tickets => _backend.Tickets;
+
+        #endregion
 
         public void Stop()
         {
