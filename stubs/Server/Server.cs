@@ -47,6 +47,21 @@ namespace Stubs.Server
             Port = new Uri(BaseUrl).Port;
         }
 
+        private static readonly Lazy<Server> _shared = new Lazy<Server>(() =>
+        {
+            var server = Start();
+            HostMap.Apply(server.BaseUrl);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => server.DeleteTempDir();
+            return server;
+        });
+
+        /// <summary>
+        /// One server for the whole process, started on first use, with the host map pointing at
+        /// it (the map is process-wide, so tests running side by side should share this one
+        /// rather than each apply their own). It runs until the process ends; do not Stop it.
+        /// </summary>
+        public static Server Shared => _shared.Value;
+
         /// <summary>
         /// Starts the server on 127.0.0.1 (port 0: any free port). Without a data folder the state
         /// lives in memory and files go to a temporary folder removed by Stop; with one, state.json,
@@ -132,6 +147,11 @@ namespace Stubs.Server
             _backend.Stop();
             _app.StopAsync().GetAwaiter().GetResult();
             _app.DisposeAsync().AsTask().GetAwaiter().GetResult();
+            DeleteTempDir();
+        }
+
+        private void DeleteTempDir()
+        {
             if (_tempDir != null)
             {
                 try

@@ -12,33 +12,15 @@ using Xunit;
 
 namespace Alvonix.Tests
 {
-    /// <summary>One server stand-in for these tests, reached through the host map as the app reaches it.</summary>
-    public sealed class ServerFixture : IDisposable
-    {
-        public Server Server { get; } = Server.Start();
-
-        public ServerFixture()
-        {
-            HostMap.Apply(Server.BaseUrl);
-        }
-
-        public void Dispose() => Server.Stop();
-    }
-
     /// <summary>
     /// Calls shaped as the app's RestSharp 106 client sends them (WebOperations: JSON bodies once a
     /// user is set, form fields with a file part for uploads, query strings for RestGet), to the
     /// app's own host names.
     /// </summary>
-    public class ServerTests : IClassFixture<ServerFixture>
+    public class ServerTests
     {
         const string BACKEND = "https://app.backend.example/api/";
-        readonly ServerFixture _fixture;
-
-        public ServerTests(ServerFixture fixture)
-        {
-            _fixture = fixture;
-        }
+        readonly Server _server = Server.Shared;
 
         static JToken Call(string baseUrl, string method, object body = null, Dictionary<string, string> headers = null, Method verb = Method.POST)
         {
@@ -132,7 +114,7 @@ namespace Alvonix.Tests
         {
             var email = NewEmail();
             var (user, headers) = Register(email);
-            _fixture.Server.AddPages(email, -(int)user["PagesLeft"]);
+            _server.AddPages(email, -(int)user["PagesLeft"]);
             var project = Call(BACKEND, "project/Save", new { Id = 0, Name = "Empty", VoiceId = 1 }, headers);
 
             var upload = Upload(headers, (long)project["Id"], "note.txt", "Nothing will read this.");
@@ -145,7 +127,7 @@ namespace Alvonix.Tests
         public void CouponIsRedeemedOnlyWhenKnownAndOnlyOnce()
         {
             var (user, headers) = Register(NewEmail());
-            _fixture.Server.AddCoupon("TEST-10", 10);
+            _server.AddCoupon("TEST-10", 10);
 
             Assert.Equal(4, (int)Call(BACKEND, "store/RedeemCupon", new KeyValuePair<int, string>(0, "NOPE-1"), headers)["Status"]); // ProductNotFound
             var ok = Call(BACKEND, "store/RedeemCupon", new KeyValuePair<int, string>(0, "TEST-10"), headers);
