@@ -69,16 +69,17 @@ namespace Stubs.Server
         /// </summary>
         public static Server Start(int port = 0, string dataDir = null)
         {
-            return Build(new string[0], "http://127.0.0.1:" + port, dataDir);
+            return Build(new string[0], "http://127.0.0.1:" + port, dataDir, false);
         }
 
-        private static Server Build(string[] args, string urls, string dataDir)
+        private static Server Build(string[] args, string urls, string dataDir, bool isUrlsFromConfig)
         {
             var tempDir = dataDir == null ? Path.Combine(Path.GetTempPath(), "alvonix-server-" + Guid.NewGuid().ToString("N")) : null;
             var folder = Directory.CreateDirectory(dataDir ?? tempDir).FullName;
             var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
             builder.Logging.ClearProviders();
-            if (builder.Configuration["urls"] == null)
+            // In-process the asked port wins over any ASPNETCORE_URLS; the command line may name its own.
+            if (!isUrlsFromConfig || builder.Configuration["urls"] == null)
             {
                 builder.WebHost.UseUrls(urls);
             }
@@ -170,7 +171,7 @@ namespace Stubs.Server
         public static void Main(string[] args)
         {
             var config = new ConfigurationBuilder().AddCommandLine(args).Build();
-            var server = Build(args, "http://127.0.0.1:5080", config["data"]);
+            var server = Build(args, "http://127.0.0.1:5080", config["data"], true);
             // A page's URL that names one of the app's hosts is read from this server too.
             HostMap.Apply(server.BaseUrl);
             Console.WriteLine("Server stand-in listening on " + server.BaseUrl + " (Ctrl+C stops it)");
