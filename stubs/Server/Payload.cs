@@ -1,5 +1,5 @@
 // Part of the server stand-in (stubs/Server): reads a request the way the app's RestSharp 106
-// client sends it - a JSON body, an XML body, form fields (with file parts) or a query string.
+// client sends it - a JSON body, a BSON body, an XML body, form fields (with file parts) or a query string.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -47,6 +47,18 @@ namespace Stubs.Server
                     fields[f.Key] = f.Value.ToString();
                 }
                 return new Payload(fields) { File = form.Files.FirstOrDefault() };
+            }
+
+            if (request.ContentType != null && request.ContentType.StartsWith("application/bson"))
+            {
+                var bytes = new MemoryStream();
+                await request.Body.CopyToAsync(bytes);
+                bytes.Position = 0;
+                using (var bson = new Newtonsoft.Json.Bson.BsonDataReader(bytes))
+                {
+                    var token = Newtonsoft.Json.Linq.JToken.ReadFrom(bson);
+                    return new Payload(JsonNode.Parse(token.ToString(Newtonsoft.Json.Formatting.None), Options));
+                }
             }
 
             string body;

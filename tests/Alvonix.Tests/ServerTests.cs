@@ -45,7 +45,9 @@ namespace Alvonix.Tests
         /// <summary>Registers a new account; returns it and the v_* headers the app then sends.</summary>
         static (JToken user, Dictionary<string, string> headers) Register(string email)
         {
-            var res = Call("http://app.docreader.example/api/", "users/Register", UserAndDevice(email, "secret"));
+            // A new install's first call: WebOperations as AlvonixApp sets it, BSON to docreader.
+            var firstStart = new Eltadex.Infrastructure.WebOperations("http://app.docreader.example/api/", Eltadex.Infrastructure.WebOperations.RestPostRequestFormat.Bson);
+            var res = firstStart.RestPost<JObject>("users/Register", UserAndDevice(email, "secret")).Data;
             Assert.Equal(1, (int)res["Results"]);
             var user = res["Data"];
             return (user, new Dictionary<string, string> { { "v_id", (string)user["Id"] }, { "v_word", (string)user["Password"] }, { "v_met", "2" }, { "v_plat", "1" } });
