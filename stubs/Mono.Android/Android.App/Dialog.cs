@@ -9,7 +9,7 @@ using Android.Views;
 
 namespace Android.App
 {
-    public partial class Dialog : Java.Lang.Object
+    public partial class Dialog : Java.Lang.Object, IDialogInterface
     {
         public Dialog(Context context)
         {

@@ -1,0 +1,366 @@
+// Stand-in for more android.widget classes the app builds and reads: buttons and text fields,
+// progress and seek bars (whose touch events the user raises), scroll and relative layouts,
+// spinners, expandable lists, array adapters and the search view.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+
+namespace Android.Widget
+{
+    public partial class Button : TextView
+    {
+        public Button(Context context) : base(context) { }
+        public Button(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected Button(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    public partial class EditText : TextView
+    {
+        public EditText(Context context) : base(context) { Focusable = true; }
+        public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { Focusable = true; }
+        protected EditText(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    public partial class CompoundButton : Button
+    {
+        public CompoundButton(Context context) : base(context) { }
+        protected CompoundButton(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        public bool Checked { get; set; }
+
+        public override bool PerformClick()
+        {
+            if (Enabled)
+                Checked = !Checked;
+            return base.PerformClick();
+        }
+    }
+
+    public partial class CheckBox : CompoundButton
+    {
+        public CheckBox(Context context) : base(context) { }
+        protected CheckBox(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    public partial class ProgressBar : View
+    {
+        int progress;
+
+        public ProgressBar(Context context) : base(context) { }
+        public ProgressBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected ProgressBar(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        public int Max { get; set; } = 100;
+
+        public bool Indeterminate { get; set; }
+
+        /// <summary>Kept between 0 and Max.</summary>
+        public virtual int Progress
+        {
+            get { return progress; }
+            set { progress = Math.Max(0, Math.Min(value, Max)); }
+        }
+    }
+
+    public partial class SeekBar : ProgressBar
+    {
+        public SeekBar(Context context) : base(context) { }
+        public SeekBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected SeekBar(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        public event EventHandler<StartTrackingTouchEventArgs> StartTrackingTouch;
+        public event EventHandler<StopTrackingTouchEventArgs> StopTrackingTouch;
+        public event EventHandler<ProgressChangedEventArgs> ProgressChanged;
+
+        /// <summary>The user drags the thumb to a position: start, progress changes, stop.</summary>
+        public void Drag(int progress)
+        {
+            StartTrackingTouch?.Invoke(this, new StartTrackingTouchEventArgs(this));
+            Progress = progress;
+            ProgressChanged?.Invoke(this, new ProgressChangedEventArgs(this, Progress, true));
+            StopTrackingTouch?.Invoke(this, new StopTrackingTouchEventArgs(this));
+        }
+
+        public partial class StartTrackingTouchEventArgs : EventArgs
+        {
+            public StartTrackingTouchEventArgs(SeekBar seekBar) { SeekBar = seekBar; }
+            public SeekBar SeekBar { get; }
+        }
+
+        public partial class StopTrackingTouchEventArgs : EventArgs
+        {
+            public StopTrackingTouchEventArgs(SeekBar seekBar) { SeekBar = seekBar; }
+            public SeekBar SeekBar { get; }
+        }
+
+        public partial class ProgressChangedEventArgs : EventArgs
+        {
+            public ProgressChangedEventArgs(SeekBar seekBar, int progress, bool fromUser) { SeekBar = seekBar; Progress = progress; FromUser = fromUser; }
+            public SeekBar SeekBar { get; }
+            public int Progress { get; }
+            public bool FromUser { get; }
+        }
+    }
+
+    public partial class ScrollView : FrameLayout
+    {
+        public ScrollView(Context context) : base(context) { }
+        public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected ScrollView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    public partial class RelativeLayout : ViewGroup
+    {
+        public RelativeLayout(Context context) : base(context) { }
+        public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public RelativeLayout(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
+        protected RelativeLayout(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    public partial interface ISpinnerAdapter : IAdapter
+    {
+    }
+
+    /// <summary>A drop-down: its rows come from the adapter; the user picks one with SetSelection.</summary>
+    public partial class Spinner : AdapterView
+    {
+        public Spinner(Context context) : base(context) { }
+        public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected Spinner(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        ISpinnerAdapter adapter;
+
+        public ISpinnerAdapter Adapter
+        {
+            get { return adapter; }
+            set
+            {
+                adapter = value;
+                SelectedItemPosition = adapter != null && adapter.Count > 0 ? 0 : -1;
+            }
+        }
+
+        public Java.Lang.Object SelectedItem
+        {
+            get { return SelectedItemPosition >= 0 && adapter != null ? adapter.GetItem(SelectedItemPosition) : null; }
+        }
+
+        protected override View RowView(int position)
+        {
+            return adapter?.GetView(position, null, this);
+        }
+    }
+
+    /// <summary>Groups with their children; tapping a child raises ChildClick.</summary>
+    public partial class ExpandableListView : ListView
+    {
+        IExpandableListAdapter expandableAdapter;
+
+        public ExpandableListView(Context context) : base(context) { }
+        public ExpandableListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected ExpandableListView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        public IExpandableListAdapter ExpandableListAdapter
+        {
+            get { return expandableAdapter; }
+        }
+
+        public event EventHandler<ChildClickEventArgs> ChildClick;
+
+        public void SetAdapter(IExpandableListAdapter adapter)
+        {
+            expandableAdapter = adapter;
+        }
+
+        public void SetIndicatorBounds(int left, int right)
+        {
+        }
+
+        public void SetIndicatorBoundsRelative(int start, int end)
+        {
+        }
+
+        /// <summary>The child's row, built by the adapter.</summary>
+        public View GetChildView(int groupPosition, int childPosition)
+        {
+            var count = expandableAdapter.GetChildrenCount(groupPosition);
+            return expandableAdapter.GetChildView(groupPosition, childPosition, childPosition == count - 1, null, this);
+        }
+
+        /// <summary>The user taps a child row.</summary>
+        public bool PerformChildClick(int groupPosition, int childPosition)
+        {
+            var view = GetChildView(groupPosition, childPosition);
+            var args = new ChildClickEventArgs(this, view, groupPosition, childPosition, childPosition);
+            ChildClick?.Invoke(this, args);
+            return args.Handled;
+        }
+
+        public partial class ChildClickEventArgs : EventArgs
+        {
+            public ChildClickEventArgs(ExpandableListView parent, View clickedView, int groupPosition, int childPosition, long id)
+            {
+                Parent = parent;
+                ClickedView = clickedView;
+                GroupPosition = groupPosition;
+                ChildPosition = childPosition;
+                Id = id;
+            }
+
+            public ExpandableListView Parent { get; }
+            public View ClickedView { get; }
+            public int GroupPosition { get; }
+            public int ChildPosition { get; }
+            public long Id { get; }
+            public bool Handled { get; set; } = true;
+        }
+    }
+
+    /// <summary>Items shown as text rows (the row's text view is the one with id Android.Resource.Id.Text1, or the row itself).</summary>
+    public partial class ArrayAdapter : BaseAdapter, ISpinnerAdapter
+    {
+        protected readonly List<object> items = new List<object>();
+        readonly int resource;
+
+        public ArrayAdapter(Context context, int textViewResourceId)
+        {
+            Context = context;
+            resource = textViewResourceId;
+        }
+
+        public ArrayAdapter(Context context, int textViewResourceId, System.Collections.IList objects)
+            : this(context, textViewResourceId)
+        {
+            foreach (var o in objects)
+                items.Add(o);
+        }
+
+        protected ArrayAdapter(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        public Context Context { get; }
+
+        public int DropDownViewResource { get; private set; }
+
+        public override int Count
+        {
+            get { return items.Count; }
+        }
+
+        public static ArrayAdapter CreateFromResource(Context context, int textArrayResId, int textViewResId)
+        {
+            return new ArrayAdapter(context, textViewResId, context.Resources.GetStringArray(textArrayResId));
+        }
+
+        public void SetDropDownViewResource(int resource)
+        {
+            DropDownViewResource = resource;
+        }
+
+        public override Java.Lang.Object GetItem(int position)
+        {
+            var item = items[position];
+            return item as Java.Lang.Object ?? new Java.Lang.String(item?.ToString());
+        }
+
+        public override long GetItemId(int position)
+        {
+            return position;
+        }
+
+        public override View GetView(int position, View convertView, ViewGroup parent)
+        {
+            var view = convertView ?? LayoutInflater.From(Context).Inflate(resource, parent, false);
+            var text = view as TextView ?? view.FindViewById<TextView>(Android.Resource.Id.Text1);
+            text.Text = items[position]?.ToString();
+            return view;
+        }
+
+        protected void AddItem(object item)
+        {
+            items.Add(item);
+            NotifyDataSetChanged();
+        }
+
+        public void Clear()
+        {
+            items.Clear();
+            NotifyDataSetChanged();
+        }
+    }
+
+    public partial class ArrayAdapter<T> : ArrayAdapter
+    {
+        public ArrayAdapter(Context context, int textViewResourceId) : base(context, textViewResourceId) { }
+        public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects) : base(context, textViewResourceId, (System.Collections.IList)new List<T>(objects)) { }
+        protected ArrayAdapter(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        public new T GetItem(int position)
+        {
+            return (T)items[position];
+        }
+
+        public void Add(T item)
+        {
+            AddItem(item);
+        }
+
+        public void AddAll(ICollection<T> collection)
+        {
+            foreach (var item in collection)
+                items.Add(item);
+            NotifyDataSetChanged();
+        }
+    }
+
+    /// <summary>The search field: the user types a query and submits it, or closes the field.</summary>
+    public partial class SearchView : LinearLayout
+    {
+        IOnQueryTextListener queryListener;
+        IOnCloseListener closeListener;
+
+        public SearchView(Context context) : base(context) { }
+        protected SearchView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        public string Query { get; private set; } = "";
+
+        public string QueryHint { get; set; }
+
+        public void SetOnQueryTextListener(IOnQueryTextListener listener)
+        {
+            queryListener = listener;
+        }
+
+        public void SetOnCloseListener(IOnCloseListener listener)
+        {
+            closeListener = listener;
+        }
+
+        public void SetQuery(string query, bool submit)
+        {
+            Query = query ?? "";
+            queryListener?.OnQueryTextChange(Query);
+            if (submit)
+                queryListener?.OnQueryTextSubmit(Query);
+        }
+
+        public void Close()
+        {
+            if (closeListener == null || !closeListener.OnClose())
+                SetQuery("", false);
+        }
+
+        public partial interface IOnQueryTextListener : IJavaObject
+        {
+            bool OnQueryTextChange(string newText);
+            bool OnQueryTextSubmit(string query);
+        }
+
+        public partial interface IOnCloseListener : IJavaObject
+        {
+            bool OnClose();
+        }
+    }
+}
