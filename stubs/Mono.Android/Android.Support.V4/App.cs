@@ -345,24 +345,78 @@ namespace Android.Support.V4.View
     public partial class ViewPager : ViewGroup
     {
         IOnPageChangeListener pageChangeListener;
+        PagerAdapter adapter;
+        Java.Lang.Object page;
+        int pagePosition = -1;
+        int currentItem;
 
         public ViewPager(Context context) : base(context) { }
         public ViewPager(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
         protected ViewPager(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
-        public int CurrentItem { get; private set; }
+        /// <summary>The adapter; the current page is asked of it at once.</summary>
+        public PagerAdapter Adapter
+        {
+            get { return adapter; }
+            set
+            {
+                DropPage();
+                if (adapter != null)
+                    adapter.DataSetChanged -= OnDataSetChanged;
+                adapter = value;
+                if (adapter != null)
+                    adapter.DataSetChanged += OnDataSetChanged;
+                currentItem = 0;
+                ShowPage();
+            }
+        }
+
+        public int CurrentItem
+        {
+            get { return currentItem; }
+            set { SetCurrentItem(value, true); }
+        }
 
         public void SetOnPageChangeListener(IOnPageChangeListener listener)
         {
             pageChangeListener = listener;
         }
 
+        /// <summary>Moves to the page (kept within the adapter's pages) and tells the listener.</summary>
         public void SetCurrentItem(int item, bool smoothScroll)
         {
-            if (item == CurrentItem)
+            if (adapter != null)
+                item = Math.Max(0, Math.Min(item, adapter.Count - 1));
+            if (item == currentItem && page != null)
                 return;
-            CurrentItem = item;
+            currentItem = item;
+            DropPage();
+            ShowPage();
             pageChangeListener?.OnPageSelected(item);
+        }
+
+        void OnDataSetChanged(object sender, EventArgs e)
+        {
+            if (page != null && adapter.GetItemPosition(page) == PagerAdapter.PositionUnchanged)
+                return;
+            DropPage();
+            ShowPage();
+        }
+
+        void DropPage()
+        {
+            if (page != null && adapter != null)
+                adapter.DestroyItem(this, pagePosition, page);
+            page = null;
+            pagePosition = -1;
+        }
+
+        void ShowPage()
+        {
+            if (adapter == null || currentItem >= adapter.Count)
+                return;
+            page = adapter.InstantiateItem(this, currentItem);
+            pagePosition = currentItem;
         }
 
         public override bool OnInterceptTouchEvent(MotionEvent ev)
@@ -382,6 +436,42 @@ namespace Android.Support.V4.View
             public virtual void OnPageScrollStateChanged(int state) { }
             public virtual void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels) { }
             public virtual void OnPageSelected(int position) { }
+        }
+    }
+
+    /// <summary>The pages of a ViewPager: it asks for the page on show and gives back the one it leaves.</summary>
+    public abstract partial class PagerAdapter : Java.Lang.Object
+    {
+        public const int PositionUnchanged = -1;
+        public const int PositionNone = -2;
+
+        protected PagerAdapter() { }
+        protected PagerAdapter(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        public abstract int Count { get; }
+
+        public abstract bool IsViewFromObject(Android.Views.View view, Java.Lang.Object @object);
+
+        public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position)
+        {
+            throw new Java.Lang.RuntimeException("Required method instantiateItem was not overridden");
+        }
+
+        public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
+        {
+            throw new Java.Lang.RuntimeException("Required method destroyItem was not overridden");
+        }
+
+        public virtual int GetItemPosition(Java.Lang.Object @object)
+        {
+            return PositionUnchanged;
+        }
+
+        public event EventHandler DataSetChanged;
+
+        public virtual void NotifyDataSetChanged()
+        {
+            DataSetChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 }

@@ -68,7 +68,7 @@ namespace Android.Views
 
         public IViewParent Parent { get; internal set; }
 
-        public Animation Animation { get; set; }
+        public Android.Views.Animations.Animation Animation { get; set; }
 
         public ScrollbarStyles ScrollBarStyle { get; set; }
 
@@ -145,7 +145,7 @@ namespace Android.Views
             return true;
         }
 
-        public void StartAnimation(Animation animation)
+        public void StartAnimation(Android.Views.Animations.Animation animation)
         {
             Animation = animation;
             animation.Start();
