@@ -1,8 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using Android.App;
 using Android.Content;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
 using Eltadex.Xamarin.Controls;
+using Eltadex.Xamarin.Controls.Fragments;
 using Eltadex.Xamarin.Objects;
 using Xunit;
 
@@ -62,6 +68,63 @@ namespace Alvonix.Tests
             list.ClickItem(1);
             Assert.Equal(1, picked);
             Assert.True(list.IsShowing);
+        }
+    
+        [Fact]
+        public void ActivityUIShowsAndHidesTheLoadingDialog()
+        {
+            var act = new Activity();
+            var ui = new ActivityUI(act);
+
+            ui.ShowLoading("Loading", "Please wait...");
+            Looper.MainLooper.WaitIdle();
+            var dialog = ((DialogFragment)act.FragmentManager.FindFragmentByTag("progresDialogFragment")).Dialog;
+            Assert.True(dialog.IsShowing);
+            Assert.Equal("Loading", dialog.Title);
+            Assert.Equal("Please wait...", ((ProgressDialog)dialog).Message);
+
+            ui.HideLoading();
+            Looper.MainLooper.WaitIdle();
+            Assert.False(dialog.IsShowing);
+            Assert.Null(act.FragmentManager.FindFragmentByTag("progresDialogFragment"));
+        }
+
+        [Fact]
+        public void FileListShowsFoldersAndWantedFilesAndHandsOnTheTappedFile()
+        {
+            var root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "picker-" + Guid.NewGuid().ToString("N")));
+            Directory.CreateDirectory(Path.Combine(root.FullName, "books"));
+            File.WriteAllText(Path.Combine(root.FullName, "books", "inner.pdf"), "x");
+            File.WriteAllText(Path.Combine(root.FullName, "a.PDF"), "x");
+            File.WriteAllText(Path.Combine(root.FullName, "b.txt"), "x");
+            File.WriteAllText(Path.Combine(root.FullName, ".hidden.pdf"), "x");
+            LayoutInflater.Layouts[Eltadex.Xamarin.Resource.Layout.file_picker_list_item] = (ctx, parent) =>
+            {
+                var row = new LinearLayout(ctx);
+                row.AddView(new ImageView(ctx) { Id = Eltadex.Xamarin.Resource.Id.file_picker_image });
+                row.AddView(new TextView(ctx) { Id = Eltadex.Xamarin.Resource.Id.file_picker_text });
+                return row;
+            };
+            FileSystemInfo picked = null;
+            var fragment = new FileListFragment
+            {
+                FilesExtensionsToDisplay = new List<string> { ".pdf" },
+                InitialDirectory = root.FullName,
+                OnItemClick = f => picked = f,
+            };
+            var act = new Android.Support.V4.App.FragmentActivity();
+            act.SupportFragmentManager.BeginTransaction().Add(fragment, "files").Commit();
+            Looper.MainLooper.WaitIdle();
+
+            Func<string[]> rows = () => fragment.ListView.Rows.Select(r => r.FindViewById<TextView>(Eltadex.Xamarin.Resource.Id.file_picker_text).Text).ToArray();
+            Assert.Equal(new[] { "..", "books", "a.PDF" }, rows());
+
+            fragment.ListView.PerformItemClick(1);
+            Assert.Equal(new[] { "..", "inner.pdf" }, rows());
+            fragment.ListView.PerformItemClick(0);
+            fragment.ListView.PerformItemClick(2);
+            Assert.Equal(Path.Combine(root.FullName, "a.PDF"), picked.FullName);
+            root.Delete(true);
         }
     }
 }
