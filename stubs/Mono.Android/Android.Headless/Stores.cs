@@ -8,21 +8,59 @@ using Android.Database;
 
 namespace Android.Headless
 {
-    /// <summary>One named preferences file, held in memory for the run.</summary>
+    /// <summary>
+    /// One named preferences file: held in memory and saved, on each commit, as
+    /// data/&lt;package&gt;/shared_prefs/&lt;name&gt;.txt under the device folder (one "type key value" line each).
+    /// </summary>
     public sealed partial class SharedPreferences : Java.Lang.Object, ISharedPreferences
     {
         static readonly Dictionary<string, SharedPreferences> files = new Dictionary<string, SharedPreferences>();
 
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        readonly string path;
+
+        SharedPreferences(string name)
+        {
+            path = System.IO.Path.Combine(Device.Folder("data", Device.PackageName, "shared_prefs"), Uri.EscapeDataString(name) + ".txt");
+            if (!System.IO.File.Exists(path))
+                return;
+            foreach (var line in System.IO.File.ReadAllLines(path))
+            {
+                var parts = line.Split(new[] { ' ' }, 3);
+                if (parts.Length < 3)
+                    continue;
+                var key = Uri.UnescapeDataString(parts[1]);
+                var text = Uri.UnescapeDataString(parts[2]);
+                switch (parts[0])
+                {
+                    case "bool": values[key] = bool.Parse(text); break;
+                    case "int": values[key] = int.Parse(text, CultureInfo.InvariantCulture); break;
+                    case "long": values[key] = long.Parse(text, CultureInfo.InvariantCulture); break;
+                    case "float": values[key] = float.Parse(text, CultureInfo.InvariantCulture); break;
+                    default: values[key] = text; break;
+                }
+            }
+        }
 
         public static SharedPreferences Get(string name)
         {
             lock (files)
             {
                 if (!files.TryGetValue(name ?? "", out var prefs))
-                    files[name ?? ""] = prefs = new SharedPreferences();
+                    files[name ?? ""] = prefs = new SharedPreferences(name ?? "");
                 return prefs;
             }
+        }
+
+        void Save()
+        {
+            var lines = new List<string>();
+            foreach (var kv in values)
+            {
+                var type = kv.Value is bool ? "bool" : kv.Value is int ? "int" : kv.Value is long ? "long" : kv.Value is float ? "float" : "string";
+                lines.Add(type + " " + Uri.EscapeDataString(kv.Key) + " " + Uri.EscapeDataString(Convert.ToString(kv.Value, CultureInfo.InvariantCulture)));
+            }
+            System.IO.File.WriteAllLines(path, lines);
         }
 
         public IDictionary<string, object> All
@@ -109,6 +147,7 @@ namespace Android.Headless
                         else
                             owner.values[kv.Key] = kv.Value;
                     }
+                    owner.Save();
                 }
                 return true;
             }
