@@ -14,6 +14,26 @@ namespace Android
             public const int Icon = 16908294;
         }
 
+        public sealed partial class Drawable
+        {
+            public const int IcDelete = 17301533;
+            public const int IcMenuCamera = 17301559;
+            /// <summary>ic_menu_close_clear_cancel.</summary>
+            public const int IcMenuClose = 17301560;
+            public const int IcMenuDelete = 17301564;
+            public const int IcMenuEdit = 17301566;
+            public const int IcMenuGallery = 17301567;
+            public const int IcMenuInfoDetails = 17301569;
+            public const int IcMenuPreferences = 17301577;
+            public const int IcMenuSave = 17301582;
+            public const int IcMenuSend = 17301584;
+        }
+
+        public sealed partial class Color
+        {
+            public const int Transparent = 17170445;
+        }
+
         public sealed partial class Layout
         {
             public const int SimpleListItem1 = 17367043;
