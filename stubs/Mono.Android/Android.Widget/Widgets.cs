@@ -31,6 +31,7 @@ namespace Android.Widget
             public LayoutParams(int width, int height) : base(width, height) { }
             public LayoutParams(int width, int height, float weight) : base(width, height) { Weight = weight; }
             public float Weight { get; set; }
+            public GravityFlags Gravity { get; set; }
         }
     }
 

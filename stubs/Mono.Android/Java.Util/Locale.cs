@@ -97,3 +97,35 @@ namespace Java.Security
     {
     }
 }
+
+namespace Java.Util
+{
+    /// <summary>Stand-in for java.util.Currency: the currency of a locale's country.</summary>
+    public sealed partial class Currency : Java.Lang.Object
+    {
+        readonly System.Globalization.RegionInfo region;
+
+        Currency(System.Globalization.RegionInfo region)
+        {
+            this.region = region;
+        }
+
+        public string CurrencyCode
+        {
+            get { return region.ISOCurrencySymbol; }
+        }
+
+        public string Symbol
+        {
+            get { return region.CurrencySymbol; }
+        }
+
+        /// <summary>A locale without a country has no currency (Java throws IllegalArgumentException).</summary>
+        public static Currency GetInstance(Locale locale)
+        {
+            if (string.IsNullOrEmpty(locale?.Country))
+                throw new Java.Lang.IllegalArgumentException("No currency for " + locale);
+            return new Currency(new System.Globalization.RegionInfo(locale.Country));
+        }
+    }
+}
