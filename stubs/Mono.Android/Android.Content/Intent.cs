@@ -43,6 +43,11 @@ namespace Android.Content
             Component = new ComponentName(packageContext, type);
         }
 
+        public Intent(Context packageContext, Java.Lang.Class cls)
+            : this(packageContext, cls.Type)
+        {
+        }
+
         public Intent(Intent other)
         {
             Action = other.Action;

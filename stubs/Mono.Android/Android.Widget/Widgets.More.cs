@@ -109,6 +109,7 @@ namespace Android.Widget
     {
         public ScrollView(Context context) : base(context) { }
         public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public ScrollView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs) { }
         protected ScrollView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 
@@ -118,6 +119,10 @@ namespace Android.Widget
         public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public RelativeLayout(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
         protected RelativeLayout(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        public GravityFlags Gravity { get; private set; }
+
+        public void SetGravity(GravityFlags gravity) { Gravity = gravity; }
     }
 
     public partial interface ISpinnerAdapter : IAdapter
