@@ -137,6 +137,10 @@ namespace Android.OS
                 }
                 catch (Exception e)
                 {
+                    // As in Xamarin.Android, the app's handlers hear it first; unhandled, it
+                    // would end the app: it is recorded and the loop goes on.
+                    if (Android.Runtime.AndroidEnvironment.RaiseUnhandled(e))
+                        continue;
                     lock (Android.Headless.Device.Crashes)
                         Android.Headless.Device.Crashes.Add(e);
                     Console.Error.WriteLine("UI thread: " + e);
