@@ -71,8 +71,12 @@ namespace Android.Media
             AudioStreamType = streamType;
         }
 
+        /// <summary>A local file that is not there fails at once (as Android opens it here); a URL is read when prepared.</summary>
         public void SetDataSource(string path)
         {
+            var remote = path != null && (path.StartsWith("http://") || path.StartsWith("https://"));
+            if (!remote && !File.Exists(path))
+                throw new Java.IO.IOException("setDataSource failed: " + path);
             lock (gate)
             {
                 Require("setDataSource", PlayerState.Idle);
