@@ -32,14 +32,14 @@ namespace Alvonix.Tests
         }
 
         [Fact]
-        public void RunStoresRowsAndReturnsWhatTheWorkReturns()
+        public async System.Threading.Tasks.Task RunStoresRowsAndReturnsWhatTheWorkReturns()
         {
             db.Run(c => c.Insert(new Note { Text = "first" }));
-            var count = db.RunAsync(c =>
+            var count = await db.RunAsync(c =>
             {
                 c.Insert(new Note { Text = "second" });
                 return c.Table<Note>().Count();
-            }).Result;
+            });
 
             Assert.Equal(2, count);
             Assert.Equal(new[] { "first", "second" }, db.Run(c => c.Table<Note>().OrderBy(n => n.Id).Select(n => n.Text).ToList()));
@@ -59,15 +59,14 @@ namespace Alvonix.Tests
         }
 
         [Fact]
-        public void RunAsyncFaultsAndRollsBackOnError()
+        public async System.Threading.Tasks.Task RunAsyncFaultsAndRollsBackOnError()
         {
-            var task = db.RunAsync(c =>
+            await Assert.ThrowsAsync<SQLiteException>(() => db.RunAsync(c =>
             {
                 c.Insert(new Note { Text = "lost" });
                 c.Execute("insert into Missing values (1)");
-            });
+            }));
 
-            Assert.IsType<SQLiteException>(Assert.Throws<AggregateException>(() => task.Wait()).InnerException);
             Assert.Equal(0, db.Run(c => c.Table<Note>().Count()));
         }
     }

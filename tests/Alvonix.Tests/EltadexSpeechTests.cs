@@ -36,13 +36,13 @@ namespace Alvonix.Tests
         }
 
         [Fact]
-        public void PlayingTextRaisesStartedPerSentenceAndCompleted()
+        public async System.Threading.Tasks.Task PlayingTextRaisesStartedPerSentenceAndCompleted()
         {
             var tts = Start();
             var (events, done) = Listen(tts, TextToSpeech.SpeechEvent.Completed);
-            Assert.Equal(2, tts.SetTextAsync("Hi. Bye.").Result.Count);
+            Assert.Equal(2, (await tts.SetTextAsync("Hi. Bye.")).Count);
 
-            Assert.True(tts.PlayAsync().Result);
+            Assert.True(await tts.PlayAsync());
             Assert.True(done.Wait(TimeSpan.FromSeconds(30)), "speech did not complete");
 
             var types = events.Select(e => e.Type).ToList();
@@ -53,15 +53,15 @@ namespace Alvonix.Tests
         }
 
         [Fact]
-        public void PausingRaisesStoppedInsteadOfCompleted()
+        public async System.Threading.Tasks.Task PausingRaisesStoppedInsteadOfCompleted()
         {
             var tts = Start();
             var (events, stopped) = Listen(tts, TextToSpeech.SpeechEvent.Stopped);
-            tts.SetTextAsync("This is the first sentence, long enough to be stopped. This one is never spoken.").Wait();
+            await tts.SetTextAsync("This is the first sentence, long enough to be stopped. This one is never spoken.");
             var started = new ManualResetEventSlim();
             tts.OnSpeechEvent += (s, e) => { if (e.Type == TextToSpeech.SpeechEvent.Started) started.Set(); };
 
-            tts.PlayAsync().Wait();
+            await tts.PlayAsync();
             Assert.True(started.Wait(TimeSpan.FromSeconds(30)));
             tts.Pause();
 

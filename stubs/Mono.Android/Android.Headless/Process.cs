@@ -7,7 +7,10 @@ namespace Android.Headless
 {
     public static partial class Device
     {
+        // The stand-in is the app's process here, which is what a module initializer is for.
+#pragma warning disable CA2255
         [ModuleInitializer]
+#pragma warning restore CA2255
         internal static void StartProcess()
         {
             System.Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Folder("data", PackageName, "files"));
