@@ -256,7 +256,8 @@ namespace Android.App
         internal void PerformStart() { State = ActivityState.Started; OnStart(); }
         internal void PerformRestart() { OnRestart(); }
         internal void PerformPostCreate(Bundle state) { OnPostCreate(state); }
-        internal virtual void PerformResume() { State = ActivityState.Resumed; OnResume(); OnPostResume(); }
+        internal void PerformResume() { State = ActivityState.Resumed; OnResume(); DispatchResumeFragments(); OnPostResume(); BuildOptionsMenu(); }
+        internal virtual void DispatchResumeFragments() { }
         internal void PerformPause() { State = ActivityState.Paused; OnPause(); }
         internal void PerformStop() { State = ActivityState.Stopped; OnStop(); }
         internal void PerformDestroy() { State = ActivityState.Destroyed; OnDestroy(); }

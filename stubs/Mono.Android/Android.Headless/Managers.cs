@@ -86,6 +86,15 @@ namespace Android.Headless
             {
                 var top = CurrentActivity;
                 var flags = intent.Flags;
+                // The manifest's launch mode: singleTop reuses the activity on top, singleTask the
+                // one in the task (clearing those above it).
+                if (Activities.TryGetValue(type, out var declared))
+                {
+                    if (declared.LaunchMode == Android.Content.PM.LaunchMode.SingleTop)
+                        flags |= ActivityFlags.SingleTop;
+                    else if (declared.LaunchMode == Android.Content.PM.LaunchMode.SingleTask || declared.LaunchMode == Android.Content.PM.LaunchMode.SingleInstance)
+                        flags |= ActivityFlags.ClearTop;
+                }
                 Activity existing;
                 lock (BackStack)
                     existing = BackStack.LastOrDefault(a => a.GetType() == type && !a.IsFinishing);

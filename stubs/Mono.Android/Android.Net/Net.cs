@@ -5,7 +5,7 @@ using Android.Runtime;
 
 namespace Android.Net
 {
-    public abstract partial class Uri : Java.Lang.Object
+    public abstract partial class Uri : Java.Lang.Object, Android.OS.IParcelable
     {
         public static readonly Uri Empty = new StringUri("");
 

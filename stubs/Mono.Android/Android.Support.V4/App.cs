@@ -54,7 +54,11 @@ namespace Android.Support.V4.App
 
         public void SetHasOptionsMenu(bool hasMenu)
         {
+            if (HasOptionsMenu == hasMenu)
+                return;
             HasOptionsMenu = hasMenu;
+            if (Activity != null && Activity.State == Android.App.ActivityState.Resumed)
+                Activity.InvalidateOptionsMenu();
         }
 
         public string GetString(int resId)
@@ -220,9 +224,8 @@ namespace Android.Support.V4.App
         {
         }
 
-        internal override void PerformResume()
+        internal override void DispatchResumeFragments()
         {
-            base.PerformResume();
             OnResumeFragments();
         }
 
@@ -288,12 +291,18 @@ namespace Android.Support.V4.App
             fragment.Tag = tag;
             added.Add(fragment);
             fragment.PerformAdd(activity, containerId == 0 ? null : activity.FindViewById(containerId) as ViewGroup);
+            if (fragment.HasOptionsMenu && activity.State == Android.App.ActivityState.Resumed)
+                activity.InvalidateOptionsMenu();
         }
 
         internal void Remove(Fragment fragment)
         {
-            if (added.Remove(fragment))
-                fragment.PerformRemove();
+            if (!added.Remove(fragment))
+                return;
+            var hadMenu = fragment.HasOptionsMenu;
+            fragment.PerformRemove();
+            if (hadMenu && activity.State == Android.App.ActivityState.Resumed)
+                activity.InvalidateOptionsMenu();
         }
 
         internal void Replace(int containerId, Fragment fragment, string tag)

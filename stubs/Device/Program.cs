@@ -1,0 +1,154 @@
+// The start (dotnet run --project stubs/Device): starts the server stand-in on 127.0.0.1 and
+// routes the app's hosts to it (stubs/hosts.json), boots the app on the headless device as
+// Android would (Application.OnCreate, then the launcher activity), prints the screen and reads
+// the user's touches as commands, one a line, printing the screen after each.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Android.Headless;
+using Stubs.Server;
+
+namespace Stubs.Device
+{
+    public static class Program
+    {
+        const string Help =
+@"commands:
+  tap <id|text>          tap a view (by id name, e.g. bLogin, or by its text)
+  type <id> <text>       type into a text field (replaces its text)
+  item <id> <row>        tap a row of a list or spinner
+  long <id> <row>        long-press a row of a list
+  menu [<item>]          show the options menu, or pick an item (by title or id)
+  tab <n>                pick action bar tab n (from 0)
+  dialog <button>        press a button of the open dialog (positive, negative, neutral,
+                         its text, a list item's number)
+  back                   press Back
+  share <file>           another app hands the app a file
+  network on|off         turn the device's network on or off
+  wait <ms>              let time pass
+  screen                 print the screen again
+  quit                   end";
+
+        public static int Main(string[] args)
+        {
+            string appPath = null;
+            var withServer = true;
+            for (int i = 0; i < args.Length; i++)
+            {
+                if (args[i] == "--app" && i + 1 < args.Length)
+                    appPath = Path.GetFullPath(args[++i]);
+                else if (args[i] == "--no-server")
+                    withServer = false;
+            }
+
+            Stubs.Server.Server server = null;
+            if (withServer)
+            {
+                server = Stubs.Server.Server.Start();
+                HostMap.Apply(server.BaseUrl);
+                Console.WriteLine("server stand-in on " + server.BaseUrl);
+            }
+            try
+            {
+                var app = appPath != null ? Assembly.LoadFrom(appPath) : Assembly.Load("Alvonix.Droid");
+                Console.WriteLine("device folder " + Android.Headless.Device.Root);
+                Android.Headless.Device.Boot(app);
+                Android.Headless.Device.Settle();
+                Console.Write(Android.Headless.Device.Screen());
+                Run(Console.In, Console.IsInputRedirected);
+            }
+            finally
+            {
+                server?.Dispose();
+            }
+            return 0;
+        }
+
+        static void Run(TextReader input, bool echo)
+        {
+            while (true)
+            {
+                if (!echo)
+                    Console.Write("> ");
+                var line = input.ReadLine();
+                if (line == null)
+                    return;
+                line = line.Trim();
+                if (line.Length == 0 || line.StartsWith("#", StringComparison.Ordinal))
+                    continue;
+                if (echo)
+                    Console.WriteLine("> " + line);
+                var parts = line.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+                var command = parts[0].ToLowerInvariant();
+                if (command == "quit" || command == "exit")
+                    return;
+                try
+                {
+                    if (Execute(command, parts, line))
+                        Console.Write(Android.Headless.Device.Screen());
+                }
+                catch (Exception e)
+                {
+                    while ((e is AggregateException || e is TargetInvocationException) && e.InnerException != null)
+                        e = e.InnerException;
+                    Console.WriteLine("! " + e.Message);
+                }
+            }
+        }
+
+        /// <summary>Runs one command; true when the screen is to be printed after it.</summary>
+        static bool Execute(string command, string[] parts, string line)
+        {
+            string Arg(int i)
+            {
+                if (parts.Length <= i)
+                    throw new ArgumentException("usage: see help");
+                return parts[i];
+            }
+            // The rest of the line after the command (for texts and titles with spaces).
+            string Rest()
+            {
+                var rest = line.Substring(parts[0].Length).Trim();
+                if (rest.Length == 0)
+                    throw new ArgumentException("usage: see help");
+                return rest;
+            }
+
+            switch (command)
+            {
+                case "tap": Android.Headless.Device.Tap(Rest()); return true;
+                case "type": Android.Headless.Device.Type(Arg(1), parts.Length > 2 ? parts[2] : ""); return true;
+                case "item": Android.Headless.Device.Item(Arg(1), int.Parse(Arg(2))); return true;
+                case "long": Android.Headless.Device.LongItem(Arg(1), int.Parse(Arg(2))); return true;
+                case "menu":
+                    if (parts.Length == 1)
+                    {
+                        var items = Android.Headless.Device.MenuItems();
+                        Console.WriteLine(items.Count == 0 ? "(no menu)" : string.Join("\n", items.Select(i => "  " + i.Title + " (" + i.ItemId + ")" + (i.HasSubMenu ? " >" : ""))));
+                        return false;
+                    }
+                    Android.Headless.Device.PickMenu(Rest());
+                    return true;
+                case "tab": Android.Headless.Device.Tab(int.Parse(Arg(1))); return true;
+                case "dialog": Android.Headless.Device.PressDialog(Rest()); return true;
+                case "back": Android.Headless.Device.Back(); return true;
+                case "share": Android.Headless.Device.Share(Rest()); return true;
+                case "network":
+                    var on = Arg(1).ToLowerInvariant();
+                    if (on != "on" && on != "off")
+                        throw new ArgumentException("network on|off");
+                    Android.Headless.Device.Network(on == "on");
+                    return true;
+                case "wait": Android.Headless.Device.Wait(int.Parse(Arg(1))); return true;
+                case "screen": return true;
+                case "help":
+                    Console.WriteLine(Help);
+                    return false;
+                default:
+                    Console.WriteLine("! unknown command \"" + command + "\" (help lists them)");
+                    return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,446 @@
+// The device's screen and touch: what the user sees (the activity on top, its views with their
+// ids and texts, its menu and tabs, an open dialog, the latest toast) and what the user does
+// (tap, type, pick a row, open the menu, pick a tab, press a dialog button, go back, share a
+// file). Every touch runs on the UI thread, as Android delivers input.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using Android.App;
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+
+namespace Android.Headless
+{
+    public static partial class Device
+    {
+        #region what is on screen
+
+        /// <summary>The dialog on top of the screen, or null.</summary>
+        public static Dialog OpenDialog
+        {
+            get { lock (Dialogs) return Dialogs.LastOrDefault(d => d.IsShowing); }
+        }
+
+        /// <summary>The latest toast shown, or null.</summary>
+        public static Toast LatestToast
+        {
+            get { lock (Toasts) return Toasts.LastOrDefault(); }
+        }
+
+        static int toastsPrinted;
+        static int crashesPrinted;
+
+        static object Property(object target, string name)
+        {
+            try { return target?.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance)?.GetValue(target); }
+            catch (TargetInvocationException) { return null; }
+        }
+
+        static object Call(object target, string name, params object[] args)
+        {
+            var method = target?.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
+                .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == args.Length &&
+                    m.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i])).All(ok => ok));
+            if (method == null)
+                throw new InvalidOperationException(target?.GetType().Name + " has no " + name);
+            return method.Invoke(target, args);
+        }
+
+        /// <summary>The action bar of an activity (the support one when it has it), or null.</summary>
+        static object ActionBarOf(Activity activity)
+        {
+            return Property(activity, "SupportActionBar") ?? Property(activity, "ActionBar");
+        }
+
+        /// <summary>The action bar's tab titles, with the selected one's index (-1 when it shows no tabs).</summary>
+        public static IList<string> Tabs(Activity activity, out int selected)
+        {
+            selected = -1;
+            var tabs = new List<string>();
+            var bar = ActionBarOf(activity);
+            if (bar == null || !(Property(bar, "TabCount") is int count))
+                return tabs;
+            var current = Property(bar, "SelectedTab");
+            for (int i = 0; i < count; i++)
+            {
+                var tab = Call(bar, "GetTabAt", i);
+                if (tab == current)
+                    selected = i;
+                tabs.Add(Convert.ToString(Property(tab, "Text")));
+            }
+            return tabs;
+        }
+
+        static string Label(View v)
+        {
+            var sb = new StringBuilder(v.GetType().Name);
+            var name = v.Id > 0 || v.Id < -1 ? NameOf(v.Id) : null;
+            if (name != null)
+                sb.Append(" #").Append(name.Substring(name.IndexOf('/') + 1));
+            if (v is TextView t)
+            {
+                sb.Append(" \"").Append((t.Text ?? "").Replace("\n", "\\n")).Append('"');
+                if (!string.IsNullOrEmpty(t.Hint) && string.IsNullOrEmpty(t.Text))
+                    sb.Append(" (hint: ").Append(t.Hint).Append(')');
+            }
+            if (Property(v, "Checked") is bool on)
+                sb.Append(on ? " [x]" : " [ ]");
+            if (v is ImageView image && image.ImageResource != 0)
+                sb.Append(" (image ").Append(NameOf(image.ImageResource) ?? image.ImageResource.ToString()).Append(')');
+            if (v is ProgressBar bar)
+                sb.Append(bar.Indeterminate ? " (busy)" : " (" + bar.Progress + "/" + bar.Max + ")");
+            if (v is Spinner spinner)
+                sb.Append(" (row ").Append(spinner.SelectedItemPosition).Append(')');
+            if (!v.Enabled)
+                sb.Append(" (disabled)");
+            return sb.ToString();
+        }
+
+        static void Describe(View v, StringBuilder sb, int depth, string prefix)
+        {
+            if (v.Visibility != ViewStates.Visible)
+                return;
+            sb.Append(' ', depth * 2).Append(prefix).Append(Label(v)).Append('\n');
+            if (v is ViewGroup group)
+            {
+                var rows = group is AdapterView;
+                for (int i = 0; i < group.ChildCount; i++)
+                    Describe(group.GetChildAt(i), sb, depth + 1, rows ? "[" + i + "] " : "");
+            }
+        }
+
+        static void DescribeMenu(IMenu menu, StringBuilder sb, string prefix)
+        {
+            foreach (var item in ((Menu)menu).Items.Where(i => i.IsVisible))
+            {
+                sb.Append(prefix).Append(item.Title);
+                if (!item.IsEnabled)
+                    sb.Append(" (disabled)");
+                sb.Append('\n');
+                if (item.HasSubMenu)
+                    DescribeMenu(item.SubMenu, sb, prefix + "  ");
+            }
+        }
+
+        /// <summary>The screen as text: the activity on top and its views, menu, tabs, dialog and toast.</summary>
+        public static string Screen()
+        {
+            string text = null;
+            Ui.Send(() => text = DescribeScreen());
+            return text;
+        }
+
+        static string DescribeScreen()
+        {
+            var sb = new StringBuilder();
+            var activity = CurrentActivity;
+            if (activity == null)
+            {
+                sb.Append("(no activity: the app is closed)\n");
+            }
+            else
+            {
+                Activities.TryGetValue(activity.GetType(), out var declared);
+                var title = Property(ActionBarOf(activity), "Title") as string ?? activity.Title ?? declared?.Label;
+                sb.Append("== ").Append(activity.GetType().Name);
+                if (!string.IsNullOrEmpty(title))
+                    sb.Append(" \"").Append(title).Append('"');
+                sb.Append('\n');
+                var tabs = Tabs(activity, out var selected);
+                if (tabs.Count > 0)
+                    sb.Append("tabs: ").Append(string.Join("  ", tabs.Select((t, i) => "[" + i + "] " + t + (i == selected ? " *" : "")))).Append('\n');
+                for (int i = 0; i < activity.ContentRoot.ChildCount; i++)
+                    Describe(activity.ContentRoot.GetChildAt(i), sb, 1, "");
+                if (activity.OptionsMenu != null && activity.OptionsMenu.HasVisibleItems)
+                {
+                    sb.Append("menu:\n");
+                    DescribeMenu(activity.OptionsMenu, sb, "  ");
+                }
+            }
+            var dialog = OpenDialog;
+            if (dialog != null)
+            {
+                sb.Append("dialog");
+                if (!string.IsNullOrEmpty(dialog.Title))
+                    sb.Append(" \"").Append(dialog.Title).Append('"');
+                sb.Append(":\n");
+                if (dialog is AlertDialog alert)
+                {
+                    if (!string.IsNullOrEmpty(alert.Message))
+                        sb.Append("  ").Append(alert.Message).Append('\n');
+                    if (alert.Items != null)
+                        for (int i = 0; i < alert.Items.Length; i++)
+                            sb.Append("  [").Append(i).Append("] ").Append(alert.Items[i]).Append(i == alert.CheckedItem ? " *" : "").Append('\n');
+                    if (alert.View != null)
+                        Describe(alert.View, sb, 1, "");
+                    var buttons = new[] { DialogButtonType.Positive, DialogButtonType.Neutral, DialogButtonType.Negative }
+                        .Where(b => alert.GetButtonText(b) != null)
+                        .Select(b => "[" + b.ToString().ToLowerInvariant() + "] " + alert.GetButtonText(b)).ToList();
+                    if (buttons.Count > 0)
+                        sb.Append("  buttons: ").Append(string.Join("  ", buttons)).Append('\n');
+                }
+            }
+            int toastCount;
+            lock (Toasts)
+                toastCount = Toasts.Count;
+            var toast = LatestToast;
+            if (toast != null && (toast.IsShowing || toastCount > toastsPrinted))
+                sb.Append("toast: ").Append(toast.Text).Append('\n');
+            toastsPrinted = toastCount;
+            lock (Crashes)
+            {
+                foreach (var crash in Crashes.Skip(crashesPrinted))
+                    sb.Append("crash: ").Append(crash.GetType().Name).Append(": ").Append(crash.Message).Append('\n');
+                crashesPrinted = Crashes.Count;
+            }
+            return sb.ToString();
+        }
+
+        #endregion
+
+        #region touch
+
+        /// <summary>The views the user can reach: an open dialog's, then the activity's.</summary>
+        static IEnumerable<View> Roots()
+        {
+            if (OpenDialog is AlertDialog alert && alert.View != null)
+                yield return alert.View;
+            var activity = CurrentActivity;
+            if (activity != null)
+                yield return activity.ContentRoot;
+        }
+
+        static IEnumerable<View> Visible(View v)
+        {
+            if (v.Visibility != ViewStates.Visible)
+                yield break;
+            yield return v;
+            if (v is ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                    foreach (var inner in Visible(group.GetChildAt(i)))
+                        yield return inner;
+        }
+
+        /// <summary>The visible view with that id name ("bLogin"), or else with that text; throws when there is none.</summary>
+        public static View Find(string idOrText)
+        {
+            var id = IdOf("id", idOrText);
+            var all = Roots().SelectMany(Visible).ToList();
+            var view = (id != 0 ? all.FirstOrDefault(v => v.Id == id) : null)
+                ?? all.OfType<TextView>().FirstOrDefault(t => string.Equals(t.Text, idOrText, StringComparison.OrdinalIgnoreCase));
+            if (view == null)
+                throw new InvalidOperationException("No view \"" + idOrText + "\" on the screen");
+            return view;
+        }
+
+        static void Touch(Action action)
+        {
+            Ui.Send(action);
+            Settle();
+        }
+
+        /// <summary>Lets the UI thread run what the touch started (posts due now and a short while after).</summary>
+        public static void Settle(int millis = 300)
+        {
+            Ui.WaitIdle();
+            Thread.Sleep(millis);
+            Ui.WaitIdle();
+        }
+
+        /// <summary>Waits (up to the timeout) until the condition holds, checked on the UI thread.</summary>
+        public static bool WaitFor(Func<bool> condition, int timeoutMillis = 10000)
+        {
+            var end = DateTime.UtcNow.AddMilliseconds(timeoutMillis);
+            while (true)
+            {
+                var met = false;
+                Ui.Send(() => met = condition());
+                if (met)
+                    return true;
+                if (DateTime.UtcNow > end)
+                    return false;
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>The user taps a view (found by id name or text).</summary>
+        public static void Tap(string idOrText)
+        {
+            Touch(() =>
+            {
+                var view = Find(idOrText);
+                if (!view.PerformClick() && view is TextView && !view.Enabled)
+                    throw new InvalidOperationException(idOrText + " is disabled");
+            });
+        }
+
+        /// <summary>The user types into a text field (its text is replaced).</summary>
+        public static void Type(string idOrText, string text)
+        {
+            Touch(() =>
+            {
+                if (!(Find(idOrText) is TextView field))
+                    throw new InvalidOperationException(idOrText + " is not a text field");
+                field.Text = text;
+            });
+        }
+
+        /// <summary>The user taps a row of a list, spinner or expandable list.</summary>
+        public static void Item(string idOrText, int row)
+        {
+            Touch(() =>
+            {
+                switch (Find(idOrText))
+                {
+                    case ExpandableListView tree: tree.PerformRowClick(row); break;
+                    case Spinner spinner: spinner.SetSelection(row); break;
+                    case AdapterView list: list.PerformItemClick(row); break;
+                    default: throw new InvalidOperationException(idOrText + " is not a list");
+                }
+            });
+        }
+
+        /// <summary>The user long-presses a row of a list.</summary>
+        public static void LongItem(string idOrText, int row)
+        {
+            Touch(() =>
+            {
+                if (!(Find(idOrText) is AdapterView list))
+                    throw new InvalidOperationException(idOrText + " is not a list");
+                list.PerformItemLongClick(row);
+            });
+        }
+
+        /// <summary>The options menu items (with submenu items after their parent), as the user can pick them.</summary>
+        public static IList<IMenuItem> MenuItems()
+        {
+            var items = new List<IMenuItem>();
+            Ui.Send(() =>
+            {
+                void Add(IMenu menu)
+                {
+                    foreach (var item in ((Menu)menu).Items.Where(i => i.IsVisible))
+                    {
+                        items.Add(item);
+                        if (item.HasSubMenu)
+                            Add(item.SubMenu);
+                    }
+                }
+                var menu = CurrentActivity?.OptionsMenu;
+                if (menu != null)
+                    Add(menu);
+            });
+            return items;
+        }
+
+        /// <summary>The user picks a menu item by title (or item id); the activity, then its fragments, get it.</summary>
+        public static void PickMenu(string titleOrId)
+        {
+            var item = MenuItems().FirstOrDefault(i => string.Equals(i.Title, titleOrId, StringComparison.OrdinalIgnoreCase))
+                ?? MenuItems().FirstOrDefault(i => i.ItemId.ToString() == titleOrId);
+            if (item == null)
+                throw new InvalidOperationException("No menu item \"" + titleOrId + "\"");
+            if (!item.IsEnabled)
+                throw new InvalidOperationException(titleOrId + " is disabled");
+            Touch(() => CurrentActivity.DispatchOptionsItemSelected(item));
+        }
+
+        /// <summary>The user picks an action bar tab; its listener is told through the action bar.</summary>
+        public static void Tab(int index)
+        {
+            Touch(() =>
+            {
+                var bar = ActionBarOf(CurrentActivity) ?? throw new InvalidOperationException("The screen has no action bar");
+                Call(bar, "SelectTab", Call(bar, "GetTabAt", index));
+            });
+        }
+
+        /// <summary>
+        /// The user presses a button of the open dialog: positive, negative or neutral, a button's
+        /// text, a list item's number, or a view in the dialog's own layout.
+        /// </summary>
+        public static void PressDialog(string button)
+        {
+            Touch(() =>
+            {
+                var dialog = OpenDialog ?? throw new InvalidOperationException("No dialog is open");
+                if (dialog is AlertDialog alert)
+                {
+                    foreach (DialogButtonType type in Enum.GetValues(typeof(DialogButtonType)))
+                    {
+                        if (string.Equals(type.ToString(), button, StringComparison.OrdinalIgnoreCase) || string.Equals(alert.GetButtonText(type), button, StringComparison.OrdinalIgnoreCase))
+                        {
+                            alert.Click(type);
+                            return;
+                        }
+                    }
+                    if (alert.Items != null && int.TryParse(button, out var row))
+                    {
+                        alert.ClickItem(row);
+                        return;
+                    }
+                }
+                Find(button).PerformClick();
+            });
+        }
+
+        /// <summary>The user presses Back: an open dialog is cancelled (when it may be), else the activity gets OnBackPressed.</summary>
+        public static void Back()
+        {
+            Touch(() =>
+            {
+                var dialog = OpenDialog;
+                if (dialog != null)
+                    dialog.Cancel();
+                else
+                    CurrentActivity?.OnBackPressed();
+            });
+        }
+
+        static readonly Dictionary<string, string> mimeTypes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { ".txt", "text/plain" }, { ".pdf", "application/pdf" }, { ".epub", "application/epub+zip" },
+            { ".mobi", "application/x-mobipocket-ebook" }, { ".docx", "application/vnd.openxmlformats-officedocument.wordprocessingml.document" },
+            { ".jpg", "image/jpeg" }, { ".jpeg", "image/jpeg" }, { ".png", "image/png" }, { ".html", "text/html" },
+        };
+
+        /// <summary>
+        /// Another app hands the app a file: an ACTION_SEND intent with the file's type and a
+        /// stream extra (and the text itself for plain text), to the launcher activity.
+        /// </summary>
+        public static void Share(string file)
+        {
+            var path = Path.GetFullPath(file);
+            if (!File.Exists(path))
+                throw new FileNotFoundException("No such file", path);
+            var intent = new Intent(App, LauncherActivity);
+            intent.SetAction(Intent.ActionSend).AddFlags(ActivityFlags.NewTask);
+            intent.SetType(mimeTypes.TryGetValue(Path.GetExtension(path), out var type) ? type : "application/octet-stream");
+            intent.PutExtra(Intent.ExtraStream, Android.Net.Uri.FromFile(new Java.IO.File(path)));
+            if (intent.Type == "text/plain")
+                intent.PutExtra(Intent.ExtraText, File.ReadAllText(path));
+            StartActivity(App, intent, -1);
+            Settle();
+        }
+
+        /// <summary>The device's network goes on or off (the connectivity broadcast is sent).</summary>
+        public static void Network(bool on)
+        {
+            SetConnected(on);
+            Settle();
+        }
+
+        /// <summary>Time passes: the UI thread runs what falls due meanwhile.</summary>
+        public static void Wait(int millis)
+        {
+            Settle(millis);
+        }
+
+        #endregion
+    }
+}
