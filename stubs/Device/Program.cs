@@ -125,7 +125,7 @@ namespace Stubs.Device
                     if (parts.Length == 1)
                     {
                         var items = Android.Headless.Device.MenuItems();
-                        Console.WriteLine(items.Count == 0 ? "(no menu)" : string.Join("\n", items.Select(i => "  " + i.Title + " (" + i.ItemId + ")" + (i.HasSubMenu ? " >" : ""))));
+                        Console.WriteLine(items.Count == 0 ? "(no menu)" : string.Join("\n", items.Select(i => "  " + i.TitleFormatted + " (" + i.ItemId + ")" + (i.HasSubMenu ? " >" : ""))));
                         return false;
                     }
                     Android.Headless.Device.PickMenu(Rest());

@@ -116,9 +116,9 @@ namespace Android.Headless
 
         static void DescribeMenu(IMenu menu, StringBuilder sb, string prefix)
         {
-            foreach (var item in ((Menu)menu).Items.Where(i => i.IsVisible))
+            foreach (var item in ((Menu)menu).Items.OrderBy(i => i.Order).Where(i => i.IsVisible))
             {
-                sb.Append(prefix).Append(item.Title);
+                sb.Append(prefix).Append(item.TitleFormatted);
                 if (!item.IsEnabled)
                     sb.Append(" (disabled)");
                 sb.Append('\n');
@@ -156,7 +156,7 @@ namespace Android.Headless
                     sb.Append("tabs: ").Append(string.Join("  ", tabs.Select((t, i) => "[" + i + "] " + t + (i == selected ? " *" : "")))).Append('\n');
                 for (int i = 0; i < activity.ContentRoot.ChildCount; i++)
                     Describe(activity.ContentRoot.GetChildAt(i), sb, 1, "");
-                if (activity.OptionsMenu != null && activity.OptionsMenu.HasVisibleItems)
+                if (activity.OptionsMenu is Menu options && options.Items.Any(i => i.IsVisible))
                 {
                     sb.Append("menu:\n");
                     DescribeMenu(activity.OptionsMenu, sb, "  ");
@@ -324,7 +324,7 @@ namespace Android.Headless
             {
                 void Add(IMenu menu)
                 {
-                    foreach (var item in ((Menu)menu).Items.Where(i => i.IsVisible))
+                    foreach (var item in ((Menu)menu).Items.OrderBy(i => i.Order).Where(i => i.IsVisible))
                     {
                         items.Add(item);
                         if (item.HasSubMenu)
@@ -341,13 +341,13 @@ namespace Android.Headless
         /// <summary>The user picks a menu item by title (or item id); the activity, then its fragments, get it.</summary>
         public static void PickMenu(string titleOrId)
         {
-            var item = MenuItems().FirstOrDefault(i => string.Equals(i.Title, titleOrId, StringComparison.OrdinalIgnoreCase))
+            var item = MenuItems().FirstOrDefault(i => string.Equals(i.TitleFormatted, titleOrId, StringComparison.OrdinalIgnoreCase))
                 ?? MenuItems().FirstOrDefault(i => i.ItemId.ToString() == titleOrId);
             if (item == null)
                 throw new InvalidOperationException("No menu item \"" + titleOrId + "\"");
             if (!item.IsEnabled)
                 throw new InvalidOperationException(titleOrId + " is disabled");
-            Touch(() => CurrentActivity.DispatchOptionsItemSelected(item));
+            Touch(() => { var activity = CurrentActivity; if (!activity.OnOptionsItemSelected(item)) activity.FragmentsItemSelected(item); });
         }
 
         /// <summary>The user picks an action bar tab; its listener is told through the action bar.</summary>

@@ -1,16 +1,18 @@
-// Stand-in for android.view.Menu, MenuItem, SubMenu and MenuInflater: the options menu an
-// activity and its fragments build (OnCreateOptionsMenu) and the user picks from (the device calls
-// OnOptionsItemSelected). Items keep their group, id, order, title, icon and flags.
+// Stand-in for android.view menus (IMenu, ISubMenu, IMenuItem, MenuInflater), ActionMode,
+// ViewTreeObserver and Window. An options menu is built through the activity's
+// OnCreateOptionsMenu (then its fragments'), and choosing an item goes to OnOptionsItemSelected.
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Android.Content;
 using Android.Runtime;
 
 namespace Android.Views
 {
     public partial interface IMenu : IJavaObject
     {
+        int Size();
+        IMenuItem GetItem(int index);
+        IMenuItem FindItem(int id);
         IMenuItem Add(string title);
         IMenuItem Add(int titleRes);
         IMenuItem Add(int groupId, int itemId, int order, string title);
@@ -19,15 +21,10 @@ namespace Android.Views
         ISubMenu AddSubMenu(int titleRes);
         ISubMenu AddSubMenu(int groupId, int itemId, int order, string title);
         ISubMenu AddSubMenu(int groupId, int itemId, int order, int titleRes);
-        IMenuItem FindItem(int id);
-        IMenuItem GetItem(int index);
-        int Size();
-        void Clear();
-        void RemoveItem(int id);
-        void RemoveGroup(int groupId);
         void SetGroupVisible(int group, bool visible);
         void SetGroupEnabled(int group, bool enabled);
-        bool HasVisibleItems { get; }
+        void RemoveItem(int id);
+        void Clear();
     }
 
     public partial interface ISubMenu : IMenu
@@ -42,17 +39,15 @@ namespace Android.Views
         int ItemId { get; }
         int GroupId { get; }
         int Order { get; }
-        string Title { get; }
-        int Icon { get; }
+        string TitleFormatted { get; }
         bool IsVisible { get; }
         bool IsEnabled { get; }
         bool HasSubMenu { get; }
         ISubMenu SubMenu { get; }
         View ActionView { get; }
-        ShowAsAction ShowAsAction { get; }
-        IMenuItem SetTitle(string title);
-        IMenuItem SetTitle(int titleRes);
+        int Icon { get; }
         IMenuItem SetIcon(int iconRes);
+        IMenuItem SetTitle(string title);
         IMenuItem SetVisible(bool visible);
         IMenuItem SetEnabled(bool enabled);
         IMenuItem SetActionView(View view);
@@ -69,209 +64,288 @@ namespace Android.Views
         CollapseActionView = 8,
     }
 
-    /// <summary>A menu: its items in the order Android shows them (by order, then as added).</summary>
+    /// <summary>A menu as the app fills it.</summary>
     public partial class Menu : Java.Lang.Object, IMenu
     {
         readonly List<MenuItem> items = new List<MenuItem>();
-        readonly Context context;
+        readonly Android.Content.Context context;
 
-        public Menu(Context context)
+        public Menu(Android.Content.Context context)
         {
             this.context = context;
         }
 
-        /// <summary>The items in display order.</summary>
         public IList<IMenuItem> Items
         {
-            get { return items.OrderBy(i => i.Order).Cast<IMenuItem>().ToList(); }
+            get { return items.Cast<IMenuItem>().ToList(); }
         }
 
-        string Text(int titleRes)
-        {
-            return (context ?? Android.App.Application.Context).GetString(titleRes);
-        }
+        public int Size() { return items.Count; }
+        public IMenuItem GetItem(int index) { return items[index]; }
 
-        MenuItem Insert(MenuItem item)
-        {
-            items.Add(item);
-            return item;
-        }
-
-        public IMenuItem Add(string title) { return Add(0, 0, 0, title); }
-        public IMenuItem Add(int titleRes) { return Add(0, 0, 0, Text(titleRes)); }
-        public IMenuItem Add(int groupId, int itemId, int order, int titleRes) { return Add(groupId, itemId, order, Text(titleRes)); }
-
-        public IMenuItem Add(int groupId, int itemId, int order, string title)
-        {
-            return Insert(new MenuItem(this, groupId, itemId, order, title));
-        }
-
-        public ISubMenu AddSubMenu(string title) { return AddSubMenu(0, 0, 0, title); }
-        public ISubMenu AddSubMenu(int titleRes) { return AddSubMenu(0, 0, 0, Text(titleRes)); }
-        public ISubMenu AddSubMenu(int groupId, int itemId, int order, int titleRes) { return AddSubMenu(groupId, itemId, order, Text(titleRes)); }
-
-        public ISubMenu AddSubMenu(int groupId, int itemId, int order, string title)
-        {
-            var item = Insert(new MenuItem(this, groupId, itemId, order, title));
-            item.Sub = new SubMenu(context, item);
-            return item.Sub;
-        }
-
-        /// <summary>The item with that id, here or in a submenu, or null.</summary>
+        /// <summary>The item with the id, here or in a submenu.</summary>
         public IMenuItem FindItem(int id)
         {
             foreach (var item in items)
             {
                 if (item.ItemId == id)
                     return item;
-                var inner = item.Sub?.FindItem(id);
+                var inner = item.SubMenu?.FindItem(id);
                 if (inner != null)
                     return inner;
             }
             return null;
         }
 
-        public IMenuItem GetItem(int index)
+        MenuItem AddItem(int groupId, int itemId, int order, string title)
         {
-            return Items[index];
+            var item = new MenuItem(groupId, itemId, order, title);
+            items.Add(item);
+            return item;
         }
 
-        public int Size()
+        string Text(int res) { return context.GetString(res); }
+
+        public IMenuItem Add(string title) { return AddItem(0, 0, 0, title); }
+        public IMenuItem Add(int titleRes) { return Add(Text(titleRes)); }
+        public IMenuItem Add(int groupId, int itemId, int order, string title) { return AddItem(groupId, itemId, order, title); }
+        public IMenuItem Add(int groupId, int itemId, int order, int titleRes) { return Add(groupId, itemId, order, Text(titleRes)); }
+        public ISubMenu AddSubMenu(string title) { return AddSubMenu(0, 0, 0, title); }
+        public ISubMenu AddSubMenu(int titleRes) { return AddSubMenu(Text(titleRes)); }
+        public ISubMenu AddSubMenu(int groupId, int itemId, int order, int titleRes) { return AddSubMenu(groupId, itemId, order, Text(titleRes)); }
+
+        public ISubMenu AddSubMenu(int groupId, int itemId, int order, string title)
         {
-            return items.Count;
+            var item = AddItem(groupId, itemId, order, title);
+            item.Sub = new SubMenu(context, item);
+            return item.Sub;
         }
 
-        public void Clear()
-        {
-            items.Clear();
-        }
-
-        public void RemoveItem(int id)
-        {
-            items.RemoveAll(i => i.ItemId == id);
-        }
-
-        public void RemoveGroup(int groupId)
-        {
-            items.RemoveAll(i => i.GroupId == groupId);
-        }
-
-        public void SetGroupVisible(int group, bool visible)
-        {
-            foreach (var item in items.Where(i => i.GroupId == group))
-                item.SetVisible(visible);
-        }
-
-        public void SetGroupEnabled(int group, bool enabled)
-        {
-            foreach (var item in items.Where(i => i.GroupId == group))
-                item.SetEnabled(enabled);
-        }
-
-        public bool HasVisibleItems
-        {
-            get { return items.Any(i => i.IsVisible); }
-        }
+        public void SetGroupVisible(int group, bool visible) { foreach (var i in items.Where(i => i.GroupId == group)) i.SetVisible(visible); }
+        public void SetGroupEnabled(int group, bool enabled) { foreach (var i in items.Where(i => i.GroupId == group)) i.SetEnabled(enabled); }
+        public void RemoveItem(int id) { items.RemoveAll(i => i.ItemId == id); }
+        public void Clear() { items.Clear(); }
     }
 
     public partial class SubMenu : Menu, ISubMenu
     {
-        public SubMenu(Context context, IMenuItem item)
+        internal SubMenu(Android.Content.Context context, IMenuItem item)
             : base(context)
         {
             Item = item;
         }
 
         public IMenuItem Item { get; }
-
         public string HeaderTitle { get; private set; }
 
-        public ISubMenu SetIcon(int iconRes)
-        {
-            Item.SetIcon(iconRes);
-            return this;
-        }
-
-        public ISubMenu SetHeaderTitle(string title)
-        {
-            HeaderTitle = title;
-            return this;
-        }
+        public ISubMenu SetIcon(int iconRes) { Item.SetIcon(iconRes); return this; }
+        public ISubMenu SetHeaderTitle(string title) { HeaderTitle = title; return this; }
     }
 
     public partial class MenuItem : Java.Lang.Object, IMenuItem
     {
-        readonly Menu menu;
+        internal SubMenu Sub;
 
-        public MenuItem(Menu menu, int groupId, int itemId, int order, string title)
+        internal MenuItem(int groupId, int itemId, int order, string title)
         {
-            this.menu = menu;
             GroupId = groupId;
             ItemId = itemId;
             Order = order;
-            Title = title;
+            TitleFormatted = title;
         }
-
-        internal SubMenu Sub;
 
         public int ItemId { get; }
         public int GroupId { get; }
         public int Order { get; }
-        public string Title { get; private set; }
-        public int Icon { get; private set; }
+        public string TitleFormatted { get; private set; }
         public bool IsVisible { get; private set; } = true;
         public bool IsEnabled { get; private set; } = true;
+        public bool HasSubMenu { get { return Sub != null; } }
+        public ISubMenu SubMenu { get { return Sub; } }
         public View ActionView { get; private set; }
+        public int Icon { get; private set; }
         public ShowAsAction ShowAsAction { get; private set; }
 
-        public bool HasSubMenu
-        {
-            get { return Sub != null; }
-        }
-
-        public ISubMenu SubMenu
-        {
-            get { return Sub; }
-        }
-
-        public IMenuItem SetTitle(string title) { Title = title; return this; }
-        public IMenuItem SetTitle(int titleRes) { Title = Android.App.Application.Context.GetString(titleRes); return this; }
         public IMenuItem SetIcon(int iconRes) { Icon = iconRes; return this; }
+        public IMenuItem SetTitle(string title) { TitleFormatted = title; return this; }
         public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
         public IMenuItem SetEnabled(bool enabled) { IsEnabled = enabled; return this; }
         public IMenuItem SetActionView(View view) { ActionView = view; return this; }
-
-        public void SetShowAsAction(ShowAsAction actionEnum)
-        {
-            ShowAsAction = actionEnum;
-        }
-
-        public override string ToString()
-        {
-            return Title;
-        }
+        public void SetShowAsAction(ShowAsAction actionEnum) { ShowAsAction = actionEnum; }
     }
 
-    /// <summary>Builds menus from menu resources (Resources/menu/*.xml: item elements with id and title).</summary>
+    /// <summary>Fills menus from menu resources; the app builds its menus in code, so it only passes this along.</summary>
     public partial class MenuInflater : Java.Lang.Object
     {
-        readonly Context context;
-
-        public MenuInflater(Context context)
+        public MenuInflater(Android.Content.Context context)
         {
-            this.context = context;
+            Context = context;
         }
+
+        public Android.Content.Context Context { get; }
 
         public void Inflate(int menuRes, IMenu menu)
         {
-            var root = Android.Headless.Device.ResourceXml(menuRes) ?? throw new InflateException("Menu resource #0x" + menuRes.ToString("x") + " is not on the device");
-            var android = System.Xml.Linq.XNamespace.Get("http://schemas.android.com/apk/res/android");
-            foreach (var item in root.Elements("item"))
+            throw new InflateException("Menu resource #0x" + menuRes.ToString("x") + " is not on the device");
+        }
+    }
+
+    /// <summary>A contextual action bar: its menu comes from the callback, its items go back to it.</summary>
+    public partial class ActionMode : Java.Lang.Object
+    {
+        readonly ICallback callback;
+
+        internal ActionMode(Android.Content.Context context, ICallback callback)
+        {
+            this.callback = callback;
+            Menu = new Menu(context);
+        }
+
+        public string Title { get; set; }
+
+        public IMenu Menu { get; }
+
+        public bool IsFinished { get; private set; }
+
+        internal bool Start()
+        {
+            if (!callback.OnCreateActionMode(this, Menu))
+                return false;
+            callback.OnPrepareActionMode(this, Menu);
+            return true;
+        }
+
+        /// <summary>The user taps an item of the action bar.</summary>
+        public bool ClickItem(int itemId)
+        {
+            var item = Menu.FindItem(itemId);
+            return item != null && callback.OnActionItemClicked(this, item);
+        }
+
+        public void Invalidate()
+        {
+            callback.OnPrepareActionMode(this, Menu);
+        }
+
+        public void Finish()
+        {
+            if (IsFinished)
+                return;
+            IsFinished = true;
+            callback.OnDestroyActionMode(this);
+        }
+
+        public partial interface ICallback : IJavaObject
+        {
+            bool OnActionItemClicked(ActionMode mode, IMenuItem item);
+            bool OnCreateActionMode(ActionMode mode, IMenu menu);
+            void OnDestroyActionMode(ActionMode mode);
+            bool OnPrepareActionMode(ActionMode mode, IMenu menu);
+        }
+    }
+
+    /// <summary>Tells its listeners when the view tree it belongs to has been laid out (DispatchOnGlobalLayout).</summary>
+    public sealed partial class ViewTreeObserver : Java.Lang.Object
+    {
+        readonly List<IOnGlobalLayoutListener> listeners = new List<IOnGlobalLayoutListener>();
+
+        public bool IsAlive
+        {
+            get { return true; }
+        }
+
+        public void AddOnGlobalLayoutListener(IOnGlobalLayoutListener listener)
+        {
+            lock (listeners)
+                listeners.Add(listener);
+        }
+
+        public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener listener)
+        {
+            lock (listeners)
+                listeners.Remove(listener);
+        }
+
+        public void RemoveGlobalOnLayoutListener(IOnGlobalLayoutListener listener)
+        {
+            RemoveOnGlobalLayoutListener(listener);
+        }
+
+        public void DispatchOnGlobalLayout()
+        {
+            List<IOnGlobalLayoutListener> targets;
+            lock (listeners)
+                targets = new List<IOnGlobalLayoutListener>(listeners);
+            foreach (var l in targets)
+                l.OnGlobalLayout();
+        }
+
+        public partial interface IOnGlobalLayoutListener : IJavaObject
+        {
+            void OnGlobalLayout();
+        }
+    }
+
+    public partial class View
+    {
+        ViewTreeObserver viewTreeObserver;
+
+        /// <summary>One observer for the whole tree (the root view's).</summary>
+        public ViewTreeObserver ViewTreeObserver
+        {
+            get
             {
-                var id = Android.Headless.Device.IdOfReference((string)item.Attribute(android + "id"));
-                var order = (int?)item.Attribute(android + "orderInCategory") ?? 0;
-                menu.Add(0, id, order, Android.Headless.Device.ResolveText(context, (string)item.Attribute(android + "title")));
+                var root = RootView;
+                return root.viewTreeObserver ?? (root.viewTreeObserver = new ViewTreeObserver());
             }
         }
+    }
+
+    /// <summary>The activity's window: its flags and features.</summary>
+    public partial class Window : Java.Lang.Object
+    {
+        readonly List<WindowFeatures> features = new List<WindowFeatures>();
+
+        public WindowManagerFlags Flags { get; private set; }
+
+        public IList<WindowFeatures> Features
+        {
+            get { return features; }
+        }
+
+        public void AddFlags(WindowManagerFlags flags) { Flags |= flags; }
+        public void ClearFlags(WindowManagerFlags flags) { Flags &= ~flags; }
+        public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) { Flags = (Flags & ~mask) | (flags & mask); }
+
+        internal bool Request(WindowFeatures feature)
+        {
+            if (!features.Contains(feature))
+                features.Add(feature);
+            return true;
+        }
+    }
+
+    [Flags]
+    public enum WindowManagerFlags
+    {
+        KeepScreenOn = 128,
+        Fullscreen = 1024,
+        ForceNotFullscreen = 2048,
+        Secure = 8192,
+    }
+
+    public enum WindowFeatures
+    {
+        OptionsPanel = 0,
+        NoTitle = 1,
+        Progress = 2,
+        LeftIcon = 3,
+        RightIcon = 4,
+        IndeterminateProgress = 5,
+        ContextMenu = 6,
+        CustomTitle = 7,
+        ActionBar = 8,
+        ActionBarOverlay = 9,
+        ActionModeOverlay = 10,
     }
 }
