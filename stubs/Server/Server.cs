@@ -47,6 +47,21 @@ namespace Stubs.Server
             Port = new Uri(BaseUrl).Port;
         }
 
+        private static readonly Lazy<Server> _shared = new Lazy<Server>(() =>
+        {
+            var server = Start();
+            HostMap.Apply(server.BaseUrl);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => server.DeleteTempDir();
+            return server;
+        });
+
+        /// <summary>
+        /// One server for the whole process, started on first use, with the host map pointing at
+        /// it (the map is process-wide, so tests running side by side should share this one
+        /// rather than each apply their own). It runs until the process ends; do not Stop it.
+        /// </summary>
+        public static Server Shared => _shared.Value;
+
         /// <summary>
         /// Starts the server on 127.0.0.1 (port 0: any free port). Without a data folder the state
         /// lives in memory and files go to a temporary folder removed by Stop; with one, state.json,
@@ -54,16 +69,17 @@ namespace Stubs.Server
         /// </summary>
         public static Server Start(int port = 0, string dataDir = null)
         {
-            return Build(new string[0], "http://127.0.0.1:" + port, dataDir);
+            return Build(new string[0], "http://127.0.0.1:" + port, dataDir, false);
         }
 
-        private static Server Build(string[] args, string urls, string dataDir)
+        private static Server Build(string[] args, string urls, string dataDir, bool isUrlsFromConfig)
         {
             var tempDir = dataDir == null ? Path.Combine(Path.GetTempPath(), "alvonix-server-" + Guid.NewGuid().ToString("N")) : null;
             var folder = Directory.CreateDirectory(dataDir ?? tempDir).FullName;
             var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
             builder.Logging.ClearProviders();
-            if (builder.Configuration["urls"] == null)
+            // In-process the asked port wins over any ASPNETCORE_URLS; the command line may name its own.
+            if (!isUrlsFromConfig || builder.Configuration["urls"] == null)
             {
                 builder.WebHost.UseUrls(urls);
             }
@@ -132,6 +148,11 @@ namespace Stubs.Server
             _backend.Stop();
             _app.StopAsync().GetAwaiter().GetResult();
             _app.DisposeAsync().AsTask().GetAwaiter().GetResult();
+            DeleteTempDir();
+        }
+
+        private void DeleteTempDir()
+        {
             if (_tempDir != null)
             {
                 try
@@ -150,7 +171,7 @@ namespace Stubs.Server
         public static void Main(string[] args)
         {
             var config = new ConfigurationBuilder().AddCommandLine(args).Build();
-            var server = Build(args, "http://127.0.0.1:5080", config["data"]);
+            var server = Build(args, "http://127.0.0.1:5080", config["data"], true);
             // A page's URL that names one of the app's hosts is read from this server too.
             HostMap.Apply(server.BaseUrl);
             Console.WriteLine("Server stand-in listening on " + server.BaseUrl + " (Ctrl+C stops it)");
