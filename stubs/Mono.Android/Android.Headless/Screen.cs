@@ -185,6 +185,11 @@ namespace Android.Headless
                         sb.Append("  buttons: ").Append(string.Join("  ", buttons)).Append('\n');
                 }
             }
+            lock (NotificationManager.Shown)
+                foreach (var shown in NotificationManager.Shown)
+                    sb.Append("notification ").Append(shown.Key).Append(": ").Append(shown.Value.ContentTitle)
+                      .Append(string.IsNullOrEmpty(shown.Value.ContentText) ? "" : " - " + shown.Value.ContentText)
+                      .Append(shown.Value.Actions.Count == 0 ? "" : " [" + string.Join(", ", shown.Value.Actions.Select(a => a.Key)) + "]").Append('\n');
             int toastCount;
             lock (Toasts)
                 toastCount = Toasts.Count;
