@@ -114,7 +114,7 @@ namespace Eltadex.Infrastructure
             return response.StatusCode == HttpStatusCode.OK && response.ResponseStatus == ResponseStatus.Completed && response.Data != null;
         }
 
-        public IRestResponse<T> RestGet<T>(string method, object data, params string[] fields) where T : new()
+        public IRestResponse<T> RestGet<T>(string method, object data = null, params string[] fields) where T : new()
         {
             var response = GetClient().Execute<T>(GetRestRequest(method, Method.GET, data, null, fields));
             return response;

@@ -179,7 +179,11 @@ namespace Objects
 		{
 			Ok = 0,
 			InvalidUser = 1,
-			Locked = 2
+			Locked = 2,
+			/// <summary>
+			/// Set on the device when the login request got no answer; the server never sends it.
+			/// </summary>
+			Fail = -1
 		}
 
 		public enum UserRatingStatus

@@ -10,7 +10,6 @@ using Eltadex.Infrastructure;
 using Eltadex.Xamarin;
 using Eltadex.Xamarin.Objects;
 using Eltadex.Xamarin.Social.Facebook;
-using Eltadex.Xamarin.Local;
 using Objects.LibriVox;
 using Objects.Mobile;
 using Alvonix.Droid.Services.Player;

@@ -10,7 +10,6 @@ using System.Text.RegularExpressions;
 using Alvonix.Droid.Views;
 using Android.Views;
 using Alvonix.Droid.Activities;
-using Alvonix.Shared;
 using Alvonix.Droid;
 using System.Threading.Tasks;
 using play.billing.v3;
@@ -147,7 +146,7 @@ namespace Alvonix.Objects
         public static void RestorePurcahses(Activity act, Action onDone)
         {
             // Restore runs only against Google Play; on Kindle it completes at once.
-            if (Utils.IsKindle())
+            if (Eltadex.Xamarin.Infrastructure.Utils.IsKindle())
             {
                 onDone();
                 return;
@@ -199,7 +198,7 @@ namespace Alvonix.Objects
 
         public static void InitiateProducts(Activity act, MobileStore store, Action onDone)
         {
-            if (Utils.IsKindle())
+            if (Eltadex.Xamarin.Infrastructure.Utils.IsKindle())
             {
                 InitiateProductsAmazon(act, store, onDone);
                 return;
@@ -261,7 +260,7 @@ namespace Alvonix.Objects
         {
             // Exactly one backend is created: _iap on Kindle, Service otherwise; IsConnected,
             // Connect and Disconnect pick the same one, so the other stays null.
-            _isKindle = Utils.IsKindle();
+            _isKindle = Eltadex.Xamarin.Infrastructure.Utils.IsKindle();
             if (_isKindle)
                 _iap = new Amazon.Billing.Eltadex.InAppPurchase(activity);
             else
@@ -341,7 +340,7 @@ namespace Alvonix.Objects
             // The server checks the Amazon receipt; the user is changed only when it answers OK.
             var res = await Eltadex.Xamarin.Instances.Network.Post<PurchaseVerificationResults>("store/PurchaseAmazon", new { Token = response.Token, UserId = response.UserId, Sku = response.SKU });
 
-            if (res != null && res.Status == PurchaseVerificationResults.VerificationStatus.OK)
+            if (res != null && res.Status == global::Objects.Enums.PurchaseStatus.OK)
             {
                 await global::Objects.Mobile.MobileUser.Get(false).ApplyPurchase(res);
                 TrackPurchase(response.Token, AMAZON_STORE_AFFILIATION, product);
@@ -355,7 +354,7 @@ namespace Alvonix.Objects
             // verification.
             PurchaseVerificationResults res = await Eltadex.Xamarin.Instances.Network.Post<PurchaseVerificationResults>("store/PurchaseAndroid", new KeyValuePair<string, string> (purchase.OriginalJson, purchase.Signature));
             
-            if (res != null && res.Status == PurchaseVerificationResults.VerificationStatus.OK)
+            if (res != null && res.Status == global::Objects.Enums.PurchaseStatus.OK)
             {
                 await global::Objects.Mobile.MobileUser.Get(false).ApplyPurchase(res);
                 if (product != null)
@@ -388,7 +387,7 @@ namespace Alvonix.Objects
 
             // Coupon results are applied only when the status is OK and the message lacks the word
             // "error"; a null Message with an OK status throws here.
-            if (res != null && res.Status == PurchaseVerificationResults.VerificationStatus.OK && !res.Message.Contains("error"))
+            if (res != null && res.Status == global::Objects.Enums.PurchaseStatus.OK && !res.Message.Contains("error"))
                 await global::Objects.Mobile.MobileUser.Get(false).ApplyPurchase(res);
             return res;
         }

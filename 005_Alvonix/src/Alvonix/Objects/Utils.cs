@@ -8,7 +8,7 @@ using Eltadex.Xamarin.Infrastructure;
 using Google.Apis.Authentication.OAuth2;
 using Google.Apis.Drive.v2;
 using Google.Apis.Util;
-using Objects.Enums;
+using static Objects.Enums;
 using Objects.Mobile;
 
 namespace Alvonix.Objects

@@ -1,7 +1,6 @@
 using Eltadex.Infrastructure;
 using Eltadex.Xamarin;
 using Eltadex.Xamarin.Infrastructure;
-using Eltadex.Xamarin.ExtensionMethods;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;

@@ -1,23 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.App;
 using Eltadex.Infrastructure;
-using Eltadex.Patterns;
 using Eltadex.Xamarin;
-using Eltadex.Xamarin.Helpers;
-using Eltadex.Patterns.MVC.Web.Rest;
-using Eltadex.Xamarin.Libs.Tapjoy;
-using Eltadex.Xamarin.Shared.Helpers;
-using Eltadex.Xamarin.Shared.Instances;
 using Newtonsoft.Json;
-using Objects.Server;
 using SQLite;
-using Tapjoy;
-using Alvonix.Droid.Screens;
-using Alvonix.Droid.Screens.Activities;
+using Resource = Alvonix.Droid.Resource;
 using Alvonix.Droid;
 
 namespace Objects.Mobile

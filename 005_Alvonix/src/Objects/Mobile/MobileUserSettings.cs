@@ -2,7 +2,6 @@ using System.Linq;
 using Alvonix.Droid;
 using SQLite;
 using System;
-using Alvonix.Droid.Screens.Activities;
 using System.Threading.Tasks;
 
 namespace Objects.Mobile

@@ -9,14 +9,12 @@
   using Eltadex.Xamarin.Android.Libs.GoogleAnalyticsV2.Tracking;
   using Eltadex.Xamarin.Controls;
   using Eltadex.Xamarin.Infrastructure;
-  using Eltadex.Xamarin.Objects.Enums;
-  using Objects.Enums;
+  using static Objects.Enums;
   using Objects.Mobile;
   using System;
   using System.Collections.Generic;
   using System.Threading.Tasks;
   using Alvonix.Droid.Activities.VoxBoox;
-  using Alvonix.Droid.Infrastructure;
   using Alvonix.Droid.Objects;
   using Alvonix.Objects;
   using ActionBar = Android.Support.V7.App.ActionBar;

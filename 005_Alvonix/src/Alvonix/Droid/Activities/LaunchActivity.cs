@@ -10,9 +10,8 @@ using Android.Views;
 using Android.Widget;
 using Eltadex.Xamarin.Infrastructure;
 using Objects;
-using Objects.Enums;
+using static Objects.Enums;
 using Objects.Mobile;
-using Objects.Store;
 using Alvonix.Droid.Fragments;
 using Alvonix.Droid.Services.Player;
 using Alvonix.Droid.Views;
@@ -88,6 +87,15 @@ namespace Alvonix.Droid.Activities
 			}
 		}
 		
+		/// <summary>
+		/// Shown when there is no network and no local user to sign in offline with; OK closes the
+		/// app, since nothing can be done until the network is back.
+		/// </summary>
+		private void ShowNoNetworkPopup ()
+		{
+			Eltadex.Xamarin.Controls.Alert.Message (this, GetString (Resource.String.alert), "There is no network connection. Please try again later.", GetString (Resource.String.ok), (s, e) => Finish ());
+		}
+		
 		public void ShowRegisterFragment ()
 		{
 			SupportFragmentManager.BeginTransaction ().Replace (Resource.Id.loginFrame, new RegisterFragment ()).Commit ();      
@@ -147,7 +155,7 @@ namespace Alvonix.Droid.Activities
 		
         public void RegisterWithFacebook ()
         {
-            var usr = Objects.Utils.GetMobileUserFromFacebook ();
+            var usr = Alvonix.Objects.Utils.GetMobileUserFromFacebook ();
             if (usr != null) {
 				Register (usr);
             }
@@ -157,7 +165,7 @@ namespace Alvonix.Droid.Activities
 		{
 			UI.ShowLoading ("Loading", "Please wait...");
             var response = await usr.Login ();
-            if (response.Key == UserLoginResults.OK) { 
+            if (response.Key == UserLoginResults.Ok) { 
 				usr = response.Value;               
                 await SetUserDetails (usr);
 				await AppSettings.GetAppSettings (Eltadex.Xamarin.Objects.AndroidApplication.AppVersionName, Eltadex.Xamarin.Objects.AndroidApplication.AppVersionCode, false);
@@ -215,7 +223,7 @@ namespace Alvonix.Droid.Activities
 			if (diff != AppSettings.VersionPart.None) {
 				var view = new AlvonixDialogView (this);
 				view.SetTitle (Resource.String.updateAvailable);
-				view.SetPositiveButton (Resource.String.download, () => Objects.Utils.ShowAppOnMarket (this));
+				view.SetPositiveButton (Resource.String.download, () => Alvonix.Objects.Utils.ShowAppOnMarket (this));
 				if (diff == AppSettings.VersionPart.Revision) {
 					view.SetContent (Resource.String.updateDescription, false);
 					view.SetNegativeButton (Resource.String.later, onDone);
@@ -318,7 +326,7 @@ namespace Alvonix.Droid.Activities
 		private void GetFromGoogleDrive (ProjectFileSource source)
 		{
 			var gSource = (GoogleDriveSource)source;
-			var auther = Objects.Utils.GetGoogleAuthenticator ();
+			var auther = Alvonix.Objects.Utils.GetGoogleAuthenticator ();
 			auther.Completed += delegate {
 				Task.Factory.StartNew (() => {
 					var driveService = new Google.Apis.Drive.v2.DriveService (auther);
@@ -451,7 +459,7 @@ namespace Alvonix.Droid.Activities
 			// The user is marked logged in before being saved, so the next OnStart goes straight
 			// into StartApp.
 			usr.IsLoggedIn = true;
-			Objects.Utils.SetRequestHeaders (usr, Platform.Android, true);
+			Alvonix.Objects.Utils.SetRequestHeaders (usr, Platform.Android, true);
 			await usr.Save ();
 		}
 

@@ -25,8 +25,6 @@ using Alvonix.Objects.Converter;
 using Android.Text;
 using Android.Text.Style;
 using Android.Graphics;
-using Eltadex.Xamarin.Android.Libs.InScript.InScriptPurchase;
-using Eltadex.Xamarin.Android.Libs.InScript;
 using Alvonix.Objects;
 using Alvonix.Objects.ProjectFile;
 

@@ -10,14 +10,13 @@ using Android.Widget;
 using Eltadex.Xamarin.Controls;
 using Eltadex.Xamarin.Controls.Fragments;
 using Eltadex.Xamarin.Infrastructure;
-using Eltadex.Xamarin.Instances;
+using static Eltadex.Xamarin.Instances;
 using Alvonix.Droid.Views;
 using Xamarin.Media;
 using global::Objects.Mobile;
 using Google.Apis.Util;
 using Google.Apis.Authentication.OAuth2;
 using Alvonix.Objects;
-using Eltadex.Xamarin.Controls.Fragments.Media;
 using Alvonix.Objects.ProjectFile;
 using Google.Apis.Drive.v2;
 using Google.Apis.Drive.v2.UI;
@@ -169,7 +168,7 @@ namespace Alvonix.Droid.Activities
             {
                 case Alvonix.Objects.ProjectFile.ProjectFileSource.SourceType.GoogleDrive:
                     {
-                        var auther = Objects.Utils.GetGoogleAuthenticator();
+                        var auther = Alvonix.Objects.Utils.GetGoogleAuthenticator();
                         UI.ShowLoading("Loading", "Please wait...", false);
                         // Register for authentication completed event
                         auther.Completed += (s, e) =>
@@ -324,7 +323,7 @@ namespace Alvonix.Droid.Activities
                                     }
                                 }
                             },
-                            InitialDirectory = Objects.Utils.IsAlternateDirectory ? "/" : Android.OS.Environment.ExternalStorageDirectory.AbsolutePath
+                            InitialDirectory = Alvonix.Objects.Utils.IsAlternateDirectory ? "/" : Android.OS.Environment.ExternalStorageDirectory.AbsolutePath
                         };
                         SupportFragmentManager.BeginTransaction().Replace(Resource.Id.layout_main, _filesFragment)
                             .CommitAllowingStateLoss();
@@ -371,7 +370,7 @@ namespace Alvonix.Droid.Activities
                     // photo intent is ever started.
                     if (picker0.IsCameraAvailable)
                     {
-                        var intent = picker0.GetTakePhotoUI(Infrastructure.Media.GetDefaultPhotoStoreOptions());
+                        var intent = picker0.GetTakePhotoUI(Eltadex.Xamarin.Infrastructure.Media.GetDefaultPhotoStoreOptions());
                         StartActivityForResult(intent, PICTURE_SOURCE_REQUEST_CODE);
                     }
                     else

@@ -10,7 +10,7 @@ using Eltadex.Xamarin.Android.Libs.AnalyticsV2;
 using Eltadex.Xamarin.Android.Libs.GoogleAnalyticsV2.Tracking;
 using Eltadex.Xamarin.Controls;
 using Objects;
-using Objects.Enums;
+using static Objects.Enums;
 using Objects.Mobile;
 using Alvonix.Droid.Views;
 

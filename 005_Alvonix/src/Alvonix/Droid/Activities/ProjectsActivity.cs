@@ -130,7 +130,7 @@ namespace Alvonix.Droid.Activities
             // The list reloads only when the login state differs from the one captured in
             // OnCreate.
             if (_isConnected != MobileUser.Get().IsLoggedIn)
-                Reload();
+                this.Reload();
         }
 
         /// <summary>

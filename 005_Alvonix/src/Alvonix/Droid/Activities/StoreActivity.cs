@@ -21,7 +21,7 @@ using Alvonix.Objects;
 using Alvonix.Objects.Converter;
 
 using Android.Views;
-using Objects.Enums;
+using static Objects.Enums;
 
 namespace Alvonix.Droid.Activities
 {
@@ -73,12 +73,11 @@ namespace Alvonix.Droid.Activities
             SetContentView(Resource.Layout.StoreActivity);
 
             _lvProducts = FindViewById<ListView>(Resource.Id.lvProducts);
-            _lvProducts.Adapter = new StoreProductListAdapter(this, AppSettings.Store.Products
-                .Where(t => !t.Properties.HasFlag(ProductProperties.PromotionAndroid))
-                .ToList(), _store);
+            _lvProducts.Adapter = new StoreProductListAdapter(this, GetListedProducts(), _store);
             _lvProducts.OnItemClickListener = new ItemClick(async (arg1, position) =>
             {
-                var product = AppSettings.Store.Products[position];
+                // Positions are rows of the adapter's filtered list, not indexes into the store.
+                var product = ((StoreProductListAdapter)_lvProducts.Adapter)[position];
 
                 if (product.Id == -1)
                 {
@@ -88,11 +87,11 @@ namespace Alvonix.Droid.Activities
                             {
                                 if (res)
                                 {
-                                    AppSettings.Store.Products.RemoveAt(position);
+                                    AppSettings.Store.Products.Remove(product);
                                     if (_lvProducts.Handle == IntPtr.Zero)
                                         _lvProducts = FindViewById<ListView>(Resource.Id.lvProducts);
                                     _lvProducts.Adapter.Dispose();
-                                    _lvProducts.Adapter = new StoreProductListAdapter(this, AppSettings.Store.Products, _store);
+                                    _lvProducts.Adapter = new StoreProductListAdapter(this, GetListedProducts(), _store);
                                     Eltadex.Xamarin.Android.Libs.AnalyticsV2.Utils.SendEventAsync(EasyTracker.Tracker, "FacebookPost", "store-" + product.Data, "", 0L);
                                 }
                                 UI.HideLoading();
@@ -162,6 +161,16 @@ namespace Alvonix.Droid.Activities
             SetStartupData();
         }
 
+        /// <summary>
+        /// The products the list shows: Android promotions are offered through their own dialog.
+        /// </summary>
+        List<MobileProduct> GetListedProducts()
+        {
+            return AppSettings.Store.Products
+                .Where(t => !t.Properties.HasFlag(ProductProperties.PromotionAndroid))
+                .ToList();
+        }
+
         void SetStartupData()
         {
             _startupProductPosition = Intent.GetIntExtra(PRODUCT_POSITION_EXTRA, -1);
@@ -185,7 +194,7 @@ namespace Alvonix.Droid.Activities
             var res = await MobileStoreActions.RedeemCupon(cupon);
             UI.HideLoading();
 
-            if (res == null || res.Status != PurchaseVerificationStatus.Success
+            if (res == null || res.Status != PurchaseStatus.OK
                 || (!string.IsNullOrEmpty(res.Message) && res.Message.Contains("error")))
             {
                 if (UI.IsValid)
@@ -212,7 +221,7 @@ namespace Alvonix.Droid.Activities
 
                 var res = await _store.VerifyAndApplyPurchaseAmazon(playRes, product);
 
-                if (res == null || res.Status != PurchaseVerificationStatus.Success)
+                if (res == null || res.Status != PurchaseStatus.OK)
                 {
                     UI.HideLoading();
                     HandlePurchaseVerificationError(res);
@@ -259,7 +268,7 @@ namespace Alvonix.Droid.Activities
 
                 var res = await MobileStoreActions.VerifyAndApplyPurchase(playRes.Item, product);
 
-                if (res == null || res.Status != PurchaseVerificationStatus.Success)
+                if (res == null || res.Status != PurchaseStatus.OK)
                 {
                     UI.HideLoading();
                     HandlePurchaseVerificationError(res);
@@ -372,7 +381,7 @@ namespace Alvonix.Droid.Activities
 
                     AppSettings.Store.Products.Remove(AppSettings.Store.Products.Single(p => p.Id == -3));
                     _lvProducts.Adapter.Dispose();
-                    _lvProducts.Adapter = new StoreProductListAdapter(this, AppSettings.Store.Products, _store);
+                    _lvProducts.Adapter = new StoreProductListAdapter(this, GetListedProducts(), _store);
                 }
                 else
                 {

@@ -9,7 +9,6 @@ using Android.Widget;
 using Alvonix.Objects.Converter;
 using Eltadex.Xamarin.Controls;
 using Alvonix.Droid.Fragments;
-using IcsToast.Utils;
 
 namespace Alvonix.Droid.Adapters
 {

@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Views;
-using EZAndroid;
 using Objects.Mobile;
 using Android.Widget;
 using System.Collections.Generic;

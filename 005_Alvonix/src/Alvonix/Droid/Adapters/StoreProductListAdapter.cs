@@ -8,7 +8,7 @@ using Android.Graphics;
 using Java.Lang;
 
 using Objects.Mobile;
-using Objects.Enums;
+using static Objects.Enums;
 
 using Alvonix.Droid.Activities;
 

@@ -4,7 +4,7 @@ using Android.Widget;
 using Eltadex.Xamarin.Controls;
 using Eltadex.Xamarin.Infrastructure;
 
-using Objects.Enums;
+using static Objects.Enums;
 using Objects.Mobile;
 
 using Alvonix.Droid.Activities;
@@ -136,11 +136,11 @@ namespace Alvonix.Droid.Fragments
         string returnMessage = Activity.GetString(Resource.String.invalidTicket);
         // Only a returned ticket with a positive Id counts as success; anything else shows the
         // invalidTicket message.
-        bool isSuccess = t != null && t.Id > 0;
+        bool isSuccess = t.Result != null && t.Result.Id > 0;
 
         if (isSuccess)
         {
-          returnMessage = string.Format(Activity.GetString(Resource.String.ticketOk), t.Id);
+          returnMessage = string.Format(Activity.GetString(Resource.String.ticketOk), t.Result.Id);
         }
 
         Activity.RunOnUiThread(() =>

@@ -10,19 +10,17 @@ using Eltadex.Xamarin.Controls;
 using Eltadex.Xamarin.Infrastructure;
 using Objects;
 using Objects.Mobile;
-using Objects.Enums;
+using static Objects.Enums;
 using Alvonix.Droid.Activities;
 using Alvonix.Droid.Adapters;
 using Alvonix.Droid.Objects;
 using Alvonix.Droid.Objects.Interfaces;
-using Alvonix.Droid.Objects.Wrappers;
 using Alvonix.Droid.Views;
 using Android.Content;
 using Android.Graphics;
 using Android.Support.V4.View;
 using Android.Support.V7.App;
 using Alvonix.Droid.Services.Player;
-using Alvonix.PortableClasses;
 using Android.Support.V4.App;
 
 namespace Alvonix.Droid.Fragments

@@ -4,8 +4,8 @@ using Android.Views;
 using Android.Widget;
 using Eltadex.Xamarin.Controls.Listeners;
 using Eltadex.Xamarin.Infrastructure;
-using Eltadex.Xamarin.Instances;
-using Objects.Enums;
+using static Eltadex.Xamarin.Instances;
+using static Objects.Enums;
 using Objects.Mobile;
 using Alvonix.Droid.Activities;
 

@@ -9,7 +9,6 @@ using Android.Views;
 using Android.Widget;
 using Alvonix.Droid.Activities;
 using Eltadex.Xamarin.Controls.Listeners;
-using Alvonix.Droid.Controls;
 using Objects.Mobile;
 using Eltadex.Xamarin.Controls;
 

@@ -8,7 +8,6 @@ using Android.Widget;
 using Eltadex.Xamarin;
 using Eltadex.Xamarin.Android;
 using Eltadex.Xamarin.Controls;
-using Eltadex.Xamarin.Controls.Fonts;
 using Eltadex.Xamarin.Controls.Listeners;
 using Eltadex.Xamarin.Infrastructure;
 using Eltadex.Xamarin.Objects.TTS;

@@ -27,7 +27,7 @@ using Alvonix.Objects;
 using Alvonix.Objects.Converter;
 using Alvonix.Objects.ProjectFile;
 using Android.Media;
-using Objects.Enums;
+using static Objects.Enums;
 using Objects.Mobile;
 using Utils = Eltadex.Xamarin.Android.Libs.AnalyticsV2.Utils;
 

@@ -10,7 +10,7 @@ namespace Alvonix.Objects.Converter
     using System.Threading.Tasks;
     using Eltadex.Infrastructure;
     using Eltadex.Xamarin;
-    using global::Objects.Enums;
+    using static global::Objects.Enums;
     using global::Objects.Mobile;
     using RestSharp;
     #endregion

@@ -10,7 +10,7 @@ using Eltadex.Xamarin.Infrastructure;
 using Eltadex.Xamarin.Controls;
 using Eltadex.Xamarin.Android.Libs.GoogleAnalyticsV2.Tracking;
 using Objects.Mobile;
-using Objects.Enums;
+using static Objects.Enums;
 
 namespace Alvonix.Droid.Activities.VoxBoox
 {

@@ -16,6 +16,7 @@ using Alvonix.Droid.Fragments.VoxBoox;
 using Alvonix.Droid.Services.LibriVox;
 using ActionBar = Android.Support.V7.App.ActionBar;
 using FragmentTransaction = Android.Support.V4.App.FragmentTransaction;
+using SearchModes = Objects.LibriVox.Library.SearchMode;
 
 using Objects.Mobile;
 

@@ -18,9 +18,9 @@ namespace Alvonix.Droid.Fragments.VoxBoox
     public class SearchFragment : ListFragment, SearchView.IOnCloseListener, SearchView.IOnQueryTextListener
     {
         public const int ID_TAG_LATEST = 0;
-        public const int ID_TAG_TITLE = 1;
-        public const int ID_TAG_AUTHOR = 2;
-        public const int ID_TAG_GENRE = 3;
+        public const int ID_TAG_TITLE = 3;
+        public const int ID_TAG_AUTHOR = 1;
+        public const int ID_TAG_GENRE = 2;
         public const int ID_MY_BOOKS = 4;
         public const string SEARCH_MODE_ARGUMENT = "searchMode";
         public const string SEARCH_DATA_ARGUMENT = "searchData";
