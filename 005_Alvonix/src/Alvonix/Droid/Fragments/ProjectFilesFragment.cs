@@ -18,7 +18,6 @@ using Android.Graphics;
 using Android.Views.Animations;
 using Eltadex.Xamarin.Android.Libs.AnalyticsV2;
 using Eltadex.Xamarin.Android.Libs.GoogleAnalyticsV2.Tracking;
-using Eltadex.Xamarin.Android.Libs.GoogleAnalyticsV2.Usage;
 using Eltadex.Xamarin.Controls;
 using Eltadex.Xamarin.Infrastructure;
 using Alvonix.Droid.Services.AudioBookCreator;
