@@ -1,6 +1,6 @@
-// Android.Runtime and Java.Interop members 002 needs (AndroidEnvironment.UnhandledExceptionRaiser,
-// RaiseThrowableEventArgs, [Export]). These namespaces belong to the JNI stand-in; whoever writes
-// them there removes this file.
+// Stand-in for Android.Runtime.AndroidEnvironment of Mono.Android: the event an exception nothing
+// caught goes to before the app would crash (the Java side's main-thread answers and the device
+// raise it through RaiseUnhandled).
 using System;
 
 namespace Android.Runtime
@@ -29,17 +29,5 @@ namespace Android.Runtime
         public Exception Exception { get; }
 
         public bool Handled { get; set; }
-    }
-}
-
-namespace Java.Interop
-{
-    /// <summary>Exports a method to Java under a name.</summary>
-    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor)]
-    public sealed partial class ExportAttribute : Attribute
-    {
-        public ExportAttribute() { }
-        public ExportAttribute(string name) { Name = name; }
-        public string Name { get; set; }
     }
 }
