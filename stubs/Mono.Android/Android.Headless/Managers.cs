@@ -31,6 +31,7 @@ namespace Android.Headless
                     case Context.ConnectivityService: service = new Android.Net.ConnectivityManager(); break;
                     case Context.TelephonyService: service = new Android.Telephony.TelephonyManager(); break;
                     case Context.InputMethodService: service = new Android.Views.InputMethods.InputMethodManager(); break;
+                    case Context.NotificationService: service = new Android.App.NotificationManager(); break;
                     default: return null;
                 }
                 services[name] = service;

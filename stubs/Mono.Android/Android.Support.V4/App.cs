@@ -35,7 +35,7 @@ namespace Android.Support.V4.App
 
         public int Id { get; internal set; }
 
-        public bool HasOptionsMenu { get; private set; }
+        public bool HasOptionsMenu { get; set; }
 
         public bool IsAdded
         {
@@ -362,6 +362,7 @@ namespace Android.Support.V4.View
             if (item == CurrentItem)
                 return;
             CurrentItem = item;
+            Populate();
             pageChangeListener?.OnPageSelected(item);
         }
 

@@ -55,7 +55,7 @@ namespace Alvonix.Droid
 			                                         		typeof (Genre),
 			                                         		typeof (Author)
 			                                         	});
-            Eltadex.Xamarin.Instances.Facebook = new Facebook("YOUR_FACEBOOK_APP_ID", "email,user_about_me,user_birthday,user_likes,user_education_history,user_location,user_work_history,friends_about_me,publish_stream");
+            Eltadex.Xamarin.Instances.Facebook = new Eltadex.Xamarin.Social.Facebook.Facebook("YOUR_FACEBOOK_APP_ID", "email,user_about_me,user_birthday,user_likes,user_education_history,user_location,user_work_history,friends_about_me,publish_stream");
             Eltadex.Xamarin.Instances.Network.RestSharpPostRequestFormat = WebOperations.RestPostRequestFormat.Bson;
 			Eltadex.Xamarin.Instances.Network.BaseUrl = "http://app.docreader.example/api/";
             try

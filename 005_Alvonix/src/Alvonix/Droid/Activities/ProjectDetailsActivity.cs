@@ -23,7 +23,6 @@ using Alvonix.Droid.Views;
 using Objects.Mobile;
 using Alvonix.Objects.Converter;
 using Android.Text;
-using Android.Text.Style;
 using Android.Graphics;
 using Alvonix.Objects;
 using Alvonix.Objects.ProjectFile;

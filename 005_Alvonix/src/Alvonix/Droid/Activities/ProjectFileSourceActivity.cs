@@ -219,7 +219,7 @@ namespace Alvonix.Droid.Activities
                                                 t.Result, auther.AccountProperties.AccessToken, picked =>
                                                 {
                                                     UI.ShowLoading("Loading", "Please wait...", false);
-                                                    DriveUtils.Download(picked, auther, FileSystem.Temp.FullName, string.Empty)
+                                                    DriveUtils.Download(picked, auther, Eltadex.Xamarin.Instances.FileSystem.Temp.FullName, string.Empty)
                                                         .ContinueWith(path =>
                                                         {
                                                             this.RunOnUiThread(() =>

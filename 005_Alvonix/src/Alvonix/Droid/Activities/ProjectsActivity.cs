@@ -23,7 +23,7 @@ namespace Alvonix.Droid.Activities
     /// SingleTask with retained task state keeps one instance as the task root, so later launches
     /// arrive through OnNewIntent instead of OnCreate.
     /// </summary>
-    [Activity(Icon = "@drawable/icon", LaunchMode = LaunchMode.SingleTask, AlwaysRetainTaskState = true, ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
+    [Activity(Icon = "@drawable/icon", LaunchMode = Android.Content.PM.LaunchMode.SingleTask, AlwaysRetainTaskState = true, ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
     public class ProjectsActivity : AlvonixActivity
     {
         public const string QUIT_ACTION = "quitAction";

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EZAndroid;
 using Objects.Mobile;
 using System.Linq;
 using System.Threading.Tasks;

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Net;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
-using Android.AccessibilityServices;
-using Android.Animation;
 using Android.App;
 using Android.Content;
 using Android.OS;

@@ -148,7 +148,7 @@ namespace Alvonix.Objects.ProjectFile
 			catch (Exception e)
 			{
 				// Any failure is logged and null is returned, so callers must check for null.
-				AlvonixApp.LogExceptionOnServer(e, "Cannot unpack source of type: " + type + Environment.NewLine + (json ?? "STRING IS NULL"));
+				AlvonixApp.LogExceptionOnServer(e, "Cannot unpack source of type: " + type + System.Environment.NewLine + (json ?? "STRING IS NULL"));
 			}
 
 			// A type number outside the known values falls through the switch and also gives null.

@@ -7,6 +7,7 @@ using Eltadex.Xamarin.Infrastructure;
 using Objects.LibriVox;
 using Alvonix.Droid.Activities.VoxBoox;
 using Fragment = Android.Support.V4.App.Fragment;
+using Orientation = Android.Widget.Orientation;
 
 namespace Alvonix.Droid.Fragments.VoxBoox
 {
