@@ -87,7 +87,7 @@ namespace Objects.LibriVox
         {
             // A failed request gives null, which is passed back unchanged and leaves the cache
             // untouched.
-            List<Author> newAuthors = _network.RestGet<List<Author>>("authors").Data;
+            List<Author> newAuthors = _network.RestGet<List<Author>>("authors?format=json").Data;
             if (newAuthors != null) {
                 if (isCache) {
                     Instances.Database.Run(t =>

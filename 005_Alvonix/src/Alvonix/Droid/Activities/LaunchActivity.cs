@@ -436,16 +436,17 @@ namespace Alvonix.Droid.Activities
 					}
 					// ACTION_VIEW carries the URI in Data; ACTION_SEND carries it in the
 					// EXTRA_STREAM extra.
-					string path = Intent.Action == Intent.ActionView ? Intent.Data.GetRealPath (ContentResolver) : Android.Net.Uri.Parse (Intent.GetParcelableExtra(Intent.ExtraStream).ToString()).GetRealPath (ContentResolver);
+					var uri = Intent.Action == Intent.ActionView ? Intent.Data : Android.Net.Uri.Parse (Intent.GetParcelableExtra(Intent.ExtraStream).ToString());
+					string path = uri.GetRealPath (ContentResolver);
 					/// If the file comes from another app we have to save it ourselves
 					await Task.Factory.StartNew (() => {
 						// When no local path can be resolved, or what came back is still a URI,
 						// the content is copied into the temp folder and that copy is used as the
 						// path.
 						if (string.IsNullOrEmpty (path) || path.Contains("://")) {
-							var fileName = System.IO.Path.GetFileName (Intent.Data.GetFileName (ContentResolver));
+							var fileName = System.IO.Path.GetFileName (uri.GetFileName (ContentResolver));
 							path = System.IO.Path.Combine (Eltadex.Xamarin.Instances.FileSystem.Temp.FullName, fileName);
-							File.WriteAllBytes (path, ContentResolver.OpenInputStream (Intent.Data).ReadFully ());
+							File.WriteAllBytes (path, ContentResolver.OpenInputStream (uri).ReadFully ());
 						}
 					});
 					source.SetValue (path);

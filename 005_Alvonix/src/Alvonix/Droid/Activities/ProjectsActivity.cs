@@ -127,6 +127,13 @@ namespace Alvonix.Droid.Activities
         {
             base.OnNewIntent(intent);
 
+            // A running instance (SingleTask) gets the notification's quit action here.
+            if (intent.Action == QUIT_ACTION)
+            {
+                Quit();
+                return;
+            }
+
             // The list reloads only when the login state differs from the one captured in
             // OnCreate.
             if (_isConnected != MobileUser.Get().IsLoggedIn)
