@@ -93,7 +93,14 @@ namespace Android.Headless
                     var root = XDocument.Load(file).Root;
                     lock (xmlById)
                         xmlById[id] = root;
-                    if (kind == "layout")
+                    if (root.Name.LocalName == "PreferenceScreen")
+                    {
+                        // A preference hierarchy (Resources/xml, or a layout named in code).
+                        var xml = root.ToString();
+                        lock (Android.Preferences.PreferenceManager.Hierarchies)
+                            Android.Preferences.PreferenceManager.Hierarchies[id] = context => Android.Preferences.PreferenceManager.Inflate(context, xml, text => ResolveText(context, text));
+                    }
+                    else if (kind == "layout")
                         lock (LayoutInflater.Layouts)
                             LayoutInflater.Layouts[id] = (context, parent) => Inflate(root, context, parent);
                 }
