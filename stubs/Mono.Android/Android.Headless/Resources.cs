@@ -100,6 +100,9 @@ namespace Android.Headless
                         lock (Android.Preferences.PreferenceManager.Hierarchies)
                             Android.Preferences.PreferenceManager.Hierarchies[id] = context => Android.Preferences.PreferenceManager.Inflate(context, xml, text => ResolveText(context, text));
                     }
+                    else if (kind == "anim")
+                        lock (Android.Views.Animations.AnimationUtils.Animations)
+                            Android.Views.Animations.AnimationUtils.Animations[id] = () => Animation(root);
                     else if (kind == "layout")
                         lock (LayoutInflater.Layouts)
                             LayoutInflater.Layouts[id] = (context, parent) => Inflate(root, context, parent);
@@ -246,6 +249,49 @@ namespace Android.Headless
                 return id != 0 ? (context ?? Android.App.Application.Context).GetString(id) : value;
             }
             return Unescape(value);
+        }
+
+        #endregion
+
+        #region animations
+
+        static float Float(XElement e, string name, float defaultValue)
+        {
+            var text = Attr(e, name);
+            return text == null ? defaultValue : float.Parse(text.TrimEnd('%', 'p'), CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>An animation resource's element as the animation it describes.</summary>
+        static Android.Views.Animations.Animation Animation(XElement e)
+        {
+            Android.Views.Animations.Animation a;
+            switch (e.Name.LocalName)
+            {
+                case "set":
+                    var set = new Android.Views.Animations.AnimationSet(true);
+                    foreach (var child in e.Elements())
+                        set.AddAnimation(Animation(child));
+                    a = set;
+                    break;
+                case "alpha":
+                    a = new Android.Views.Animations.AlphaAnimation(Float(e, "fromAlpha", 1f), Float(e, "toAlpha", 1f));
+                    break;
+                case "scale":
+                    a = new Android.Views.Animations.ScaleAnimation(Float(e, "fromXScale", 1f), Float(e, "toXScale", 1f), Float(e, "fromYScale", 1f), Float(e, "toYScale", 1f));
+                    break;
+                case "translate":
+                    a = new Android.Views.Animations.TranslateAnimation(Float(e, "fromXDelta", 0f), Float(e, "toXDelta", 0f), Float(e, "fromYDelta", 0f), Float(e, "toYDelta", 0f));
+                    break;
+                default:
+                    throw new Android.Content.Res.Resources.NotFoundException("Unknown animation name: " + e.Name.LocalName);
+            }
+            if (Attr(e, "duration") != null)
+                a.Duration = long.Parse(Attr(e, "duration"), CultureInfo.InvariantCulture);
+            if (Attr(e, "startOffset") != null)
+                a.StartOffset = long.Parse(Attr(e, "startOffset"), CultureInfo.InvariantCulture);
+            if (Attr(e, "fillAfter") == "true")
+                a.FillAfter = true;
+            return a;
         }
 
         #endregion

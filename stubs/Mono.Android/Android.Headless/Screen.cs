@@ -20,10 +20,15 @@ namespace Android.Headless
     {
         #region what is on screen
 
-        /// <summary>The dialog on top of the screen, or null.</summary>
+        /// <summary>The dialog on top of the screen (one shown in the activity on screen), or null.</summary>
         public static Dialog OpenDialog
         {
-            get { lock (Dialogs) return Dialogs.LastOrDefault(d => d.IsShowing); }
+            get
+            {
+                var activity = CurrentActivity;
+                lock (Dialogs)
+                    return activity == null ? null : Dialogs.LastOrDefault(d => d.IsShowing && d.Context == activity);
+            }
         }
 
         /// <summary>The latest toast shown, or null.</summary>

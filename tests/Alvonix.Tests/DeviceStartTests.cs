@@ -1,0 +1,34 @@
+using Android.Headless;
+using Alvonix.Droid.Activities;
+using Xunit;
+
+namespace Alvonix.Tests
+{
+    /// <summary>Tests that boot the app on the device: the device is one per process, so they run alone.</summary>
+    [CollectionDefinition("Device", DisableParallelization = true)]
+    public class DeviceCollection
+    {
+    }
+
+    [Collection("Device")]
+    public class DeviceStartTests
+    {
+        [Fact]
+        public void TheLauncherShowsTheLoginScreenAndBackLeavesIt()
+        {
+            var server = Stubs.Server.Server.Shared;
+            Device.Boot(typeof(Alvonix.Droid.AlvonixApp).Assembly);
+
+            Assert.IsType<Alvonix.Droid.AlvonixApp>(Android.App.Application.Context);
+            Assert.True(Device.WaitFor(() => Device.CurrentActivity is LaunchActivity shown && shown.FindViewById(Alvonix.Droid.Resource.Id.bLogin) != null));
+            var launch = Device.CurrentActivity;
+            var screen = Device.Screen();
+            foreach (var id in new[] { "etLoginEmail", "etLoginPassword", "bLogin", "bLoginFacebook", "bLoginGuest", "bGotoRegister" })
+                Assert.Contains("#" + id, screen);
+
+            Device.Back();
+            Assert.True(Device.WaitFor(() => launch.IsDestroyed));
+            Assert.DoesNotContain(launch, Device.BackStack);
+        }
+    }
+}
