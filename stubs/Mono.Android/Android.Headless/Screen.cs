@@ -11,6 +11,7 @@ using System.Text;
 using System.Threading;
 using Android.App;
 using Android.Content;
+using Android.Preferences;
 using Android.Views;
 using Android.Widget;
 
@@ -119,6 +120,32 @@ namespace Android.Headless
             }
         }
 
+        static void Describe(PreferenceGroup group, StringBuilder sb, int depth)
+        {
+            for (int i = 0; i < group.PreferenceCount; i++)
+            {
+                var p = group.GetPreference(i);
+                sb.Append(' ', depth * 2 + 2).Append(p.GetType().Name);
+                if (!string.IsNullOrEmpty(p.Key))
+                    sb.Append(" #").Append(p.Key);
+                if (!string.IsNullOrEmpty(p.Title))
+                    sb.Append(" \"").Append(p.Title).Append('"');
+                if (!string.IsNullOrEmpty(p.Summary))
+                    sb.Append(" (").Append(p.Summary).Append(')');
+                switch (p)
+                {
+                    case CheckBoxPreference box: sb.Append(box.Checked ? " [x]" : " [ ]"); break;
+                    case ListPreference list: sb.Append(" = ").Append(list.Value); break;
+                    case EditTextPreference edit: sb.Append(" = ").Append(edit.Text); break;
+                }
+                if (!p.Enabled)
+                    sb.Append(" (disabled)");
+                sb.Append('\n');
+                if (p is PreferenceGroup inner)
+                    Describe(inner, sb, depth + 1);
+            }
+        }
+
         static void DescribeMenu(IMenu menu, StringBuilder sb, string prefix)
         {
             foreach (var item in ((Menu)menu).Items.OrderBy(i => i.Order).Where(i => i.IsVisible))
@@ -151,7 +178,7 @@ namespace Android.Headless
             else
             {
                 Activities.TryGetValue(activity.GetType(), out var declared);
-                var title = Property(ActionBarOf(activity), "Title") as string ?? activity.Title ?? declared?.Label;
+                var title = Property(ActionBarOf(activity), "Title") as string ?? activity.Title ?? ResolveText(activity, declared?.Label);
                 sb.Append("== ").Append(activity.GetType().Name);
                 if (!string.IsNullOrEmpty(title))
                     sb.Append(" \"").Append(title).Append('"');
@@ -161,6 +188,8 @@ namespace Android.Headless
                     sb.Append("tabs: ").Append(string.Join("  ", tabs.Select((t, i) => "[" + i + "] " + t + (i == selected ? " *" : "")))).Append('\n');
                 for (int i = 0; i < activity.ContentRoot.ChildCount; i++)
                     Describe(activity.ContentRoot.GetChildAt(i), sb, 1, "");
+                if (activity is PreferenceActivity settings && settings.PreferenceScreen != null)
+                    Describe(settings.PreferenceScreen, sb, 0);
                 if (activity.OptionsMenu is Menu options && options.Items.Any(i => i.IsVisible))
                 {
                     sb.Append("menu:\n");
@@ -218,11 +247,23 @@ namespace Android.Headless
         /// <summary>The views the user can reach: an open dialog's, then the activity's.</summary>
         static IEnumerable<View> Roots()
         {
-            if (OpenDialog is AlertDialog alert && alert.View != null)
-                yield return alert.View;
+            var dialog = OpenDialog;
+            if (dialog != null)
+            {
+                // A dialog is modal: the activity behind it takes no touches.
+                if (dialog is AlertDialog alert && alert.View != null)
+                    yield return alert.View;
+                yield break;
+            }
             var activity = CurrentActivity;
             if (activity != null)
                 yield return activity.ContentRoot;
+        }
+
+        static void NoDialog()
+        {
+            if (OpenDialog != null)
+                throw new InvalidOperationException("A dialog is open (press one of its buttons, or back)");
         }
 
         static IEnumerable<View> Visible(View v)
@@ -240,6 +281,8 @@ namespace Android.Headless
         public static View Find(string idOrText)
         {
             var id = IdOf("id", idOrText);
+            if (id == 0)
+                id = IdOf("android:id", idOrText);
             var all = Roots().SelectMany(Visible).ToList();
             var view = (id != 0 ? all.FirstOrDefault(v => v.Id == id) : null)
                 ?? all.OfType<TextView>().FirstOrDefault(t => string.Equals(t.Text, idOrText, StringComparison.OrdinalIgnoreCase));
@@ -283,10 +326,73 @@ namespace Android.Headless
         {
             Touch(() =>
             {
+                if (OpenDialog == null && CurrentActivity is PreferenceActivity settings && FindPreference(settings, idOrText) is Preference preference)
+                {
+                    TapPreference(settings, preference);
+                    return;
+                }
                 var view = Find(idOrText);
                 if (!view.PerformClick() && view is TextView && !view.Enabled)
                     throw new InvalidOperationException(idOrText + " is disabled");
             });
+        }
+
+        static Preference FindPreference(PreferenceGroup group, string keyOrTitle)
+        {
+            for (int i = 0; i < group.PreferenceCount; i++)
+            {
+                var p = group.GetPreference(i);
+                if (p.Key == keyOrTitle || string.Equals(p.Title, keyOrTitle, StringComparison.OrdinalIgnoreCase))
+                    return p;
+                if (p is PreferenceGroup inner && FindPreference(inner, keyOrTitle) is Preference found)
+                    return found;
+            }
+            return null;
+        }
+
+        static Preference FindPreference(PreferenceActivity settings, string keyOrTitle)
+        {
+            return settings.PreferenceScreen == null ? null : FindPreference(settings.PreferenceScreen, keyOrTitle);
+        }
+
+        /// <summary>
+        /// The user taps a preference: OnPreferenceTreeClick may take the tap; else a check box
+        /// toggles, a list opens its choices and a text preference its text field (as dialogs).
+        /// </summary>
+        static void TapPreference(PreferenceActivity settings, Preference preference)
+        {
+            if (!preference.Enabled)
+                throw new InvalidOperationException((preference.Title ?? preference.Key) + " is disabled");
+            if (!string.IsNullOrEmpty(preference.Key) && settings.ClickPreference(preference.Key))
+                return;
+            var title = (preference as DialogPreference)?.DialogTitle ?? preference.Title;
+            switch (preference)
+            {
+                case CheckBoxPreference box:
+                    box.Toggle();
+                    break;
+                case ListPreference list:
+                    var values = list.GetEntryValues();
+                    new AlertDialog.Builder(settings)
+                        .SetTitle(title)
+                        .SetSingleChoiceItems(list.GetEntries(), Array.IndexOf(values, list.Value), (s, e) =>
+                        {
+                            list.PickEntry(e.Which);
+                            ((Dialog)s).Dismiss();
+                        })
+                        .SetNegativeButton("Cancel", (s, e) => { })
+                        .Show();
+                    break;
+                case EditTextPreference edit:
+                    var field = new EditText(settings) { Id = Android.Resource.Id.Edit, Text = edit.Text ?? "" };
+                    new AlertDialog.Builder(settings)
+                        .SetTitle(title)
+                        .SetView(field)
+                        .SetPositiveButton("OK", (s, e) => edit.Change(new Java.Lang.String(field.Text)))
+                        .SetNegativeButton("Cancel", (s, e) => { })
+                        .Show();
+                    break;
+            }
         }
 
         /// <summary>The user types into a text field (its text is replaced).</summary>
@@ -357,6 +463,7 @@ namespace Android.Headless
                 throw new InvalidOperationException("No menu item \"" + titleOrId + "\"");
             if (!item.IsEnabled)
                 throw new InvalidOperationException(titleOrId + " is disabled");
+            NoDialog();
             Touch(() => { var activity = CurrentActivity; if (!activity.OnOptionsItemSelected(item)) activity.FragmentsItemSelected(item); });
         }
 
@@ -365,6 +472,7 @@ namespace Android.Headless
         {
             Touch(() =>
             {
+                NoDialog();
                 var bar = ActionBarOf(CurrentActivity) ?? throw new InvalidOperationException("The screen has no action bar");
                 Call(bar, "SelectTab", Call(bar, "GetTabAt", index));
             });
