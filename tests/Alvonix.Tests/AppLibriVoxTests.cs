@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using Alvonix.Droid.Services.LibriVox;
+using Objects.LibriVox;
+using RestSharp;
+using Xunit;
+
+namespace Alvonix.Tests
+{
+    /// <summary>
+    /// VoxBoox: the LibriVox feed's answers as the app reads them, the feed queries it builds, and
+    /// the service that loads, saves and deletes the current book. The feed (librivox.org) is routed
+    /// to a local listener that answers from a small catalogue.
+    /// </summary>
+    public class AppLibriVoxTests : IDisposable
+    {
+        /// <summary>Sends librivox.org's requests to the listener of the running test.</summary>
+        class Redirect : IWebRequestCreate
+        {
+            public static string Target;
+
+            public WebRequest Create(Uri uri)
+            {
+                return WebRequest.CreateDefault(new Uri(Target + uri.PathAndQuery));
+            }
+        }
+
+        static AppLibriVoxTests()
+        {
+            WebRequest.RegisterPrefix("https://librivox.org/", new Redirect());
+            Eltadex.Xamarin.Instances.Database.Populate(typeof(Book), typeof(Section), typeof(Bookmark), typeof(Genre), typeof(Author));
+        }
+
+        readonly HttpListener listener = new HttpListener();
+        readonly string baseUrl;
+        readonly List<string> queries = new List<string>();
+
+        public AppLibriVoxTests()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            baseUrl = "http://127.0.0.1:" + port;
+            listener.Prefixes.Add(baseUrl + "/");
+            listener.Start();
+            Redirect.Target = baseUrl;
+            Task.Run(Serve);
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
+        }
+
+        string BookJson(int id, string zip)
+        {
+            return "{\"id\":\"" + id + "\",\"title\":\"Book " + id + "\",\"language\":\"English\",\"url_zip_file\":" + zip +
+                   ",\"url_iarchive\":\"" + baseUrl + "/details/book" + id + "\",\"authors\":[{\"id\":\"9\",\"first_name\":\"Mark\",\"last_name\":\"Twain\",\"dob\":\"1835\",\"dod\":\"\"}]" +
+                   ",\"sections\":[{\"id\":\"" + (id * 10 + 1) + "\",\"section_number\":\"1\",\"title\":\"One\",\"listen_url\":\"" + baseUrl + "/one.mp3\"}," +
+                   "{\"id\":\"" + (id * 10 + 2) + "\",\"section_number\":\"2\",\"title\":\"Two\",\"listen_url\":\"" + baseUrl + "/two.mp3\"}]}";
+        }
+
+        async Task Serve()
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext ctx;
+                try { ctx = await listener.GetContextAsync(); }
+                catch (Exception) { return; }
+                var query = WebUtility.UrlDecode(ctx.Request.RawUrl);
+                lock (queries)
+                    queries.Add(query);
+                string answer;
+                if (query.StartsWith("/details/"))
+                    answer = "<html><body>no covers here</body></html>";
+                else if (query.Contains("&id="))
+                    answer = "{\"books\":[" + BookJson(int.Parse(query.Substring(query.IndexOf("&id=") + 4)), "\"z.zip\"") + "]}";
+                else
+                    answer = "{\"books\":[" + BookJson(1, "\"z1.zip\"") + "," + BookJson(2, "null") + "," + BookJson(3, "\"z3.zip\"") + "]}";
+                var body = System.Text.Encoding.UTF8.GetBytes(answer);
+                ctx.Response.ContentType = query.StartsWith("/details/") ? "text/html" : "application/json";
+                ctx.Response.OutputStream.Write(body, 0, body.Length);
+                ctx.Response.Close();
+            }
+        }
+
+        [Fact]
+        public void FeedAnswersAreUnwrappedAndUnknownYearsReadAsZero()
+        {
+            var response = new RestResponse
+            {
+                Content = "{\"authors\":[{\"id\":\"4\",\"first_name\":\"Jane\",\"last_name\":\"Austen\",\"dob\":\"1775\",\"dod\":\"\"}," +
+                          "{\"id\":\"5\",\"first_name\":\"Ann\",\"last_name\":\"Nonymous\",\"dob\":\"c. 1500\",\"dod\":\"unknown\"}]}"
+            };
+
+            var authors = new DeSerializer().Deserialize<List<Author>>(response);
+
+            Assert.Equal(new[] { "Austen, Jane", "Nonymous, Ann" }, authors.Select(a => a.GetName()));
+            Assert.Equal(1775, authors[0].YearOfBirth);
+            Assert.Equal(new[] { 0, 0, 0 }, new[] { authors[0].YearOfDeath, authors[1].YearOfBirth, authors[1].YearOfDeath });
+        }
+
+        [Fact]
+        public void SearchPagesThroughTheFeedAndDropsBooksWithoutAudio()
+        {
+            var library = new Library(Library.SearchMode.Author, "Twain");
+
+            var books = library.GetNextPage();
+            library.GetNextPage();
+            library.Mode = Library.SearchMode.Title;
+            library.GetNextPage("Tom");
+
+            Assert.Equal(new[] { 1, 3 }, books.Select(b => b.Id));
+            Assert.Equal("Twain, Mark", books[0].GetAuthorName());
+            string[] sent;
+            lock (queries)
+                sent = queries.ToArray();
+            Assert.StartsWith("/api/feed/audiobooks?author=Twain&format=json&limit=20&offset=0&fields=", sent[0]);
+            Assert.Contains("&offset=20&", sent[1]);
+            Assert.StartsWith("/api/feed/audiobooks?title=^Tom&format=json&limit=20&offset=0&", sent[2]);
+        }
+
+        [Fact]
+        public async Task BookIsLoadedSavedWithItsSectionsAndDeleted()
+        {
+            var service = new LibrivoxService();
+            var set = new TaskCompletionSource<Book>();
+            service.OnBookSet += (s, b) => set.TrySetResult(b);
+            service.SetBook(42);
+            var book = await set.Task.WaitAsync(TimeSpan.FromSeconds(20));
+
+            Assert.Equal("Book 42", book.Title);
+            Assert.False(book.IsFromDB);
+            Assert.Same(book, service.Book);
+
+            var saved = new TaskCompletionSource<Book>();
+            service.OnBookDatabaseOperation += (s, b) => saved.TrySetResult(b);
+            service.SaveBook();
+            Assert.True((await saved.Task.WaitAsync(TimeSpan.FromSeconds(20))).IsFromDB);
+            var stored = Book.Load(42);
+            Assert.True(stored.IsFromDB);
+            Assert.Equal(new[] { 1, 2 }, stored.Sections.Select(s => s.Number));
+            Assert.Equal("Twain, Mark", stored.GetAuthorName());
+
+            var deleted = new TaskCompletionSource<Book>();
+            service.OnBookDatabaseOperation += (s, b) => deleted.TrySetResult(b);
+            service.DeleteBook();
+            await deleted.Task.WaitAsync(TimeSpan.FromSeconds(20));
+            Assert.DoesNotContain(Library.LoadSavedBooks(), b => b.Id == 42);
+        }
+    }
+}
