@@ -5,7 +5,12 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
+using Alvonix.Droid.Activities.VoxBoox;
 using Alvonix.Droid.Services.LibriVox;
+using Android.Content;
+using Android.OS;
+using Android.Widget;
+using Objects.Mobile;
 using Objects.LibriVox;
 using RestSharp;
 using Xunit;
@@ -33,7 +38,7 @@ namespace Alvonix.Tests
         static AppLibriVoxTests()
         {
             WebRequest.RegisterPrefix("https://librivox.org/", new Redirect());
-            Eltadex.Xamarin.Instances.Database.Populate(typeof(Book), typeof(Section), typeof(Bookmark), typeof(Genre), typeof(Author));
+            Eltadex.Xamarin.Instances.Database.Populate(typeof(Book), typeof(Section), typeof(Bookmark), typeof(Genre), typeof(Author), typeof(MobileUser));
         }
 
         readonly HttpListener listener = new HttpListener();
@@ -153,6 +158,54 @@ namespace Alvonix.Tests
             service.DeleteBook();
             await deleted.Task.WaitAsync(TimeSpan.FromSeconds(20));
             Assert.DoesNotContain(Library.LoadSavedBooks(), b => b.Id == 42);
+        }
+
+        [Fact]
+        public void OpeningABookShowsItsSectionsAndTheStarSavesIt()
+        {
+            // The book screen's layout is a holder for the tab fragments; a signed-out user gets no ads.
+            Android.Views.LayoutInflater.Layouts[Alvonix.Droid.Resource.Layout.BookLayout] = (ctx, parent) => new FrameLayout(ctx) { Id = Alvonix.Droid.Resource.Id.FragmentHolder };
+            Android.Views.LayoutInflater.Layouts[Android.Resource.Layout.SimpleListItem1] = (ctx, parent) => new TextView(ctx) { Id = Android.Resource.Id.Text1 };
+            Android.Content.Res.Resources.Values[Alvonix.Droid.Resource.String.tab_listen] = "Listen";
+            Android.Content.Res.Resources.Values[Alvonix.Droid.Resource.String.tab_details] = "Details";
+            Android.Content.Res.Resources.Values[Alvonix.Droid.Resource.String.tab_genre] = "Genre";
+            Android.Content.Res.Resources.Values[Alvonix.Droid.Resource.String.tab_author] = "Author";
+            Android.Content.Res.Resources.Values[Alvonix.Droid.Resource.String.menu_star] = "Star";
+            Eltadex.Xamarin.Instances.Database.Run(c => c.InsertOrReplace(new MobileUser { Id = 1 }));
+            MobileUser.Get(true);
+
+            int crashes = Android.Headless.Device.Crashes.Count;
+            var intent = new Intent(Android.App.Application.Context, typeof(BookActivity));
+            intent.PutExtra(BookActivity.BOOK_ID_EXTRA, 77);
+            Android.Headless.Device.StartActivity(Android.App.Application.Context, intent, -1);
+            BookActivity activity = null;
+            for (int i = 0; i < 200 && (activity == null || activity.SupportActionBar.TabCount == 0); i++)
+            {
+                Looper.MainLooper.WaitIdle();
+                activity = Android.Headless.Device.CurrentActivity as BookActivity;
+                System.Threading.Thread.Sleep(50);
+            }
+            Looper.MainLooper.WaitIdle();
+
+            Assert.Equal(crashes, Android.Headless.Device.Crashes.Count);
+            Assert.Equal("Book 77", activity.SupportActionBar.Title);
+            Assert.Equal(new[] { "Listen", "Details", "Genre", "Author" }, activity.SupportActionBar.Tabs.Select(t => t.Text));
+            var listen = activity.SupportFragmentManager.FindFragmentById(Alvonix.Droid.Resource.Id.FragmentHolder);
+            Assert.IsType<Alvonix.Droid.Fragments.VoxBoox.ListenFragment>(listen);
+            var sections = (ListView)((LinearLayout)listen.View).GetChildAt(1);
+            Assert.Equal(new[] { "1. One", "2. Two" }, sections.Rows.Select(r => ((TextView)r).Text));
+
+            activity.SupportActionBar.SelectTab(activity.SupportActionBar.GetTabAt(1));
+            Looper.MainLooper.WaitIdle();
+            Assert.IsType<Alvonix.Droid.Fragments.VoxBoox.BookDetailsFragment>(activity.SupportFragmentManager.FindFragmentById(Alvonix.Droid.Resource.Id.FragmentHolder));
+
+            activity.SelectOptionsItem(1);
+            for (int i = 0; i < 100 && !activity.ServiceBinder.Service.Book.IsFromDB; i++)
+                System.Threading.Thread.Sleep(50);
+            Assert.True(Book.Load(77).IsFromDB);
+            activity.ServiceBinder.Service.DeleteBook();
+            activity.Finish();
+            Looper.MainLooper.WaitIdle();
         }
     }
 }
