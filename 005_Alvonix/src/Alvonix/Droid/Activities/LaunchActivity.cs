@@ -305,7 +305,7 @@ namespace Alvonix.Droid.Activities
 				// for a non-revision update there is no negative button, so startup never goes on
 				// and the user can only download.
 				ShowNewerVersionDialogIfNeeded (async delegate {
-					await source;
+					try { await source; } catch { }
 					await taskUserSettings;
 					// The Drive branch downloads the file first and starts the projects screen
 					// itself; every other source, including none or a faulted lookup, goes
@@ -316,7 +316,7 @@ namespace Alvonix.Droid.Activities
 						// The settings are cached on disk before this activity finishes, so the
 						// next activity can read them.
 						Eltadex.Xamarin.Objects.DiskCache.Add ("AppSettings", AppSettings);
-						ProjectsActivity.StartAsNewTask (this, source.Result);
+						ProjectsActivity.StartAsNewTask (this, source.IsFaulted ? null : source.Result);
 						Finish ();
 					}
 				});
