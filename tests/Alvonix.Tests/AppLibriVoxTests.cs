@@ -207,5 +207,63 @@ namespace Alvonix.Tests
             activity.Finish();
             Looper.MainLooper.WaitIdle();
         }
+
+        [Fact]
+        public async Task LibraryListsSavedBooksAndOpensTheTappedOne()
+        {
+            Android.Views.LayoutInflater.Layouts[Alvonix.Droid.Resource.Layout.LibraryLayout] = (ctx, parent) => new FrameLayout(ctx) { Id = Alvonix.Droid.Resource.Id.FragmentHolder };
+            Android.Views.LayoutInflater.Layouts[Alvonix.Droid.Resource.Layout.BookLayout] = (ctx, parent) => new FrameLayout(ctx) { Id = Alvonix.Droid.Resource.Id.FragmentHolder };
+            Android.Views.LayoutInflater.Layouts[Alvonix.Droid.Resource.Layout.SavedBooksListItem] = (ctx, parent) =>
+            {
+                var row = new LinearLayout(ctx);
+                row.AddView(new ImageView(ctx) { Id = Alvonix.Droid.Resource.Id.ivCover });
+                row.AddView(new TextView(ctx) { Id = Alvonix.Droid.Resource.Id.tvBookName });
+                row.AddView(new TextView(ctx) { Id = Alvonix.Droid.Resource.Id.tvAuthorName });
+                row.AddView(new TextView(ctx) { Id = Alvonix.Droid.Resource.Id.tvPercent });
+                return row;
+            };
+            foreach (var name in new[] { "tab_saved", "tab_search", "tab_authors", "no_items", "percentRead", "tab_listen", "tab_details", "tab_genre", "tab_author", "menu_star" })
+                Android.Content.Res.Resources.Values[(int)typeof(Alvonix.Droid.Resource.String).GetField(name).GetValue(null)] = name;
+            Eltadex.Xamarin.Instances.Database.Run(c => c.InsertOrReplace(new MobileUser { Id = 1 }));
+            MobileUser.Get(true);
+            var service = new LibrivoxService();
+            var saved = new TaskCompletionSource<Book>();
+            service.OnBookDatabaseOperation += (s, b) => saved.TrySetResult(b);
+            var set = new TaskCompletionSource<Book>();
+            service.OnBookSet += (s, b) => set.TrySetResult(b);
+            service.SetBook(55);
+            await set.Task.WaitAsync(TimeSpan.FromSeconds(20));
+            service.SaveBook();
+            await saved.Task.WaitAsync(TimeSpan.FromSeconds(20));
+
+            int crashes = Android.Headless.Device.Crashes.Count;
+            Android.Headless.Device.StartActivity(Android.App.Application.Context, new Intent(Android.App.Application.Context, typeof(LibraryActivity)), -1);
+            Android.Support.V4.App.ListFragment list = null;
+            for (int i = 0; i < 200 && (list == null || list.ListView.Rows.Count == 0); i++)
+            {
+                Looper.MainLooper.WaitIdle();
+                list = (Android.Headless.Device.CurrentActivity as LibraryActivity)?.SupportFragmentManager.FindFragmentById(Alvonix.Droid.Resource.Id.FragmentHolder) as Android.Support.V4.App.ListFragment;
+                System.Threading.Thread.Sleep(50);
+            }
+
+            Assert.Equal(crashes, Android.Headless.Device.Crashes.Count);
+            Assert.IsType<Alvonix.Droid.Fragments.VoxBoox.SavedBooksFargment>(list);
+            var row = list.ListView.Rows.Single(r => r.FindViewById<TextView>(Alvonix.Droid.Resource.Id.tvBookName).Text == "Book 55");
+            list.ListView.PerformItemClick(list.ListView.Rows.IndexOf(row));
+            BookActivity book = null;
+            for (int i = 0; i < 200 && (book == null || book.SupportActionBar.TabCount == 0); i++)
+            {
+                Looper.MainLooper.WaitIdle();
+                book = Android.Headless.Device.CurrentActivity as BookActivity;
+                System.Threading.Thread.Sleep(50);
+            }
+            Looper.MainLooper.WaitIdle();
+            Assert.Equal("Book 55", book.SupportActionBar.Title);
+
+            book.ServiceBinder.Service.DeleteBook();
+            book.Finish();
+            Android.Headless.Device.CurrentActivity.Finish();
+            Looper.MainLooper.WaitIdle();
+        }
     }
 }

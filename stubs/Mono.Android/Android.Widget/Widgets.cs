@@ -191,8 +191,8 @@ namespace Android.Widget
         public bool PerformItemClick(int position)
         {
             var view = RowView(position);
-            OnItemClickListener?.OnItemClick(this, view, position, position);
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this, view, position, position));
+            OnItemClickListener?.OnItemClick(this, view, position, RowId(position));
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this, view, position, RowId(position)));
             return OnItemClickListener != null || ItemClick != null;
         }
 
@@ -200,8 +200,8 @@ namespace Android.Widget
         public bool PerformItemLongClick(int position)
         {
             var view = RowView(position);
-            var handled = OnItemLongClickListener?.OnItemLongClick(this, view, position, position) ?? false;
-            var args = new ItemLongClickEventArgs(this, view, position, position);
+            var handled = OnItemLongClickListener?.OnItemLongClick(this, view, position, RowId(position)) ?? false;
+            var args = new ItemLongClickEventArgs(this, view, position, RowId(position));
             ItemLongClick?.Invoke(this, args);
             return handled || args.Handled;
         }
@@ -211,8 +211,8 @@ namespace Android.Widget
         {
             SelectedItemPosition = position;
             var view = RowView(position);
-            OnItemSelectedListener?.OnItemSelected(this, view, position, position);
-            ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, view, position, position));
+            OnItemSelectedListener?.OnItemSelected(this, view, position, RowId(position));
+            ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, view, position, RowId(position)));
         }
 
         public partial interface IOnItemClickListener : IJavaObject
