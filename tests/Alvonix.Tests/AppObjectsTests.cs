@@ -18,11 +18,7 @@ namespace Alvonix.Tests
     {
         static AppObjectsTests()
         {
-            // The sources read their titles from the app's strings; every string reads as its name.
-            lock (Values.Values)
-                foreach (var field in typeof(Alvonix.Droid.Resource.String).GetFields(BindingFlags.Public | BindingFlags.Static))
-                    if (!Values.Values.ContainsKey((int)field.GetValue(null)))
-                        Values.Values[(int)field.GetValue(null)] = field.Name;
+            AppStrings.Ensure();
         }
 
         [Theory]
@@ -133,6 +129,20 @@ namespace Alvonix.Tests
             Assert.False(store.Products[2].IsOnSale);
             store.Products.RemoveAt(2);
             Assert.Equal(-1, store.GetPromotionSubscriptionIndex());
+        }
+    }
+
+    /// <summary>
+    /// The app's strings as the device would hold them: every string reads as its name.
+    /// </summary>
+    static class AppStrings
+    {
+        public static void Ensure()
+        {
+            lock (Values.Values)
+                foreach (var field in typeof(Alvonix.Droid.Resource.String).GetFields(BindingFlags.Public | BindingFlags.Static))
+                    if (!Values.Values.ContainsKey((int)field.GetValue(null)))
+                        Values.Values[(int)field.GetValue(null)] = field.Name;
         }
     }
 }
