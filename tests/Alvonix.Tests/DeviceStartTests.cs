@@ -26,7 +26,10 @@ namespace Alvonix.Tests
             foreach (var id in new[] { "etLoginEmail", "etLoginPassword", "bLogin", "bLoginFacebook", "bLoginGuest", "bGotoRegister" })
                 Assert.Contains("#" + id, screen);
 
-            Device.Back();
+            // Back closes what is open over the screen first (a user stored by an earlier run
+            // is signed in again, and its answer may be showing), then leaves the screen.
+            for (int i = 0; i < 5 && !launch.IsDestroyed; i++)
+                Device.Back();
             Assert.True(Device.WaitFor(() => launch.IsDestroyed));
             Assert.DoesNotContain(launch, Device.BackStack);
         }
