@@ -118,6 +118,9 @@ namespace Android.Headless
                 }
                 var activity = (Activity)Activator.CreateInstance(type);
                 activity.Intent = intent;
+                // An activity's title is its manifest label until it sets one.
+                if (declared?.Label != null)
+                    activity.Title = ResolveText(activity, declared.Label);
                 if (requestCode >= 0)
                 {
                     activity.Caller = caller as Activity;
