@@ -15,7 +15,9 @@ namespace Stubs.Device
     {
         const string Help =
 @"commands:
-  tap <id|text>          tap a view (by id name, e.g. bLogin, or by its text)
+  tap <id|text>          tap a view (by id name, e.g. bLogin, by its text, or by its
+                         class for views without an id, e.g. ListView); on a settings
+                         screen, a preference by key or title
   type <id> <text>       type into a text field (replaces its text)
   item <id> <row>        tap a row of a list or spinner
   long <id> <row>        long-press a row of a list

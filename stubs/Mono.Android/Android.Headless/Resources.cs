@@ -74,6 +74,14 @@ namespace Android.Headless
                 if (resourceClass != null)
                     AddIds(resourceClass, "");
             }
+            // The platform's own row layouts: one text view with the id android:id/text1.
+            foreach (var platformLayout in new[] { Android.Resource.Layout.SimpleListItem1, Android.Resource.Layout.SimpleSpinnerItem, Android.Resource.Layout.SimpleSpinnerDropDownItem })
+                lock (LayoutInflater.Layouts)
+                    LayoutInflater.Layouts[platformLayout] = (context, parent) => new TextView(context)
+                    {
+                        Id = Android.Resource.Id.Text1,
+                        LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent),
+                    };
             if (dir == null || !Directory.Exists(dir))
                 return;
             var valuesDir = Path.Combine(dir, "values");

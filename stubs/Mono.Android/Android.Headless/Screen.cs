@@ -100,6 +100,8 @@ namespace Android.Headless
                 sb.Append(" (image ").Append(NameOf(image.ImageResource) ?? image.ImageResource.ToString()).Append(')');
             if (v is ProgressBar bar)
                 sb.Append(bar.Indeterminate ? " (busy)" : " (" + bar.Progress + "/" + bar.Max + ")");
+            if (v is Android.Webkit.WebView web && web.Url != null)
+                sb.Append(" (").Append(web.Url).Append(')');
             if (v is Spinner spinner)
                 sb.Append(" (row ").Append(spinner.SelectedItemPosition).Append(')');
             if (!v.Enabled)
@@ -277,7 +279,10 @@ namespace Android.Headless
                         yield return inner;
         }
 
-        /// <summary>The visible view with that id name ("bLogin"), or else with that text; throws when there is none.</summary>
+        /// <summary>
+        /// The visible view with that id name ("bLogin"), or else with that text, or else the first
+        /// of that class ("ListView", for views without an id); throws when there is none.
+        /// </summary>
         public static View Find(string idOrText)
         {
             var id = IdOf("id", idOrText);
@@ -285,7 +290,8 @@ namespace Android.Headless
                 id = IdOf("android:id", idOrText);
             var all = Roots().SelectMany(Visible).ToList();
             var view = (id != 0 ? all.FirstOrDefault(v => v.Id == id) : null)
-                ?? all.OfType<TextView>().FirstOrDefault(t => string.Equals(t.Text, idOrText, StringComparison.OrdinalIgnoreCase));
+                ?? all.OfType<TextView>().FirstOrDefault(t => string.Equals(t.Text, idOrText, StringComparison.OrdinalIgnoreCase))
+                ?? all.FirstOrDefault(v => string.Equals(v.GetType().Name, idOrText, StringComparison.OrdinalIgnoreCase));
             if (view == null)
                 throw new InvalidOperationException("No view \"" + idOrText + "\" on the screen");
             return view;
