@@ -116,7 +116,7 @@ namespace Android.Headless
             sb.Append(' ', depth * 2).Append(prefix).Append(Label(v)).Append('\n');
             if (v is ViewGroup group)
             {
-                var rows = group is AdapterView;
+                var rows = group is AdapterView && !(group is Spinner);
                 for (int i = 0; i < group.ChildCount; i++)
                     Describe(group.GetChildAt(i), sb, depth + 1, rows ? "[" + i + "] " : "");
             }

@@ -155,6 +155,13 @@ namespace Android.Widget
 
         public string Prompt { get; set; }
 
+        /// <summary>The user (or the app) picks a row: the listener hears of it and the spinner shows it.</summary>
+        public new void SetSelection(int position)
+        {
+            base.SetSelection(position);
+            Show();
+        }
+
         public Java.Lang.Object SelectedItem
         {
             get { return SelectedItemPosition >= 0 ? adapter?.GetItem(SelectedItemPosition) : null; }
