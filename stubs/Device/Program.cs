@@ -34,27 +34,13 @@ namespace Stubs.Device
 
         public static int Main(string[] args)
         {
-            string appPath = null;
-            var withServer = true;
-            for (int i = 0; i < args.Length; i++)
-            {
-                if (args[i] == "--app" && i + 1 < args.Length)
-                    appPath = Path.GetFullPath(args[++i]);
-                else if (args[i] == "--no-server")
-                    withServer = false;
-            }
-
-            Stubs.Server.Server server = null;
-            if (withServer)
-            {
-                server = Stubs.Server.Server.Start();
-                HostMap.Apply(server.BaseUrl);
-                Console.WriteLine("server stand-in on " + server.BaseUrl);
-            }
+            var server = Stubs.Server.Server.Start();
+            HostMap.Apply(server.BaseUrl);
+            Console.WriteLine("server stand-in on " + server.BaseUrl);
             try
             {
-                var app = appPath != null ? Assembly.LoadFrom(appPath) : Assembly.Load("Alvonix.Droid");
-                Console.WriteLine("device folder " + Android.Headless.Device.Root);
+                var app = Assembly.Load("Alvonix.Droid");
+                Console.WriteLine("device folder " + Android.Headless.Device.Root + " (set ALVONIX_DEVICE_DIR to keep one between runs)");
                 Android.Headless.Device.Boot(app);
                 Android.Headless.Device.Settle();
                 Console.Write(Android.Headless.Device.Screen());
@@ -62,7 +48,7 @@ namespace Stubs.Device
             }
             finally
             {
-                server?.Dispose();
+                server.Dispose();
             }
             return 0;
         }
