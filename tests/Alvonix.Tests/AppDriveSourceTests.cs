@@ -20,6 +20,7 @@ namespace Alvonix.Tests
     /// A page from Google Drive: the user signs in, picks a file from the Drive's list, and the
     /// source screen hands back a Drive source holding a local copy of that file.
     /// </summary>
+    [Collection("Device screens")]
     public class AppDriveSourceTests
     {
         /// <summary>The screen that asked for the source, as the projects screen does.</summary>
@@ -73,8 +74,8 @@ namespace Alvonix.Tests
             int crashes = Device.Crashes.Count;
 
             Device.StartActivity(Application.Context, new Intent(Application.Context, typeof(Caller)), -1);
-            WaitFor(() => Device.CurrentActivity is Caller);
-            var caller = (Caller)Device.CurrentActivity;
+            Caller caller = null;
+            WaitFor(() => (caller = Device.BackStack.OfType<Caller>().LastOrDefault()) != null);
             ProjectFileSourceActivity.Start(caller, ProjectFileSource.Create(ProjectFileSource.SourceType.GoogleDrive), 4931);
 
             // First sign-in: the app explains it, the user goes on, and the test account signs in.
@@ -82,7 +83,7 @@ namespace Alvonix.Tests
             WaitFor(() => (notice = Device.Dialogs.OfType<AlertDialog>().LastOrDefault(d => d.IsShowing && d.Title == "Important")) != null);
             notice.Click(DialogButtonType.Positive);
             Google.Apis.Drive.v2.UI.DriveFilePicker picker = null;
-            WaitFor(() => (picker = (Device.CurrentActivity as ProjectFileSourceActivity)?.SupportFragmentManager.FindFragmentById(R.Id.layout_main) as Google.Apis.Drive.v2.UI.DriveFilePicker) != null);
+            WaitFor(() => (picker = Device.BackStack.OfType<ProjectFileSourceActivity>().LastOrDefault()?.SupportFragmentManager.FindFragmentById(R.Id.layout_main) as Google.Apis.Drive.v2.UI.DriveFilePicker) != null);
 
             var list = (ListView)picker.View;
             Assert.Equal(new[] { "notes.txt" }, list.Rows.Select(r => r.FindViewById<TextView>(Google.Apis.Resource.Id.file_picker_text).Text));

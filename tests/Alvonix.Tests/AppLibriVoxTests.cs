@@ -22,6 +22,7 @@ namespace Alvonix.Tests
     /// the service that loads, saves and deletes the current book. The feed (librivox.org) is routed
     /// to a local listener that answers from a small catalogue.
     /// </summary>
+    [Collection("Device screens")]
     public class AppLibriVoxTests : IDisposable
     {
         /// <summary>Sends librivox.org's requests to the listener of the running test.</summary>
@@ -182,7 +183,7 @@ namespace Alvonix.Tests
             for (int i = 0; i < 200 && (activity == null || activity.SupportActionBar.TabCount == 0); i++)
             {
                 Looper.MainLooper.WaitIdle();
-                activity = Android.Headless.Device.CurrentActivity as BookActivity;
+                activity = Android.Headless.Device.BackStack.OfType<BookActivity>().LastOrDefault();
                 System.Threading.Thread.Sleep(50);
             }
             Looper.MainLooper.WaitIdle();
@@ -242,7 +243,7 @@ namespace Alvonix.Tests
             for (int i = 0; i < 200 && (list == null || list.ListView.Rows.Count == 0); i++)
             {
                 Looper.MainLooper.WaitIdle();
-                list = (Android.Headless.Device.CurrentActivity as LibraryActivity)?.SupportFragmentManager.FindFragmentById(Alvonix.Droid.Resource.Id.FragmentHolder) as Android.Support.V4.App.ListFragment;
+                list = Android.Headless.Device.BackStack.OfType<LibraryActivity>().LastOrDefault()?.SupportFragmentManager.FindFragmentById(Alvonix.Droid.Resource.Id.FragmentHolder) as Android.Support.V4.App.ListFragment;
                 System.Threading.Thread.Sleep(50);
             }
 
@@ -254,7 +255,7 @@ namespace Alvonix.Tests
             for (int i = 0; i < 200 && (book == null || book.SupportActionBar.TabCount == 0); i++)
             {
                 Looper.MainLooper.WaitIdle();
-                book = Android.Headless.Device.CurrentActivity as BookActivity;
+                book = Android.Headless.Device.BackStack.OfType<BookActivity>().LastOrDefault();
                 System.Threading.Thread.Sleep(50);
             }
             Looper.MainLooper.WaitIdle();
@@ -262,7 +263,7 @@ namespace Alvonix.Tests
 
             book.ServiceBinder.Service.DeleteBook();
             book.Finish();
-            Android.Headless.Device.CurrentActivity.Finish();
+            Android.Headless.Device.BackStack.OfType<LibraryActivity>().Last().Finish();
             Looper.MainLooper.WaitIdle();
         }
     }

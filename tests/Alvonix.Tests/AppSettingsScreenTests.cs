@@ -19,6 +19,7 @@ namespace Alvonix.Tests
     /// <summary>
     /// The settings screen: what the user changes there is what the user's settings then hold.
     /// </summary>
+    [Collection("Device screens")]
     public class AppSettingsScreenTests
     {
         static string ResourceFile(string path)
@@ -50,7 +51,7 @@ namespace Alvonix.Tests
 
             Device.StartActivity(Application.Context, new Intent(Application.Context, typeof(SettingsActivity)), -1);
             SettingsActivity screen = null;
-            for (int i = 0; i < 100 && (screen = Device.CurrentActivity as SettingsActivity) == null; i++)
+            for (int i = 0; i < 100 && (screen = Device.BackStack.OfType<SettingsActivity>().LastOrDefault()) == null; i++)
             {
                 Looper.MainLooper.WaitIdle();
                 Thread.Sleep(50);
