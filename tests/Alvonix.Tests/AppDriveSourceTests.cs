@@ -75,15 +75,15 @@ namespace Alvonix.Tests
 
             Device.StartActivity(Application.Context, new Intent(Application.Context, typeof(Caller)), -1);
             Caller caller = null;
-            WaitFor(() => (caller = Device.BackStack.OfType<Caller>().LastOrDefault()) != null);
+            WaitFor(() => (caller = AppStrings.Screen<Caller>()) != null);
             ProjectFileSourceActivity.Start(caller, ProjectFileSource.Create(ProjectFileSource.SourceType.GoogleDrive), 4931);
 
             // First sign-in: the app explains it, the user goes on, and the test account signs in.
             AlertDialog notice = null;
-            WaitFor(() => (notice = Device.Dialogs.OfType<AlertDialog>().LastOrDefault(d => d.IsShowing && d.Title == "Important")) != null);
+            WaitFor(() => { lock (Device.Dialogs) return (notice = Device.Dialogs.OfType<AlertDialog>().LastOrDefault(d => d.IsShowing && d.Title == "Important")) != null; });
             notice.Click(DialogButtonType.Positive);
             Google.Apis.Drive.v2.UI.DriveFilePicker picker = null;
-            WaitFor(() => (picker = Device.BackStack.OfType<ProjectFileSourceActivity>().LastOrDefault()?.SupportFragmentManager.FindFragmentById(R.Id.layout_main) as Google.Apis.Drive.v2.UI.DriveFilePicker) != null);
+            WaitFor(() => (picker = AppStrings.Screen<ProjectFileSourceActivity>()?.SupportFragmentManager.FindFragmentById(R.Id.layout_main) as Google.Apis.Drive.v2.UI.DriveFilePicker) != null);
 
             var list = (ListView)picker.View;
             Assert.Equal(new[] { "notes.txt" }, list.Rows.Select(r => r.FindViewById<TextView>(Google.Apis.Resource.Id.file_picker_text).Text));

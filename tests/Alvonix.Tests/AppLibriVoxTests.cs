@@ -183,7 +183,7 @@ namespace Alvonix.Tests
             for (int i = 0; i < 200 && (activity == null || activity.SupportActionBar.TabCount == 0); i++)
             {
                 Looper.MainLooper.WaitIdle();
-                activity = Android.Headless.Device.BackStack.OfType<BookActivity>().LastOrDefault();
+                activity = AppStrings.Screen<BookActivity>();
                 System.Threading.Thread.Sleep(50);
             }
             Looper.MainLooper.WaitIdle();
@@ -243,7 +243,7 @@ namespace Alvonix.Tests
             for (int i = 0; i < 200 && (list == null || list.ListView.Rows.Count == 0); i++)
             {
                 Looper.MainLooper.WaitIdle();
-                list = Android.Headless.Device.BackStack.OfType<LibraryActivity>().LastOrDefault()?.SupportFragmentManager.FindFragmentById(Alvonix.Droid.Resource.Id.FragmentHolder) as Android.Support.V4.App.ListFragment;
+                list = AppStrings.Screen<LibraryActivity>()?.SupportFragmentManager.FindFragmentById(Alvonix.Droid.Resource.Id.FragmentHolder) as Android.Support.V4.App.ListFragment;
                 System.Threading.Thread.Sleep(50);
             }
 
@@ -255,7 +255,7 @@ namespace Alvonix.Tests
             for (int i = 0; i < 200 && (book == null || book.SupportActionBar.TabCount == 0); i++)
             {
                 Looper.MainLooper.WaitIdle();
-                book = Android.Headless.Device.BackStack.OfType<BookActivity>().LastOrDefault();
+                book = AppStrings.Screen<BookActivity>();
                 System.Threading.Thread.Sleep(50);
             }
             Looper.MainLooper.WaitIdle();
@@ -263,7 +263,7 @@ namespace Alvonix.Tests
 
             book.ServiceBinder.Service.DeleteBook();
             book.Finish();
-            Android.Headless.Device.BackStack.OfType<LibraryActivity>().Last().Finish();
+            AppStrings.Screen<LibraryActivity>().Finish();
             Looper.MainLooper.WaitIdle();
         }
     }

@@ -133,7 +133,8 @@ namespace Alvonix.Tests
     }
 
     /// <summary>
-    /// The app's strings as the device would hold them: every string reads as its name.
+    /// The app's strings as the device would hold them (every string reads as its name), and the
+    /// screens the device shows.
     /// </summary>
     static class AppStrings
     {
@@ -143,6 +144,13 @@ namespace Alvonix.Tests
                 foreach (var field in typeof(Alvonix.Droid.Resource.String).GetFields(BindingFlags.Public | BindingFlags.Static))
                     if (!Values.Values.ContainsKey((int)field.GetValue(null)))
                         Values.Values[(int)field.GetValue(null)] = field.Name;
+        }
+
+        /// <summary>The newest screen of the kind on the device's back stack, or null.</summary>
+        public static T Screen<T>() where T : Android.App.Activity
+        {
+            lock (Android.Headless.Device.BackStack)
+                return System.Linq.Enumerable.LastOrDefault(System.Linq.Enumerable.OfType<T>(Android.Headless.Device.BackStack));
         }
     }
 }

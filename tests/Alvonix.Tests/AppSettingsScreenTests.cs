@@ -51,7 +51,7 @@ namespace Alvonix.Tests
 
             Device.StartActivity(Application.Context, new Intent(Application.Context, typeof(SettingsActivity)), -1);
             SettingsActivity screen = null;
-            for (int i = 0; i < 100 && (screen = Device.BackStack.OfType<SettingsActivity>().LastOrDefault()) == null; i++)
+            for (int i = 0; i < 100 && (screen = AppStrings.Screen<SettingsActivity>()) == null; i++)
             {
                 Looper.MainLooper.WaitIdle();
                 Thread.Sleep(50);
