@@ -22,7 +22,7 @@ namespace Alvonix.Tests
     /// the service that loads, saves and deletes the current book. The feed (librivox.org) is routed
     /// to a local listener that answers from a small catalogue.
     /// </summary>
-    [Collection("Device")]
+    [Collection("Device screens")]
     public class AppLibriVoxTests : IDisposable
     {
         /// <summary>Sends librivox.org's requests to the listener of the running test.</summary>
@@ -188,7 +188,7 @@ namespace Alvonix.Tests
             for (int i = 0; i < 200 && (activity == null || activity.SupportActionBar.TabCount == 0); i++)
             {
                 Looper.MainLooper.WaitIdle();
-                activity = Android.Headless.Device.CurrentActivity as BookActivity;
+                activity = AppStrings.Screen<BookActivity>();
                 System.Threading.Thread.Sleep(50);
             }
             Looper.MainLooper.WaitIdle();
@@ -248,7 +248,7 @@ namespace Alvonix.Tests
             for (int i = 0; i < 200 && (list == null || list.ListView.Rows.Count == 0); i++)
             {
                 Looper.MainLooper.WaitIdle();
-                list = (Android.Headless.Device.CurrentActivity as LibraryActivity)?.SupportFragmentManager.FindFragmentById(Alvonix.Droid.Resource.Id.FragmentHolder) as Android.Support.V4.App.ListFragment;
+                list = AppStrings.Screen<LibraryActivity>()?.SupportFragmentManager.FindFragmentById(Alvonix.Droid.Resource.Id.FragmentHolder) as Android.Support.V4.App.ListFragment;
                 System.Threading.Thread.Sleep(50);
             }
 
@@ -260,7 +260,7 @@ namespace Alvonix.Tests
             for (int i = 0; i < 200 && (book == null || book.SupportActionBar.TabCount == 0); i++)
             {
                 Looper.MainLooper.WaitIdle();
-                book = Android.Headless.Device.CurrentActivity as BookActivity;
+                book = AppStrings.Screen<BookActivity>();
                 System.Threading.Thread.Sleep(50);
             }
             Looper.MainLooper.WaitIdle();
@@ -268,7 +268,7 @@ namespace Alvonix.Tests
 
             book.ServiceBinder.Service.DeleteBook();
             book.Finish();
-            Android.Headless.Device.CurrentActivity.Finish();
+            AppStrings.Screen<LibraryActivity>().Finish();
             Looper.MainLooper.WaitIdle();
         }
     }

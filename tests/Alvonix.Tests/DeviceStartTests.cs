@@ -5,12 +5,12 @@ using Xunit;
 namespace Alvonix.Tests
 {
     /// <summary>Tests that boot the app on the device: the device is one per process, so they run alone.</summary>
-    [CollectionDefinition("Device", DisableParallelization = true)]
+    [CollectionDefinition("Device screens", DisableParallelization = true)]
     public class DeviceCollection
     {
     }
 
-    [Collection("Device")]
+    [Collection("Device screens")]
     public class DeviceStartTests
     {
         [Fact]
