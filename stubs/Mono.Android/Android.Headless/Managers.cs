@@ -87,6 +87,15 @@ namespace Android.Headless
             {
                 var top = CurrentActivity;
                 var flags = intent.Flags;
+                // The manifest's launch mode: singleTop reuses the activity on top, singleTask the
+                // one in the task (clearing those above it).
+                if (Activities.TryGetValue(type, out var declared))
+                {
+                    if (declared.LaunchMode == Android.Content.PM.LaunchMode.SingleTop)
+                        flags |= ActivityFlags.SingleTop;
+                    else if (declared.LaunchMode == Android.Content.PM.LaunchMode.SingleTask || declared.LaunchMode == Android.Content.PM.LaunchMode.SingleInstance)
+                        flags |= ActivityFlags.ClearTop;
+                }
                 Activity existing;
                 lock (BackStack)
                     existing = BackStack.LastOrDefault(a => a.GetType() == type && !a.IsFinishing);
@@ -109,6 +118,9 @@ namespace Android.Headless
                 }
                 var activity = (Activity)Activator.CreateInstance(type);
                 activity.Intent = intent;
+                // An activity's title is its manifest label until it sets one.
+                if (declared?.Label != null)
+                    activity.Title = ResolveText(activity, declared.Label);
                 if (requestCode >= 0)
                 {
                     activity.Caller = caller as Activity;
@@ -124,7 +136,6 @@ namespace Android.Headless
                 activity.PerformStart();
                 activity.PerformPostCreate(null);
                 activity.PerformResume();
-                activity.BuildOptionsMenu();
                 if ((flags & ActivityFlags.ClearTask) != 0)
                 {
                     List<Activity> below;

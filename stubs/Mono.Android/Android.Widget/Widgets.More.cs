@@ -111,6 +111,10 @@ namespace Android.Widget
         public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public ScrollView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs) { }
         protected ScrollView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        public int ScrollY { get; private set; }
+
+        public void ScrollTo(int x, int y) { ScrollY = y; }
     }
 
     public partial class RelativeLayout : ViewGroup
@@ -129,14 +133,14 @@ namespace Android.Widget
     {
     }
 
-    /// <summary>A drop-down: its rows come from the adapter; the user picks one with SetSelection.</summary>
+    /// <summary>A drop-down: shows the adapter's row at the selected position; the user picks a row (SetSelection).</summary>
     public partial class Spinner : AdapterView
     {
+        ISpinnerAdapter adapter;
+
         public Spinner(Context context) : base(context) { }
         public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected Spinner(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-
-        ISpinnerAdapter adapter;
 
         public ISpinnerAdapter Adapter
         {
@@ -145,39 +149,72 @@ namespace Android.Widget
             {
                 adapter = value;
                 SelectedItemPosition = adapter != null && adapter.Count > 0 ? 0 : -1;
+                Show();
             }
+        }
+
+        public string Prompt { get; set; }
+
+        /// <summary>The user (or the app) picks a row: the listener hears of it and the spinner shows it.</summary>
+        public new void SetSelection(int position)
+        {
+            base.SetSelection(position);
+            Show();
         }
 
         public Java.Lang.Object SelectedItem
         {
-            get { return SelectedItemPosition >= 0 && adapter != null ? adapter.GetItem(SelectedItemPosition) : null; }
+            get { return SelectedItemPosition >= 0 ? adapter?.GetItem(SelectedItemPosition) : null; }
+        }
+
+        void Show()
+        {
+            RemoveAllViews();
+            var row = RowView(SelectedItemPosition);
+            if (row != null && row.Parent == null)
+                AddView(row);
         }
 
         protected override View RowView(int position)
         {
-            return adapter?.GetView(position, null, this);
+            if (adapter == null || position < 0 || position >= adapter.Count)
+                return null;
+            return adapter.GetView(position, null, this);
         }
     }
 
-    /// <summary>Groups with their children; tapping a child raises ChildClick.</summary>
+    /// <summary>
+    /// A two-level list: its rows are the groups and, under each expanded group, the group's
+    /// children (asked of the adapter). Tapping a group expands or collapses it; tapping a child
+    /// raises ChildClick.
+    /// </summary>
     public partial class ExpandableListView : ListView
     {
-        IExpandableListAdapter expandableAdapter;
+        IExpandableListAdapter adapter;
+        readonly HashSet<int> expanded = new HashSet<int>();
+        readonly List<KeyValuePair<int, int>> positions = new List<KeyValuePair<int, int>>();
+        readonly List<View> rows = new List<View>();
 
         public ExpandableListView(Context context) : base(context) { }
         public ExpandableListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected ExpandableListView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
+        public event EventHandler<ChildClickEventArgs> ChildClick;
+        public event EventHandler<GroupClickEventArgs> GroupClick;
+
         public IExpandableListAdapter ExpandableListAdapter
         {
-            get { return expandableAdapter; }
+            get { return adapter; }
         }
 
-        public event EventHandler<ChildClickEventArgs> ChildClick;
-
-        public void SetAdapter(IExpandableListAdapter adapter)
+        public void SetAdapter(IExpandableListAdapter value)
         {
-            expandableAdapter = adapter;
+            if (adapter is BaseExpandableListAdapter old)
+                old.DataSetChanged -= OnChanged;
+            adapter = value;
+            if (adapter is BaseExpandableListAdapter fresh)
+                fresh.DataSetChanged += OnChanged;
+            Fill();
         }
 
         public void SetIndicatorBounds(int left, int right)
@@ -188,11 +225,99 @@ namespace Android.Widget
         {
         }
 
+        public bool IsGroupExpanded(int groupPosition)
+        {
+            return expanded.Contains(groupPosition);
+        }
+
+        public bool ExpandGroup(int groupPosition)
+        {
+            var added = expanded.Add(groupPosition);
+            Fill();
+            return added;
+        }
+
+        public bool CollapseGroup(int groupPosition)
+        {
+            var removed = expanded.Remove(groupPosition);
+            Fill();
+            return removed;
+        }
+
+        void OnChanged(object sender, EventArgs e)
+        {
+            Fill();
+        }
+
+        /// <summary>The rows as the adapter built them: each group, then its children when expanded.</summary>
+        public new IList<View> Rows
+        {
+            get { return rows; }
+        }
+
+        void Fill()
+        {
+            RemoveAllViews();
+            rows.Clear();
+            positions.Clear();
+            var groups = adapter?.GroupCount ?? 0;
+            for (int g = 0; g < groups; g++)
+            {
+                var isExpanded = expanded.Contains(g);
+                Add(adapter.GetGroupView(g, isExpanded, null, this), g, -1);
+                if (!isExpanded)
+                    continue;
+                var children = adapter.GetChildrenCount(g);
+                for (int c = 0; c < children; c++)
+                    Add(adapter.GetChildView(g, c, c == children - 1, null, this), g, c);
+            }
+        }
+
+        void Add(View row, int group, int child)
+        {
+            if (row == null)
+                return;
+            rows.Add(row);
+            positions.Add(new KeyValuePair<int, int>(group, child));
+            if (row.Parent == null)
+                AddView(row);
+        }
+
+        protected override View RowView(int position)
+        {
+            return position >= 0 && position < rows.Count ? rows[position] : null;
+        }
+
+        /// <summary>The user taps a row: a group row expands or collapses, a child row raises ChildClick.</summary>
+        public bool PerformRowClick(int position)
+        {
+            if (position < 0 || position >= positions.Count)
+                return false;
+            var p = positions[position];
+            var view = rows[position];
+            if (p.Value < 0)
+            {
+                var args = new GroupClickEventArgs(this, view, p.Key, p.Key) { Handled = false };
+                GroupClick?.Invoke(this, args);
+                if (!args.Handled)
+                {
+                    if (expanded.Contains(p.Key))
+                        CollapseGroup(p.Key);
+                    else
+                        ExpandGroup(p.Key);
+                }
+                return true;
+            }
+            var childArgs = new ChildClickEventArgs(this, view, p.Key, p.Value, p.Value);
+            ChildClick?.Invoke(this, childArgs);
+            return ChildClick != null;
+        }
+
         /// <summary>The child's row, built by the adapter.</summary>
         public View GetChildView(int groupPosition, int childPosition)
         {
-            var count = expandableAdapter.GetChildrenCount(groupPosition);
-            return expandableAdapter.GetChildView(groupPosition, childPosition, childPosition == count - 1, null, this);
+            var count = adapter.GetChildrenCount(groupPosition);
+            return adapter.GetChildView(groupPosition, childPosition, childPosition == count - 1, null, this);
         }
 
         /// <summary>The user taps a child row.</summary>
@@ -219,6 +344,23 @@ namespace Android.Widget
             public View ClickedView { get; }
             public int GroupPosition { get; }
             public int ChildPosition { get; }
+            public long Id { get; }
+            public bool Handled { get; set; } = true;
+        }
+
+        public partial class GroupClickEventArgs : EventArgs
+        {
+            public GroupClickEventArgs(ExpandableListView parent, View clickedView, int groupPosition, long id)
+            {
+                Parent = parent;
+                ClickedView = clickedView;
+                GroupPosition = groupPosition;
+                Id = id;
+            }
+
+            public ExpandableListView Parent { get; }
+            public View ClickedView { get; }
+            public int GroupPosition { get; }
             public long Id { get; }
             public bool Handled { get; set; } = true;
         }

@@ -23,7 +23,7 @@ namespace Alvonix.Droid.Activities
     /// SingleTask with retained task state keeps one instance as the task root, so later launches
     /// arrive through OnNewIntent instead of OnCreate.
     /// </summary>
-    [Activity(Icon = "@drawable/icon", LaunchMode = LaunchMode.SingleTask, AlwaysRetainTaskState = true, ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
+    [Activity(Icon = "@drawable/icon", LaunchMode = Android.Content.PM.LaunchMode.SingleTask, AlwaysRetainTaskState = true, ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
     public class ProjectsActivity : AlvonixActivity
     {
         public const string QUIT_ACTION = "quitAction";
@@ -127,10 +127,17 @@ namespace Alvonix.Droid.Activities
         {
             base.OnNewIntent(intent);
 
+            // A running instance (SingleTask) gets the notification's quit action here.
+            if (intent.Action == QUIT_ACTION)
+            {
+                Quit();
+                return;
+            }
+
             // The list reloads only when the login state differs from the one captured in
             // OnCreate.
             if (_isConnected != MobileUser.Get().IsLoggedIn)
-                Reload();
+                this.Reload();
         }
 
         /// <summary>

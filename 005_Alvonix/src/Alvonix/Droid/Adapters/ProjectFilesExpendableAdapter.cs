@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EZAndroid;
 using Objects.Mobile;
 using System.Linq;
 using System.Threading.Tasks;
@@ -9,7 +8,6 @@ using Android.Widget;
 using Alvonix.Objects.Converter;
 using Eltadex.Xamarin.Controls;
 using Alvonix.Droid.Fragments;
-using IcsToast.Utils;
 
 namespace Alvonix.Droid.Adapters
 {

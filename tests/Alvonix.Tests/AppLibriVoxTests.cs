@@ -1,0 +1,275 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using Alvonix.Droid.Activities.VoxBoox;
+using Alvonix.Droid.Services.LibriVox;
+using Android.Content;
+using Android.OS;
+using Android.Widget;
+using Objects.Mobile;
+using Objects.LibriVox;
+using RestSharp;
+using Xunit;
+
+namespace Alvonix.Tests
+{
+    /// <summary>
+    /// VoxBoox: the LibriVox feed's answers as the app reads them, the feed queries it builds, and
+    /// the service that loads, saves and deletes the current book. The feed (librivox.org) is routed
+    /// to a local listener that answers from a small catalogue.
+    /// </summary>
+    [Collection("Device screens")]
+    public class AppLibriVoxTests : IDisposable
+    {
+        /// <summary>Sends librivox.org's requests to the listener of the running test.</summary>
+        class Redirect : IWebRequestCreate
+        {
+            public static string Target;
+
+            public WebRequest Create(Uri uri)
+            {
+                // Between these tests the feed goes where the host map sends it (the server stand-in).
+                var target = Target;
+                return target == null ? WebRequest.CreateHttp(Stubs.Server.HostMap.Resolve(uri)) : WebRequest.CreateDefault(new Uri(target + uri.PathAndQuery));
+            }
+        }
+
+        static AppLibriVoxTests()
+        {
+            // The feed's own prefix: longer than the host map's librivox.org/, so it wins over the
+            // shared server stand-in when both are registered in the test process.
+            WebRequest.RegisterPrefix("https://librivox.org/api/feed/", new Redirect());
+            Eltadex.Xamarin.Instances.Database.Populate(typeof(Book), typeof(Section), typeof(Bookmark), typeof(Genre), typeof(Author), typeof(MobileUser));
+        }
+
+        readonly HttpListener listener = new HttpListener();
+        readonly string baseUrl;
+        readonly List<string> queries = new List<string>();
+
+        public AppLibriVoxTests()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            baseUrl = "http://127.0.0.1:" + port;
+            listener.Prefixes.Add(baseUrl + "/");
+            listener.Start();
+            Redirect.Target = baseUrl;
+            Task.Run(Serve);
+        }
+
+        public void Dispose()
+        {
+            Redirect.Target = null;
+            listener.Close();
+        }
+
+        string BookJson(int id, string zip)
+        {
+            return "{\"id\":\"" + id + "\",\"title\":\"Book " + id + "\",\"language\":\"English\",\"url_zip_file\":" + zip +
+                   ",\"url_iarchive\":\"" + baseUrl + "/details/book" + id + "\",\"authors\":[{\"id\":\"9\",\"first_name\":\"Mark\",\"last_name\":\"Twain\",\"dob\":\"1835\",\"dod\":\"\"}]" +
+                   ",\"sections\":[{\"id\":\"" + (id * 10 + 1) + "\",\"section_number\":\"1\",\"title\":\"One\",\"listen_url\":\"" + baseUrl + "/one.mp3\"}," +
+                   "{\"id\":\"" + (id * 10 + 2) + "\",\"section_number\":\"2\",\"title\":\"Two\",\"listen_url\":\"" + baseUrl + "/two.mp3\"}]}";
+        }
+
+        async Task Serve()
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext ctx;
+                try { ctx = await listener.GetContextAsync(); }
+                catch (Exception) { return; }
+                var query = WebUtility.UrlDecode(ctx.Request.RawUrl);
+                lock (queries)
+                    queries.Add(query);
+                string answer;
+                if (query.StartsWith("/details/"))
+                    answer = "<html><body>no covers here</body></html>";
+                else if (query.Contains("&id="))
+                    answer = "{\"books\":[" + BookJson(int.Parse(query.Substring(query.IndexOf("&id=") + 4)), "\"z.zip\"") + "]}";
+                else
+                    answer = "{\"books\":[" + BookJson(1, "\"z1.zip\"") + "," + BookJson(2, "null") + "," + BookJson(3, "\"z3.zip\"") + "]}";
+                var body = System.Text.Encoding.UTF8.GetBytes(answer);
+                ctx.Response.ContentType = query.StartsWith("/details/") ? "text/html" : "application/json";
+                ctx.Response.OutputStream.Write(body, 0, body.Length);
+                ctx.Response.Close();
+            }
+        }
+
+        [Fact]
+        public void FeedAnswersAreUnwrappedAndUnknownYearsReadAsZero()
+        {
+            var response = new RestResponse
+            {
+                Content = "{\"authors\":[{\"id\":\"4\",\"first_name\":\"Jane\",\"last_name\":\"Austen\",\"dob\":\"1775\",\"dod\":\"\"}," +
+                          "{\"id\":\"5\",\"first_name\":\"Ann\",\"last_name\":\"Nonymous\",\"dob\":\"c. 1500\",\"dod\":\"unknown\"}]}"
+            };
+
+            var authors = new DeSerializer().Deserialize<List<Author>>(response);
+
+            Assert.Equal(new[] { "Austen, Jane", "Nonymous, Ann" }, authors.Select(a => a.GetName()));
+            Assert.Equal(1775, authors[0].YearOfBirth);
+            Assert.Equal(new[] { 0, 0, 0 }, new[] { authors[0].YearOfDeath, authors[1].YearOfBirth, authors[1].YearOfDeath });
+        }
+
+        [Fact]
+        public void SearchPagesThroughTheFeedAndDropsBooksWithoutAudio()
+        {
+            var library = new Library(Library.SearchMode.Author, "Twain");
+
+            var books = library.GetNextPage();
+            library.GetNextPage();
+            library.Mode = Library.SearchMode.Title;
+            library.GetNextPage("Tom");
+
+            Assert.Equal(new[] { 1, 3 }, books.Select(b => b.Id));
+            Assert.Equal("Twain, Mark", books[0].GetAuthorName());
+            string[] sent;
+            lock (queries)
+                sent = queries.ToArray();
+            Assert.StartsWith("/api/feed/audiobooks?author=Twain&format=json&limit=20&offset=0&fields=", sent[0]);
+            Assert.Contains("&offset=20&", sent[1]);
+            Assert.StartsWith("/api/feed/audiobooks?title=^Tom&format=json&limit=20&offset=0&", sent[2]);
+        }
+
+        [Fact]
+        public async Task BookIsLoadedSavedWithItsSectionsAndDeleted()
+        {
+            var service = new LibrivoxService();
+            var set = new TaskCompletionSource<Book>();
+            service.OnBookSet += (s, b) => set.TrySetResult(b);
+            service.SetBook(42);
+            var book = await set.Task.WaitAsync(TimeSpan.FromSeconds(20));
+
+            Assert.Equal("Book 42", book.Title);
+            Assert.False(book.IsFromDB);
+            Assert.Same(book, service.Book);
+
+            var saved = new TaskCompletionSource<Book>();
+            service.OnBookDatabaseOperation += (s, b) => saved.TrySetResult(b);
+            service.SaveBook();
+            Assert.True((await saved.Task.WaitAsync(TimeSpan.FromSeconds(20))).IsFromDB);
+            var stored = Book.Load(42);
+            Assert.True(stored.IsFromDB);
+            Assert.Equal(new[] { 1, 2 }, stored.Sections.Select(s => s.Number));
+            Assert.Equal("Twain, Mark", stored.GetAuthorName());
+
+            var deleted = new TaskCompletionSource<Book>();
+            service.OnBookDatabaseOperation += (s, b) => deleted.TrySetResult(b);
+            service.DeleteBook();
+            await deleted.Task.WaitAsync(TimeSpan.FromSeconds(20));
+            Assert.DoesNotContain(Library.LoadSavedBooks(), b => b.Id == 42);
+        }
+
+        [Fact]
+        public void OpeningABookShowsItsSectionsAndTheStarSavesIt()
+        {
+            // The book screen's layout is a holder for the tab fragments; a signed-out user gets no ads.
+            Android.Views.LayoutInflater.Layouts[Alvonix.Droid.Resource.Layout.BookLayout] = (ctx, parent) => new FrameLayout(ctx) { Id = Alvonix.Droid.Resource.Id.FragmentHolder };
+            Android.Views.LayoutInflater.Layouts[Android.Resource.Layout.SimpleListItem1] = (ctx, parent) => new TextView(ctx) { Id = Android.Resource.Id.Text1 };
+            Android.Content.Res.Resources.Values[Alvonix.Droid.Resource.String.tab_listen] = "Listen";
+            Android.Content.Res.Resources.Values[Alvonix.Droid.Resource.String.tab_details] = "Details";
+            Android.Content.Res.Resources.Values[Alvonix.Droid.Resource.String.tab_genre] = "Genre";
+            Android.Content.Res.Resources.Values[Alvonix.Droid.Resource.String.tab_author] = "Author";
+            Android.Content.Res.Resources.Values[Alvonix.Droid.Resource.String.menu_star] = "Star";
+            Eltadex.Xamarin.Instances.Database.Run(c => c.InsertOrReplace(new MobileUser { Id = 1 }));
+            MobileUser.Get(true);
+
+            int crashes = Android.Headless.Device.Crashes.Count;
+            var intent = new Intent(Android.App.Application.Context, typeof(BookActivity));
+            intent.PutExtra(BookActivity.BOOK_ID_EXTRA, 77);
+            Android.Headless.Device.StartActivity(Android.App.Application.Context, intent, -1);
+            BookActivity activity = null;
+            for (int i = 0; i < 200 && (activity == null || activity.SupportActionBar.TabCount == 0); i++)
+            {
+                Looper.MainLooper.WaitIdle();
+                activity = AppStrings.Screen<BookActivity>();
+                System.Threading.Thread.Sleep(50);
+            }
+            Looper.MainLooper.WaitIdle();
+
+            Assert.Equal(crashes, Android.Headless.Device.Crashes.Count);
+            Assert.Equal("Book 77", activity.SupportActionBar.Title);
+            Assert.Equal(new[] { "Listen", "Details", "Genre", "Author" }, activity.SupportActionBar.Tabs.Select(t => t.Text));
+            var listen = activity.SupportFragmentManager.FindFragmentById(Alvonix.Droid.Resource.Id.FragmentHolder);
+            Assert.IsType<Alvonix.Droid.Fragments.VoxBoox.ListenFragment>(listen);
+            var sections = (ListView)((LinearLayout)listen.View).GetChildAt(1);
+            Assert.Equal(new[] { "1. One", "2. Two" }, sections.Rows.Select(r => ((TextView)r).Text));
+
+            activity.SupportActionBar.SelectTab(activity.SupportActionBar.GetTabAt(1));
+            Looper.MainLooper.WaitIdle();
+            Assert.IsType<Alvonix.Droid.Fragments.VoxBoox.BookDetailsFragment>(activity.SupportFragmentManager.FindFragmentById(Alvonix.Droid.Resource.Id.FragmentHolder));
+
+            activity.SelectOptionsItem(1);
+            for (int i = 0; i < 100 && !activity.ServiceBinder.Service.Book.IsFromDB; i++)
+                System.Threading.Thread.Sleep(50);
+            Assert.True(Book.Load(77).IsFromDB);
+            activity.ServiceBinder.Service.DeleteBook();
+            activity.Finish();
+            Looper.MainLooper.WaitIdle();
+        }
+
+        [Fact]
+        public async Task LibraryListsSavedBooksAndOpensTheTappedOne()
+        {
+            Android.Views.LayoutInflater.Layouts[Alvonix.Droid.Resource.Layout.LibraryLayout] = (ctx, parent) => new FrameLayout(ctx) { Id = Alvonix.Droid.Resource.Id.FragmentHolder };
+            Android.Views.LayoutInflater.Layouts[Alvonix.Droid.Resource.Layout.BookLayout] = (ctx, parent) => new FrameLayout(ctx) { Id = Alvonix.Droid.Resource.Id.FragmentHolder };
+            Android.Views.LayoutInflater.Layouts[Alvonix.Droid.Resource.Layout.SavedBooksListItem] = (ctx, parent) =>
+            {
+                var row = new LinearLayout(ctx);
+                row.AddView(new ImageView(ctx) { Id = Alvonix.Droid.Resource.Id.ivCover });
+                row.AddView(new TextView(ctx) { Id = Alvonix.Droid.Resource.Id.tvBookName });
+                row.AddView(new TextView(ctx) { Id = Alvonix.Droid.Resource.Id.tvAuthorName });
+                row.AddView(new TextView(ctx) { Id = Alvonix.Droid.Resource.Id.tvPercent });
+                return row;
+            };
+            foreach (var name in new[] { "tab_saved", "tab_search", "tab_authors", "no_items", "percentRead", "tab_listen", "tab_details", "tab_genre", "tab_author", "menu_star" })
+                Android.Content.Res.Resources.Values[(int)typeof(Alvonix.Droid.Resource.String).GetField(name).GetValue(null)] = name;
+            Eltadex.Xamarin.Instances.Database.Run(c => c.InsertOrReplace(new MobileUser { Id = 1 }));
+            MobileUser.Get(true);
+            var service = new LibrivoxService();
+            var saved = new TaskCompletionSource<Book>();
+            service.OnBookDatabaseOperation += (s, b) => saved.TrySetResult(b);
+            var set = new TaskCompletionSource<Book>();
+            service.OnBookSet += (s, b) => set.TrySetResult(b);
+            service.SetBook(55);
+            await set.Task.WaitAsync(TimeSpan.FromSeconds(20));
+            service.SaveBook();
+            await saved.Task.WaitAsync(TimeSpan.FromSeconds(20));
+
+            int crashes = Android.Headless.Device.Crashes.Count;
+            Android.Headless.Device.StartActivity(Android.App.Application.Context, new Intent(Android.App.Application.Context, typeof(LibraryActivity)), -1);
+            Android.Support.V4.App.ListFragment list = null;
+            for (int i = 0; i < 200 && (list == null || list.ListView.Rows.Count == 0); i++)
+            {
+                Looper.MainLooper.WaitIdle();
+                list = AppStrings.Screen<LibraryActivity>()?.SupportFragmentManager.FindFragmentById(Alvonix.Droid.Resource.Id.FragmentHolder) as Android.Support.V4.App.ListFragment;
+                System.Threading.Thread.Sleep(50);
+            }
+
+            Assert.Equal(crashes, Android.Headless.Device.Crashes.Count);
+            Assert.IsType<Alvonix.Droid.Fragments.VoxBoox.SavedBooksFargment>(list);
+            var row = list.ListView.Rows.Single(r => r.FindViewById<TextView>(Alvonix.Droid.Resource.Id.tvBookName).Text == "Book 55");
+            list.ListView.PerformItemClick(list.ListView.Rows.IndexOf(row));
+            BookActivity book = null;
+            for (int i = 0; i < 200 && (book == null || book.SupportActionBar.TabCount == 0); i++)
+            {
+                Looper.MainLooper.WaitIdle();
+                book = AppStrings.Screen<BookActivity>();
+                System.Threading.Thread.Sleep(50);
+            }
+            Looper.MainLooper.WaitIdle();
+            Assert.Equal("Book 55", book.SupportActionBar.Title);
+
+            book.ServiceBinder.Service.DeleteBook();
+            book.Finish();
+            AppStrings.Screen<LibraryActivity>().Finish();
+            Looper.MainLooper.WaitIdle();
+        }
+    }
+}
