@@ -111,7 +111,7 @@ namespace Stubs.Server
             return new Server(app, backend, tempDir);
         }
 
-        /// <summary>The app's help page (the Instructions tab's WebView) and the page its Facebook posts link to.</summary>
+        /// <summary>The app's help page (the Instructions tab's WebView), the page its Facebook posts link to, and the Facebook account's picture.</summary>
         private static void MapSites(WebApplication app)
         {
             app.MapGet("/help/instructions.html", () => Results.Content(
@@ -125,6 +125,12 @@ namespace Stubs.Server
             app.MapGet("/site/getapp", () => Results.Content(
                 "<html><head><title>Get Alvonix</title></head><body><h1>Alvonix</h1>" +
                 "<p>Documents read aloud. <a href=\"market://details?id=org.apache.cordova.Alvonix\">Get the app</a>.</p></body></html>", "text/html"));
+            // The Facebook sign-in reads the account's picture from the Graph; the test account's is one white pixel (GIF).
+            app.MapGet("/facebook/{id}/picture", (string id) => Results.Bytes(new byte[]
+            {
+                0x47, 0x49, 0x46, 0x38, 0x39, 0x61, 1, 0, 1, 0, 0x80, 0, 0, 0xFF, 0xFF, 0xFF, 0, 0, 0,
+                0x2C, 0, 0, 0, 0, 1, 0, 1, 0, 0, 0x02, 0x02, 0x44, 0x01, 0, 0x3B
+            }, "image/gif"));
         }
 
         #region Test hooks (in-process only; the app has no way to these)

@@ -1,18 +1,13 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Threading;
+using Alvonix.Droid;
 using Alvonix.Droid.Activities;
-using Android.App;
-using Android.Content;
 using Android.OS;
 using Android.Preferences;
 using Objects.Mobile;
 using Xunit;
 using Device = Android.Headless.Device;
 using R = Alvonix.Droid.Resource;
-using Values = Android.Content.Res.Resources;
 
 namespace Alvonix.Tests
 {
@@ -20,59 +15,67 @@ namespace Alvonix.Tests
     /// The settings screen: what the user changes there is what the user's settings then hold.
     /// </summary>
     [Collection("Device screens")]
-    public class AppSettingsScreenTests
+    public class AppSettingsScreenTests : IDisposable
     {
-        static string ResourceFile(string path)
+        public void Dispose()
         {
-            var dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "005_Alvonix")))
-                dir = dir.Parent;
-            return File.ReadAllText(Path.Combine(dir.FullName, "005_Alvonix", "Resources", path));
+            AppStart.NewInstall();
+        }
+
+        static SettingsActivity OpenSettings()
+        {
+            SettingsActivity screen = null;
+            Device.PickMenu("Settings");
+            Assert.True(Device.WaitFor(() => (screen = Device.CurrentActivity as SettingsActivity) != null
+                && ((ListPreference)screen.FindPreference("settings_offline_tts_engine")).GetEntryValues()?.Length > 0));
+            return screen;
         }
 
         [Fact]
-        public void ChangedSettingsAreSavedAndShown()
+        public void EverySettingIsSavedAndReadBackOnTheNextStart()
         {
-            AppStrings.Ensure();
-            Values.Values[R.Array.settings_voice_speed_array_names] = new[] { "-3", "-2", "-1", "Normal", "+1", "+2", "+3" };
-            Values.Values[R.Array.settings_voice_speed_array_values] = new[] { -3, -2, -1, 0, 1, 2, 3 };
-            Values.Values[R.Array.settings_ui_language_array_names] = new[] { "English" };
-            Values.Values[R.Array.settings_ui_language_array_values] = new[] { "en" };
-            Values.Values[R.String.pref_title_ui_font_size] = "Font size: {0}";
-            PreferenceManager.Hierarchies[R.Xml.preferences] = ctx => PreferenceManager.Inflate(ctx, ResourceFile("xml/preferences.xml"),
-                r => (string)Values.Values[(int)typeof(R.String).GetField(r.Substring(r.IndexOf('/') + 1)).GetValue(null)]);
+            AppStart.NewGuest();
+            var screen = OpenSettings();
+            Assert.Equal(screen.GetString(R.String.pref_title_account_pages_left).Fill(MobileUser.Get().PagesLeft), screen.FindPreference("settings_account_pages_left").Title);
+            Assert.Equal(screen.GetString(R.String.pref_summary_account_subscription_none), screen.FindPreference("settings_account_subscription").Summary);
+            var settings = AlvonixActivity.AppSettings;
+            var voice = settings.Voices.Single(v => v.Name == "Alvonix Français");
+            var speed = screen.Resources.GetIntArray(R.Array.settings_voice_speed_array_values)[5];
+            var engine = ((ListPreference)screen.FindPreference("settings_offline_tts_engine")).GetEntryValues()[0];
+            var fontSize = settings.AllowedFontSize.Last();
+
+            Device.Tap("settings_voice_default_voice");
+            Device.PressDialog(settings.Voices.IndexOf(voice).ToString());
+            Device.Tap("settings_voice_speed");
+            Device.PressDialog("5");
+            Device.Tap("settings_offline_tts_engine");
+            Device.PressDialog("0");
+            Device.Tap("settings_auto_play_project");
+            Device.Tap("settings_auto_play_next_page");
+            Device.Tap("settings_ui_font_size");
+            Device.PressDialog((settings.AllowedFontSize.Count - 1).ToString());
+            Device.Tap("settings_ui_invert_colors");
+            Device.Tap("settings_ui_bold");
+            Device.Tap("settings_ui_locale");
+            Device.PressDialog(Array.IndexOf(screen.Resources.GetStringArray(R.Array.settings_ui_language_array_values), "es").ToString());
+
+            Assert.Equal("es", screen.Resources.Configuration.Locale.Language);
+            Assert.Equal(screen.GetString(R.String.pref_title_ui_font_size).Fill(fontSize), screen.FindPreference("settings_ui_font_size").Title);
             var db = Eltadex.Xamarin.Instances.Database;
-            db.Populate(typeof(MobileUser), typeof(MobileUserSettings), typeof(AppSettings), typeof(MobileVoice));
-            db.Run(c => c.InsertOrReplace(new MobileUser { Id = 1 }));
-            db.Run(c => c.InsertOrReplace(new MobileUserSettings { UserId = 1, DefaultVoiceId = 3, DocumentFontSize = 20 }));
-            MobileUser.Get(true);
-            AppSettings.Set(new AppSettings { Voices = new List<MobileVoice> { new MobileVoice { Id = 3, Name = "Anna" } }, AllowedFontSize = new List<int> { 16, 20, 24 } });
-            int crashes = Device.Crashes.Count;
-
-            Device.StartActivity(Application.Context, new Intent(Application.Context, typeof(SettingsActivity)), -1);
-            SettingsActivity screen = null;
-            for (int i = 0; i < 100 && (screen = AppStrings.Screen<SettingsActivity>()) == null; i++)
-            {
-                Looper.MainLooper.WaitIdle();
-                Thread.Sleep(50);
-            }
-            Looper.MainLooper.WaitIdle();
-
-            Assert.Equal(crashes, Device.Crashes.Count);
-            Assert.Equal("Anna", screen.FindPreference("settings_voice_default_voice").Summary);
-            var fontSize = (ListPreference)screen.FindPreference("settings_ui_font_size");
-            Assert.Equal(new[] { "16", "20", "24" }, fontSize.GetEntryValues());
-            Assert.True(fontSize.PickEntry(2));
-            Assert.True(((CheckBoxPreference)screen.FindPreference("settings_ui_bold")).Toggle());
-
-            Assert.Equal("Font size: 24", fontSize.Title);
-            Assert.Equal(24, MobileUserSettings.Get().DocumentFontSize);
-            Assert.True(MobileUserSettings.Get().IsTextBold);
-            for (int i = 0; i < 40 && !db.Run(c => c.Table<MobileUserSettings>().First()).IsTextBold; i++)
-                Thread.Sleep(50);
-            Assert.True(db.Run(c => c.Table<MobileUserSettings>().First()).IsTextBold);
+            Assert.True(Device.WaitFor(() => db.Run(c => c.Table<MobileUserSettings>().First()).Locale == "es"));
             screen.Finish();
-            Looper.MainLooper.WaitIdle();
+
+            // The next start reads what was stored.
+            AppStart.ForgetSettings();
+            AppStart.BackOnProjects();
+            screen = OpenSettings();
+            var saved = MobileUserSettings.Get();
+            Assert.Equal(new object[] { (int)voice.Id, speed, engine, false, false, fontSize, true, true, "es" },
+                new object[] { saved.DefaultVoiceId, (int)saved.ReadingSpeed, saved.DefaultOfflineTTSEngine, saved.IsAutoPlayDocument, saved.IsAutoPlayNextPage,
+                    (int)saved.DocumentFontSize, saved.IsInvertColors, saved.IsTextBold, saved.Locale });
+            Assert.Equal(voice.Name, screen.FindPreference("settings_voice_default_voice").Summary);
+            Assert.False(((CheckBoxPreference)screen.FindPreference("settings_auto_play_project")).Checked);
+            Assert.True(((CheckBoxPreference)screen.FindPreference("settings_ui_bold")).Checked);
         }
     }
 }

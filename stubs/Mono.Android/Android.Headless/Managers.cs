@@ -80,7 +80,7 @@ namespace Android.Headless
         /// </summary>
         public static void StartActivity(Context caller, Intent intent, int requestCode)
         {
-            var type = TypeOf(intent.Component);
+            var type = TypeOf(intent.Component) ?? OtherApp(intent);
             if (type == null)
                 throw new ActivityNotFoundException("No activity found to handle " + (intent.Action ?? intent.Component?.ClassName));
             Ui.Enqueue(() =>

@@ -108,8 +108,8 @@ namespace Android.OS
 
     public static partial class Build
     {
-        /// <summary>The device's model name (settable by the device).</summary>
-        public static string Model = "Headless";
+        /// <summary>The device's model name (settable by the device; ALVONIX_DEVICE_MODEL names another, e.g. KFTT for a Kindle).</summary>
+        public static string Model = System.Environment.GetEnvironmentVariable("ALVONIX_DEVICE_MODEL") ?? "Headless";
 
         public static string Manufacturer = "Alvonix";
 

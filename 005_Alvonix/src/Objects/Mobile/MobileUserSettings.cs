@@ -36,7 +36,7 @@ namespace Objects.Mobile
 			_userSettings = _userSettings ?? Eltadex.Xamarin.Instances.Database.Run(c => { return c.Table<MobileUserSettings>().FirstOrDefault(); });
 
 			if (_userSettings == null && isAllowHardCodedDefaults && MobileUser.Get() != null)
-				_userSettings = new MobileUserSettings()
+				return new MobileUserSettings()
 				{
 					UserId = MobileUser.Get().Id,
 					UserInterfaceLanguage = "english",
