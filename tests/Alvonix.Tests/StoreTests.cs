@@ -251,28 +251,48 @@ namespace Alvonix.Tests
             AppStart.NewInstall();
         }
 
-        [Fact]
-        public void FirstUseShowsNoInterstitialAndTheUnfilledExitAdStillLetsTheAppClose()
+        /// <summary>A new user's first start (no interstitial then), left through Quit, and the next start.</summary>
+        static ProjectsActivity NextStart()
         {
             int before = AdNetwork.Requests.Count;
             AppStart.NewGuest();
             var settings = AlvonixActivity.AppSettings;
             Assert.Contains(settings.BottomBannerAdUnit, AdNetwork.Requests.Skip(before));
-            Assert.DoesNotContain(settings.LoadInterstitialAdUnit, AdNetwork.Requests.Skip(before));
-
-            // The next start: the user signs in again, and leaving the app asks for the exit ad.
             Device.Back();
             Device.PressDialog("positive");
             Assert.True(Device.WaitFor(() => !Device.BackStack.Any()));
+            Assert.DoesNotContain(settings.LoadInterstitialAdUnit, AdNetwork.Requests.Skip(before));
+            Assert.DoesNotContain(settings.ExitInterstitialAdUnit, AdNetwork.Requests.Skip(before));
             AppStart.Launch();
-            var projects = AppStart.BackOnProjects();
-            before = AdNetwork.Requests.Count;
+            return AppStart.BackOnProjects();
+        }
+
+        [Fact]
+        public void FirstUseShowsNoInterstitialAndTheUnfilledExitAdStillLetsTheAppClose()
+        {
+            var projects = NextStart();
+            int before = AdNetwork.Requests.Count;
+
             Device.Back();
             Device.PressDialog("positive");
 
             Assert.True(Device.WaitFor(() => projects.IsDestroyed));
-            Assert.Equal(new[] { settings.ExitInterstitialAdUnit }, AdNetwork.Requests.Skip(before));
+            Assert.Equal(new[] { AlvonixActivity.AppSettings.ExitInterstitialAdUnit }, AdNetwork.Requests.Skip(before));
             Assert.False(MobileUser.Get().IsLoggedIn);
+        }
+
+        [Fact]
+        public void ALifetimeUserLeavesWithNoExitAd()
+        {
+            var projects = NextStart();
+            MobileUser.Get().SubscriptionExpiration = DateTime.Now.AddYears(50);
+            int before = AdNetwork.Requests.Count;
+
+            Device.Back();
+            Device.PressDialog("positive");
+
+            Assert.True(Device.WaitFor(() => projects.IsDestroyed));
+            Assert.Empty(AdNetwork.Requests.Skip(before));
         }
     }
 }
