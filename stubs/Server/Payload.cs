@@ -1,5 +1,6 @@
 // Part of the server stand-in (stubs/Server): reads a request the way the app's RestSharp 106
-// client sends it - a JSON body, an XML body, form fields (with file parts) or a query string.
+// client sends it - a JSON body, a BSON body (the app's post format), an XML body, form fields
+// (with file parts) or a query string.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -47,6 +48,20 @@ namespace Stubs.Server
                     fields[f.Key] = f.Value.ToString();
                 }
                 return new Payload(fields) { File = form.Files.FirstOrDefault() };
+            }
+
+            if (request.ContentType != null && request.ContentType.StartsWith("application/bson", StringComparison.OrdinalIgnoreCase))
+            {
+                // A BSON document read as the JSON it encodes.
+                using (var buffer = new MemoryStream())
+                {
+                    await request.Body.CopyToAsync(buffer);
+                    buffer.Position = 0;
+                    using (var bson = new Newtonsoft.Json.Bson.BsonDataReader(buffer))
+                    {
+                        return new Payload(JsonNode.Parse(Newtonsoft.Json.Linq.JToken.ReadFrom(bson).ToString(Newtonsoft.Json.Formatting.None), Options));
+                    }
+                }
             }
 
             string body;
