@@ -303,11 +303,23 @@ namespace Android.Headless
             Settle();
         }
 
-        /// <summary>Lets the UI thread run what the touch started (posts due now and a short while after).</summary>
+        /// <summary>
+        /// Lets the UI thread run what the touch started (posts due now and a short while after),
+        /// and waits, as a user would, while a progress dialog is up (at most 15 seconds).
+        /// </summary>
         public static void Settle(int millis = 300)
         {
             Ui.WaitIdle();
             Thread.Sleep(millis);
+            var end = DateTime.UtcNow.AddSeconds(15);
+            while (DateTime.UtcNow < end)
+            {
+                Dialog open = null;
+                Ui.Send(() => open = OpenDialog);
+                if (!(open is ProgressDialog))
+                    break;
+                Thread.Sleep(100);
+            }
             Ui.WaitIdle();
         }
 
