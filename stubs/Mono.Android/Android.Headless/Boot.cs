@@ -32,8 +32,8 @@ namespace Android.Headless
         public static Type LauncherActivity { get; private set; }
 
         /// <summary>
-        /// The folder holding the app's Resources/ and AndroidManifest.xml: the given one, else the
-        /// one beside the program, else the app's project folder found above it.
+        /// The folder holding the app's Resources/ and AndroidManifest.xml (the app's project copies
+        /// them to the output): the program's folder, else the app assembly's; null when neither.
         /// </summary>
         public static string FindAppFolder(Assembly app)
         {
