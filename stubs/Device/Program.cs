@@ -27,6 +27,7 @@ namespace Stubs.Device
                          its text, a list item's number)
   back                   press Back
   share <file>           another app hands the app a file
+  notification <text>    tap a notification's action (by its title) or the notification
   network on|off         turn the device's network on or off
   wait <ms>              let time pass
   screen                 print the screen again
@@ -122,6 +123,7 @@ namespace Stubs.Device
                 case "dialog": Android.Headless.Device.PressDialog(Rest()); return true;
                 case "back": Android.Headless.Device.Back(); return true;
                 case "share": Android.Headless.Device.Share(Rest()); return true;
+                case "notification": Android.Headless.Device.PressNotification(Rest()); return true;
                 case "network":
                     var on = Arg(1).ToLowerInvariant();
                     if (on != "on" && on != "off")

@@ -84,13 +84,22 @@ namespace Android.App
         {
         }
 
+        int foregroundId;
+
+        /// <summary>The service runs in the foreground: its notification shows until it stops being so.</summary>
         public void StartForeground(int id, Notification notification)
         {
             ForegroundNotification = notification;
+            foregroundId = id;
+            lock (NotificationManager.Shown)
+                NotificationManager.Shown[id] = notification;
         }
 
         public void StopForeground(bool removeNotification)
         {
+            if (removeNotification && ForegroundNotification != null)
+                lock (NotificationManager.Shown)
+                    NotificationManager.Shown.Remove(foregroundId);
             ForegroundNotification = null;
         }
 

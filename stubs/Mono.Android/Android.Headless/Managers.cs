@@ -295,7 +295,12 @@ namespace Android.Headless
                 return;
             lock (running)
                 running.Remove(r.Service.GetType());
-            Ui.Send(() => r.Service.OnDestroy());
+            Ui.Send(() =>
+            {
+                r.Service.OnDestroy();
+                // A service that is gone no longer shows its foreground notification.
+                r.Service.StopForeground(true);
+            });
         }
 
         /// <summary>

@@ -101,7 +101,7 @@ namespace Android.Headless
             if (v is ProgressBar bar)
                 sb.Append(bar.Indeterminate ? " (busy)" : " (" + bar.Progress + "/" + bar.Max + ")");
             if (v is Android.Webkit.WebView web && web.Url != null)
-                sb.Append(" (").Append(web.Url).Append(')');
+                sb.Append(" (").Append(web.Url).Append(web.Title == null ? "" : " \"" + web.Title + "\"").Append(')');
             if (v is Spinner spinner)
                 sb.Append(" (row ").Append(spinner.SelectedItemPosition).Append(')');
             if (!v.Enabled)
@@ -299,8 +299,31 @@ namespace Android.Headless
 
         static void Touch(Action action)
         {
-            Ui.Send(action);
+            Ui.Send(() =>
+            {
+                try
+                {
+                    action();
+                }
+                catch (Exception e)
+                {
+                    // What the app's code throws on the UI thread is uncaught there: the app's
+                    // handlers hear it first, as on a phone (the device's refusals of a touch are
+                    // not the app's).
+                    var error = e is TargetInvocationException && e.InnerException != null ? e.InnerException : e;
+                    if (ThrownByDevice(error) || !Android.Runtime.AndroidEnvironment.RaiseUnhandled(error))
+                        throw;
+                }
+            });
             Settle();
+        }
+
+        static bool ThrownByDevice(Exception e)
+        {
+            for (var type = e.TargetSite?.DeclaringType; type != null; type = type.DeclaringType)
+                if (type == typeof(Device))
+                    return true;
+            return false;
         }
 
         /// <summary>
@@ -562,6 +585,22 @@ namespace Android.Headless
                 intent.PutExtra(Intent.ExtraText, File.ReadAllText(path));
             StartActivity(App, intent, -1);
             Settle();
+        }
+
+        /// <summary>
+        /// The user taps a notification's action button by its title, or the notification itself
+        /// by its title: its pending intent is sent.
+        /// </summary>
+        public static void PressNotification(string actionOrTitle)
+        {
+            PendingIntent intent;
+            lock (NotificationManager.Shown)
+                intent = NotificationManager.Shown.Values.SelectMany(n => n.Actions)
+                    .FirstOrDefault(a => string.Equals(a.Key, actionOrTitle, StringComparison.OrdinalIgnoreCase)).Value
+                    ?? NotificationManager.Shown.Values.FirstOrDefault(n => string.Equals(n.ContentTitle, actionOrTitle, StringComparison.OrdinalIgnoreCase))?.ContentIntent;
+            if (intent == null)
+                throw new InvalidOperationException("No notification or notification action \"" + actionOrTitle + "\"");
+            Touch(intent.Send);
         }
 
         /// <summary>The device's network goes on or off (the connectivity broadcast is sent).</summary>

@@ -1,6 +1,7 @@
 // Stand-in for android.webkit: a WebView that keeps its settings and the JavaScript objects added
-// to it; LoadUrl moves it to the page and reports the page to its clients on the UI thread
-// (OnPageStarted, OnProgressChanged 100, OnPageFinished). It draws nothing.
+// to it; LoadUrl moves it to the page (fetching it when the server stand-in serves it, to keep its
+// title) and reports the page to its clients on the UI thread (OnPageStarted, OnProgressChanged
+// 100, OnPageFinished). It draws nothing.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -52,19 +53,59 @@ namespace Android.Webkit
             chromeClient = client;
         }
 
-        /// <summary>Goes to the page; a client may take over the navigation (ShouldOverrideUrlLoading).</summary>
+        /// <summary>The title of the page on show (its &lt;title&gt;), once it has loaded.</summary>
+        public string Title { get; private set; }
+
+        /// <summary>
+        /// Goes to the page; a client may take over the navigation (ShouldOverrideUrlLoading). A
+        /// page the device can reach (its only network is the server stand-in on 127.0.0.1) is
+        /// fetched off the UI thread and finishes once it is in; any other finishes at once.
+        /// </summary>
         public void LoadUrl(string url)
         {
-            Android.OS.Looper.MainLooper.Enqueue(() =>
+            var looper = Android.OS.Looper.MainLooper;
+            looper.Enqueue(() =>
             {
                 if (url.StartsWith("javascript:"))
                     return;
                 if (client != null && client.ShouldOverrideUrlLoading(this, url))
                     return;
                 Url = url;
+                Title = null;
                 client?.OnPageStarted(this, url, null);
-                chromeClient?.OnProgressChanged(this, 100);
-                client?.OnPageFinished(this, url);
+                Action finish = () =>
+                {
+                    chromeClient?.OnProgressChanged(this, 100);
+                    client?.OnPageFinished(this, url);
+                };
+                var request = url.StartsWith("http", StringComparison.OrdinalIgnoreCase) ? System.Net.WebRequest.Create(url) : null;
+                if (request == null || !request.RequestUri.IsLoopback)
+                {
+                    finish();
+                    return;
+                }
+                System.Threading.Tasks.Task.Run(() =>
+                {
+                    string title = null;
+                    try
+                    {
+                        using (var response = request.GetResponse())
+                        using (var reader = new StreamReader(response.GetResponseStream()))
+                        {
+                            var page = System.Text.RegularExpressions.Regex.Match(reader.ReadToEnd(), "<title>(.*?)</title>", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+                            title = page.Success ? page.Groups[1].Value.Trim() : "";
+                        }
+                    }
+                    catch (System.Net.WebException)
+                    {
+                    }
+                    looper.Enqueue(() =>
+                    {
+                        if (Url == url)
+                            Title = title;
+                        finish();
+                    }, 0);
+                });
             }, 0);
         }
 
