@@ -515,7 +515,7 @@ namespace Android.Headless
             {
                 NoDialog();
                 var bar = ActionBarOf(CurrentActivity) ?? throw new InvalidOperationException("The screen has no action bar");
-                Call(bar, "SelectTab", Call(bar, "GetTabAt", index));
+                Call(bar, "SelectTab", Call(bar, "GetTabAt", index) ?? throw new InvalidOperationException("No tab " + index));
             });
         }
 
