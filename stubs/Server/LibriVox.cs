@@ -114,6 +114,8 @@ namespace Stubs.Server
             var sections = book["sections"].AsArray();
             var ident = Identifier(book);
             var seconds = sections.Sum(s => PlayTime(book, s));
+            // A book still being recorded (no sections yet) has no zip file or archive page.
+            var isReleased = sections.Count > 0;
             // The id comes first: the app's deserializer cuts a single book at its "{"id"".
             var entry = new JsonObject
             {
@@ -124,8 +126,8 @@ namespace Stubs.Server
                 ["language"] = (string)book["language"],
                 ["copyright_year"] = (string)book["copyright_year"],
                 ["num_sections"] = sections.Count.ToString(),
-                ["url_zip_file"] = ARCHIVE + "/download/" + ident + "/" + ident + "_librivox.zip",
-                ["url_iarchive"] = ARCHIVE + "/details/" + ident,
+                ["url_zip_file"] = isReleased ? ARCHIVE + "/download/" + ident + "/" + ident + "_librivox.zip" : "",
+                ["url_iarchive"] = isReleased ? ARCHIVE + "/details/" + ident : "",
                 ["totaltime"] = TimeSpan.FromSeconds(seconds).ToString(@"hh\:mm\:ss"),
                 ["totaltimesecs"] = seconds,
                 ["authors"] = new JsonArray(book["authors"].AsArray().Select(a => Author((int)a)?.DeepClone()).Where(a => a != null).ToArray()),

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using Alvonix.Droid.Activities.VoxBoox;
 using Alvonix.Droid.Services.LibriVox;
@@ -13,87 +11,24 @@ using Android.Widget;
 using Objects.Mobile;
 using Objects.LibriVox;
 using RestSharp;
+using Stubs.Server;
 using Xunit;
 
 namespace Alvonix.Tests
 {
     /// <summary>
     /// VoxBoox: the LibriVox feed's answers as the app reads them, the feed queries it builds, and
-    /// the service that loads, saves and deletes the current book. The feed (librivox.org) is routed
-    /// to a local listener that answers from a small catalogue.
+    /// the service that loads, saves and deletes the current book. librivox.org and archive.org are
+    /// the server stand-in's (Server.Shared, its Data/catalogue.json), through the host map.
     /// </summary>
     [Collection("Device screens")]
-    public class AppLibriVoxTests : IDisposable
+    public class AppLibriVoxTests
     {
-        /// <summary>Sends librivox.org's requests to the listener of the running test.</summary>
-        class Redirect : IWebRequestCreate
-        {
-            public static string Target;
-
-            public WebRequest Create(Uri uri)
-            {
-                return WebRequest.CreateDefault(new Uri(Target + uri.PathAndQuery));
-            }
-        }
+        static readonly Server server = Server.Shared;
 
         static AppLibriVoxTests()
         {
-            WebRequest.RegisterPrefix("https://librivox.org/", new Redirect());
             Eltadex.Xamarin.Instances.Database.Populate(typeof(Book), typeof(Section), typeof(Bookmark), typeof(Genre), typeof(Author), typeof(MobileUser));
-        }
-
-        readonly HttpListener listener = new HttpListener();
-        readonly string baseUrl;
-        readonly List<string> queries = new List<string>();
-
-        public AppLibriVoxTests()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            baseUrl = "http://127.0.0.1:" + port;
-            listener.Prefixes.Add(baseUrl + "/");
-            listener.Start();
-            Redirect.Target = baseUrl;
-            Task.Run(Serve);
-        }
-
-        public void Dispose()
-        {
-            listener.Close();
-        }
-
-        string BookJson(int id, string zip)
-        {
-            return "{\"id\":\"" + id + "\",\"title\":\"Book " + id + "\",\"language\":\"English\",\"url_zip_file\":" + zip +
-                   ",\"url_iarchive\":\"" + baseUrl + "/details/book" + id + "\",\"authors\":[{\"id\":\"9\",\"first_name\":\"Mark\",\"last_name\":\"Twain\",\"dob\":\"1835\",\"dod\":\"\"}]" +
-                   ",\"sections\":[{\"id\":\"" + (id * 10 + 1) + "\",\"section_number\":\"1\",\"title\":\"One\",\"listen_url\":\"" + baseUrl + "/one.mp3\"}," +
-                   "{\"id\":\"" + (id * 10 + 2) + "\",\"section_number\":\"2\",\"title\":\"Two\",\"listen_url\":\"" + baseUrl + "/two.mp3\"}]}";
-        }
-
-        async Task Serve()
-        {
-            while (listener.IsListening)
-            {
-                HttpListenerContext ctx;
-                try { ctx = await listener.GetContextAsync(); }
-                catch (Exception) { return; }
-                var query = WebUtility.UrlDecode(ctx.Request.RawUrl);
-                lock (queries)
-                    queries.Add(query);
-                string answer;
-                if (query.StartsWith("/details/"))
-                    answer = "<html><body>no covers here</body></html>";
-                else if (query.Contains("&id="))
-                    answer = "{\"books\":[" + BookJson(int.Parse(query.Substring(query.IndexOf("&id=") + 4)), "\"z.zip\"") + "]}";
-                else
-                    answer = "{\"books\":[" + BookJson(1, "\"z1.zip\"") + "," + BookJson(2, "null") + "," + BookJson(3, "\"z3.zip\"") + "]}";
-                var body = System.Text.Encoding.UTF8.GetBytes(answer);
-                ctx.Response.ContentType = query.StartsWith("/details/") ? "text/html" : "application/json";
-                ctx.Response.OutputStream.Write(body, 0, body.Length);
-                ctx.Response.Close();
-            }
         }
 
         [Fact]
@@ -115,21 +50,20 @@ namespace Alvonix.Tests
         [Fact]
         public void SearchPagesThroughTheFeedAndDropsBooksWithoutAudio()
         {
-            var library = new Library(Library.SearchMode.Author, "Twain");
+            // The catalogue's Dickens has A Christmas Carol and Great Expectations, still being recorded (no zip).
+            var library = new Library(Library.SearchMode.Author, "Dickens");
 
             var books = library.GetNextPage();
-            library.GetNextPage();
+            var next = library.GetNextPage();
             library.Mode = Library.SearchMode.Title;
-            library.GetNextPage("Tom");
+            var titled = library.GetNextPage("A");
 
-            Assert.Equal(new[] { 1, 3 }, books.Select(b => b.Id));
-            Assert.Equal("Twain, Mark", books[0].GetAuthorName());
-            string[] sent;
-            lock (queries)
-                sent = queries.ToArray();
-            Assert.StartsWith("/api/feed/audiobooks?author=Twain&format=json&limit=20&offset=0&fields=", sent[0]);
-            Assert.Contains("&offset=20&", sent[1]);
-            Assert.StartsWith("/api/feed/audiobooks?title=^Tom&format=json&limit=20&offset=0&", sent[2]);
+            Assert.Equal(new[] { 107 }, books.Select(b => b.Id));
+            Assert.Equal("Dickens, Charles", books[0].GetAuthorName());
+            // The second page starts at offset 20, past the catalogue; a new mode starts again at
+            // the first page, with the titles that start with the text.
+            Assert.Empty(next);
+            Assert.Equal(new[] { "Alice's Adventures in Wonderland", "A Christmas Carol" }, titled.Select(b => b.Title));
         }
 
         [Fact]
@@ -138,10 +72,10 @@ namespace Alvonix.Tests
             var service = new LibrivoxService();
             var set = new TaskCompletionSource<Book>();
             service.OnBookSet += (s, b) => set.TrySetResult(b);
-            service.SetBook(42);
+            service.SetBook(104);
             var book = await set.Task.WaitAsync(TimeSpan.FromSeconds(20));
 
-            Assert.Equal("Book 42", book.Title);
+            Assert.Equal("The Time Machine", book.Title);
             Assert.False(book.IsFromDB);
             Assert.Same(book, service.Book);
 
@@ -149,16 +83,16 @@ namespace Alvonix.Tests
             service.OnBookDatabaseOperation += (s, b) => saved.TrySetResult(b);
             service.SaveBook();
             Assert.True((await saved.Task.WaitAsync(TimeSpan.FromSeconds(20))).IsFromDB);
-            var stored = Book.Load(42);
+            var stored = Book.Load(104);
             Assert.True(stored.IsFromDB);
             Assert.Equal(new[] { 1, 2 }, stored.Sections.Select(s => s.Number));
-            Assert.Equal("Twain, Mark", stored.GetAuthorName());
+            Assert.Equal("Wells, H. G.", stored.GetAuthorName());
 
             var deleted = new TaskCompletionSource<Book>();
             service.OnBookDatabaseOperation += (s, b) => deleted.TrySetResult(b);
             service.DeleteBook();
             await deleted.Task.WaitAsync(TimeSpan.FromSeconds(20));
-            Assert.DoesNotContain(Library.LoadSavedBooks(), b => b.Id == 42);
+            Assert.DoesNotContain(Library.LoadSavedBooks(), b => b.Id == 104);
         }
 
         [Fact]
@@ -177,7 +111,7 @@ namespace Alvonix.Tests
 
             int crashes = Android.Headless.Device.Crashes.Count;
             var intent = new Intent(Android.App.Application.Context, typeof(BookActivity));
-            intent.PutExtra(BookActivity.BOOK_ID_EXTRA, 77);
+            intent.PutExtra(BookActivity.BOOK_ID_EXTRA, 105);
             Android.Headless.Device.StartActivity(Android.App.Application.Context, intent, -1);
             BookActivity activity = null;
             for (int i = 0; i < 200 && (activity == null || activity.SupportActionBar.TabCount == 0); i++)
@@ -189,12 +123,12 @@ namespace Alvonix.Tests
             Looper.MainLooper.WaitIdle();
 
             Assert.Equal(crashes, Android.Headless.Device.Crashes.Count);
-            Assert.Equal("Book 77", activity.SupportActionBar.Title);
+            Assert.Equal("The War of the Worlds", activity.SupportActionBar.Title);
             Assert.Equal(new[] { "Listen", "Details", "Genre", "Author" }, activity.SupportActionBar.Tabs.Select(t => t.Text));
             var listen = activity.SupportFragmentManager.FindFragmentById(Alvonix.Droid.Resource.Id.FragmentHolder);
             Assert.IsType<Alvonix.Droid.Fragments.VoxBoox.ListenFragment>(listen);
             var sections = (ListView)((LinearLayout)listen.View).GetChildAt(1);
-            Assert.Equal(new[] { "1. One", "2. Two" }, sections.Rows.Select(r => ((TextView)r).Text));
+            Assert.Equal(new[] { "1. The Eve of the War", "2. The Falling Star" }, sections.Rows.Select(r => ((TextView)r).Text));
 
             activity.SupportActionBar.SelectTab(activity.SupportActionBar.GetTabAt(1));
             Looper.MainLooper.WaitIdle();
@@ -203,7 +137,7 @@ namespace Alvonix.Tests
             activity.SelectOptionsItem(1);
             for (int i = 0; i < 100 && !activity.ServiceBinder.Service.Book.IsFromDB; i++)
                 System.Threading.Thread.Sleep(50);
-            Assert.True(Book.Load(77).IsFromDB);
+            Assert.True(Book.Load(105).IsFromDB);
             activity.ServiceBinder.Service.DeleteBook();
             activity.Finish();
             Looper.MainLooper.WaitIdle();
@@ -232,7 +166,7 @@ namespace Alvonix.Tests
             service.OnBookDatabaseOperation += (s, b) => saved.TrySetResult(b);
             var set = new TaskCompletionSource<Book>();
             service.OnBookSet += (s, b) => set.TrySetResult(b);
-            service.SetBook(55);
+            service.SetBook(106);
             await set.Task.WaitAsync(TimeSpan.FromSeconds(20));
             service.SaveBook();
             await saved.Task.WaitAsync(TimeSpan.FromSeconds(20));
@@ -249,7 +183,7 @@ namespace Alvonix.Tests
 
             Assert.Equal(crashes, Android.Headless.Device.Crashes.Count);
             Assert.IsType<Alvonix.Droid.Fragments.VoxBoox.SavedBooksFargment>(list);
-            var row = list.ListView.Rows.Single(r => r.FindViewById<TextView>(Alvonix.Droid.Resource.Id.tvBookName).Text == "Book 55");
+            var row = list.ListView.Rows.Single(r => r.FindViewById<TextView>(Alvonix.Droid.Resource.Id.tvBookName).Text == "Alice's Adventures in Wonderland");
             list.ListView.PerformItemClick(list.ListView.Rows.IndexOf(row));
             BookActivity book = null;
             for (int i = 0; i < 200 && (book == null || book.SupportActionBar.TabCount == 0); i++)
@@ -259,7 +193,7 @@ namespace Alvonix.Tests
                 System.Threading.Thread.Sleep(50);
             }
             Looper.MainLooper.WaitIdle();
-            Assert.Equal("Book 55", book.SupportActionBar.Title);
+            Assert.Equal("Alice's Adventures in Wonderland", book.SupportActionBar.Title);
 
             book.ServiceBinder.Service.DeleteBook();
             book.Finish();
