@@ -14,6 +14,7 @@ using Xunit;
 
 namespace Alvonix.Tests
 {
+    [Collection("Device screens")]
     public class EltadexControlsTests
     {
         public abstract class Source

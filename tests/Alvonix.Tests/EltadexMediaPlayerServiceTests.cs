@@ -12,6 +12,7 @@ using Xunit;
 namespace Alvonix.Tests
 {
     /// <summary>The base media player service on the device's clock-driven player.</summary>
+    [Collection("Device screens")]
     public class EltadexMediaPlayerServiceTests
     {
         class PlayerService : BaseMediaPlayerService

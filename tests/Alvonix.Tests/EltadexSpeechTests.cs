@@ -8,6 +8,7 @@ using Xunit;
 namespace Alvonix.Tests
 {
     /// <summary>The TTS wrapper on the device's espeak-ng engine, heard through the names the player service reads.</summary>
+    [Collection("Device screens")]
     public class EltadexSpeechTests
     {
         static TextToSpeech Start()
