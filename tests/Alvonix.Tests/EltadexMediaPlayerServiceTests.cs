@@ -46,11 +46,18 @@ namespace Alvonix.Tests
             return (service, events);
         }
 
+        /// <summary>The events so far (the player adds to the list from its own threads).</summary>
+        static List<BasePlayerDetails> Copy(List<BasePlayerDetails> events)
+        {
+            lock (events)
+                return events.ToList();
+        }
+
         static void WaitFor(List<BasePlayerDetails> events, BasePlayerDetails.PlayerStatus status)
         {
-            for (int i = 0; i < 100 && !events.ToList().Any(e => e.Status == status); i++)
+            for (int i = 0; i < 100 && !Copy(events).Any(e => e.Status == status); i++)
                 Thread.Sleep(50);
-            Assert.Contains(events.ToList(), e => e.Status == status);
+            Assert.Contains(Copy(events), e => e.Status == status);
         }
 
         [Fact]
@@ -63,7 +70,7 @@ namespace Alvonix.Tests
             Looper.MainLooper.Send(() => service.Play());
             WaitFor(events, BasePlayerDetails.PlayerStatus.Finished);
 
-            var statuses = events.Select(e => e.Status).Distinct().ToList();
+            var statuses = Copy(events).Select(e => e.Status).Distinct().ToList();
             Assert.Equal(BasePlayerDetails.PlayerStatus.Preparing, statuses.First());
             Assert.Contains(BasePlayerDetails.PlayerStatus.Playing, statuses);
             Assert.Equal(100, events.Last().PercentCompleted);
