@@ -38,14 +38,21 @@ namespace Android.Speech.Tts
         {
         }
 
-        /// <summary>Binds to the engine; the listener's OnInit follows on the UI thread.</summary>
+        /// <summary>
+        /// Binds to the engine; the listener's OnInit follows on the UI thread once the engine's
+        /// service is bound, which on a phone takes some milliseconds, so a caller has its new
+        /// instance in hand before OnInit comes.
+        /// </summary>
         public TextToSpeech(Context context, IOnInitListener listener, string engine)
         {
             var ok = engine == EspeakEngine && Voices.Length > 0;
             worker = new Thread(Work) { IsBackground = true, Name = "tts" };
             worker.Start();
-            Android.OS.Looper.MainLooper.Enqueue(() => listener?.OnInit(ok ? OperationResult.Success : OperationResult.Error), 0);
+            Android.OS.Looper.MainLooper.Enqueue(() => listener?.OnInit(ok ? OperationResult.Success : OperationResult.Error), BindMillis);
         }
+
+        /// <summary>How long binding to the engine's service takes.</summary>
+        const int BindMillis = 50;
 
         /// <summary>espeak-ng's voice codes ("en-us", "de", ...), empty when espeak-ng is not installed.</summary>
         public static string[] Voices
