@@ -18,7 +18,7 @@ namespace Stubs.Device
   tap <id|text>          tap a view (by id name, e.g. bLogin, by its text, or by its
                          class for views without an id, e.g. ListView); on a settings
                          screen, a preference by key or title
-  type <id> <text>       type into a text field (replaces its text)
+  type <id> <text>       type into a text field (by id name, or by its hint; replaces its text)
   item <id> <row>        tap a row of a list or spinner
   long <id> <row>        long-press a row of a list
   menu [<item>]          show the options menu, or pick an item (by title or id)
@@ -27,6 +27,7 @@ namespace Stubs.Device
                          its text, a list item's number)
   back                   press Back
   share <file>           another app hands the app a file
+  launch                 tap the app's icon (starts it again once it has closed)
   network on|off         turn the device's network on or off
   wait <ms>              let time pass
   screen                 print the screen again
@@ -34,9 +35,11 @@ namespace Stubs.Device
 
         public static int Main(string[] args)
         {
-            var server = Stubs.Server.Server.Start();
+            // ALVONIX_SERVER_DIR keeps the server's accounts and projects between runs.
+            var serverDir = System.Environment.GetEnvironmentVariable("ALVONIX_SERVER_DIR");
+            var server = Stubs.Server.Server.Start(0, string.IsNullOrEmpty(serverDir) ? null : serverDir);
             HostMap.Apply(server.BaseUrl);
-            Console.WriteLine("server stand-in on " + server.BaseUrl);
+            Console.WriteLine("server stand-in on " + server.BaseUrl + (string.IsNullOrEmpty(serverDir) ? " (set ALVONIX_SERVER_DIR to keep its data between runs)" : ", data in " + serverDir));
             try
             {
                 var app = Assembly.Load("Alvonix.Droid");
@@ -122,6 +125,7 @@ namespace Stubs.Device
                 case "dialog": Android.Headless.Device.PressDialog(Rest()); return true;
                 case "back": Android.Headless.Device.Back(); return true;
                 case "share": Android.Headless.Device.Share(Rest()); return true;
+                case "launch": Android.Headless.Device.Launch(); Android.Headless.Device.Settle(); return true;
                 case "network":
                     var on = Arg(1).ToLowerInvariant();
                     if (on != "on" && on != "off")

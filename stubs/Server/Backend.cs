@@ -90,6 +90,14 @@ namespace Stubs.Server
             }
         }
 
+        public void SetAppSetting(string name, object value)
+        {
+            lock (_locker)
+            {
+                _settings["AppSettings"][name] = System.Text.Json.JsonSerializer.SerializeToNode(value, Server.Json);
+            }
+        }
+
         public List<LoggedException> Exceptions
         {
             get { lock (_locker) return _state.Exceptions.ToList(); }

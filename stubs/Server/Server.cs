@@ -65,7 +65,7 @@ namespace Stubs.Server
         /// <summary>
         /// Starts the server on 127.0.0.1 (port 0: any free port). Without a data folder the state
         /// lives in memory and files go to a temporary folder removed by Stop; with one, state.json,
-        /// uploads, MP3s and the LibriVox cache are kept there.
+        /// uploads, MP3s and the LibriVox cache are kept there, and a settings.json there replaces the shipped one.
         /// </summary>
         public static Server Start(int port = 0, string dataDir = null)
         {
@@ -86,7 +86,9 @@ namespace Stubs.Server
             var app = builder.Build();
 
             var data = Path.Combine(AppContext.BaseDirectory, "Data");
-            var settings = JsonNode.Parse(File.ReadAllText(Path.Combine(data, "settings.json"))).AsObject();
+            // A settings.json in the data folder takes the place of the shipped one.
+            var settingsFile = File.Exists(Path.Combine(folder, "settings.json")) ? Path.Combine(folder, "settings.json") : Path.Combine(data, "settings.json");
+            var settings = JsonNode.Parse(File.ReadAllText(settingsFile)).AsObject();
             var backend = new Backend(settings, folder, dataDir != null);
             var librivox = new LibriVox(Path.Combine(data, "catalogue.json"), Path.Combine(folder, "archive"));
 
@@ -111,7 +113,14 @@ namespace Stubs.Server
             return new Server(app, backend, tempDir);
         }
 
-        /// <summary>The app's help page (the Instructions tab's WebView) and the page its Facebook posts link to.</summary>
+        /// <summary>The profile picture of the Facebook account that signs in on the device (a plain 50x50 square).</summary>
+        private static readonly byte[] FacebookPicture = Convert.FromBase64String(
+            "iVBORw0KGgoAAAANSUhEUgAAADIAAAAyCAIAAACRXR/mAAAAPElEQVR42u3OAQkAAAgDsPcyic2Maw2FwQIs1XNQtLS0tLS0tLS0tLS0tLS0tLS0tLS0tLS0tLS0tH61FudDclb4QP4sAAAAAElFTkSuQmCC");
+
+        /// <summary>
+        /// The app's help page (the Instructions tab's WebView), the page its Facebook posts link to,
+        /// and the Graph profile picture it fetches after a Facebook sign-in.
+        /// </summary>
         private static void MapSites(WebApplication app)
         {
             app.MapGet("/help/instructions.html", () => Results.Content(
@@ -125,6 +134,7 @@ namespace Stubs.Server
             app.MapGet("/site/getapp", () => Results.Content(
                 "<html><head><title>Get Alvonix</title></head><body><h1>Alvonix</h1>" +
                 "<p>Documents read aloud. <a href=\"market://details?id=org.apache.cordova.Alvonix\">Get the app</a>.</p></body></html>", "text/html"));
+            app.MapGet("/facebook/{id}/picture", (string id) => Results.File(FacebookPicture, "image/png"));
         }
 
         #region Test hooks (in-process only; the app has no way to these)
@@ -134,6 +144,9 @@ namespace Stubs.Server
 
         /// <summary>Credits (or, negative, takes) pages of the account with that e-mail.</summary>
         public void AddPages(string email, int pages) => _backend.AddPages(email, pages);
+
+        /// <summary>Changes one value users/GetAppSettings answers (e.g. "Message", "LatestAppVersion").</summary>
+        public void SetAppSetting(string name, object value) => _backend.SetAppSetting(name, value);
 
         /// <summary>What the app reported through users/LogExceptionDebug.</summary>
         public List<LoggedException> LoggedExceptions => _backend.Exceptions;

@@ -162,4 +162,19 @@ namespace Android.App
         public bool Enabled { get; set; }
         public string Process { get; set; }
     }
+
+    /// <summary>An &lt;intent-filter&gt; of the activity: the intents other apps may start it with.</summary>
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
+    public sealed partial class IntentFilterAttribute : Attribute
+    {
+        public IntentFilterAttribute(string[] actions)
+        {
+            Actions = actions;
+        }
+
+        public string[] Actions { get; private set; }
+        public string[] Categories { get; set; }
+        public string DataMimeType { get; set; }
+        public string[] DataMimeTypes { get; set; }
+    }
 }

@@ -19,6 +19,7 @@ namespace Android.Content
         public const string ExtraEmail = "android.intent.extra.EMAIL";
         public const string ExtraStream = "android.intent.extra.STREAM";
         public const string CategoryLauncher = "android.intent.category.LAUNCHER";
+        public const string CategoryDefault = "android.intent.category.DEFAULT";
         public const string CategoryOpenable = "android.intent.category.OPENABLE";
 
         Bundle extras;

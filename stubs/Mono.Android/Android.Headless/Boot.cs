@@ -1,5 +1,5 @@
 // The device starts an app the way Android does: it reads the manifest (package, version) and
-// the app's attributes ([Application], [Activity(MainLauncher = true)], [Service]), loads its
+// the app's attributes ([Application], [Activity(MainLauncher = true)], [IntentFilter], [Service]), loads its
 // resources, creates the application object and runs Application.OnCreate on the UI thread, then
 // starts the launcher activity.
 using System;
@@ -24,6 +24,9 @@ namespace Android.Headless
 
         /// <summary>The activity classes the app declares, with their [Activity] attributes.</summary>
         public static readonly Dictionary<Type, ActivityAttribute> Activities = new Dictionary<Type, ActivityAttribute>();
+
+        /// <summary>The intent filters of the app's activities ([IntentFilter]): what other apps may start them with.</summary>
+        public static readonly Dictionary<Type, IntentFilterAttribute[]> IntentFilters = new Dictionary<Type, IntentFilterAttribute[]>();
 
         /// <summary>The service classes the app declares ([Service]).</summary>
         public static readonly List<Type> Services = new List<Type>();
@@ -54,6 +57,8 @@ namespace Android.Headless
             var manifest = XDocument.Load(file).Root;
             XNamespace android = AndroidNs;
             PackageName = (string)manifest.Attribute("package") ?? PackageName;
+            // The app's files folder is under its own package's data folder.
+            StartProcess();
             var code = (string)manifest.Attribute(android + "versionCode");
             if (code != null)
                 VersionCode = int.Parse(code);
@@ -87,6 +92,9 @@ namespace Android.Headless
                 if (activity != null && !type.IsAbstract)
                 {
                     Activities[type] = activity;
+                    var filters = type.GetCustomAttributes<IntentFilterAttribute>().ToArray();
+                    if (filters.Length > 0)
+                        IntentFilters[type] = filters;
                     if (activity.MainLauncher)
                         LauncherActivity = type;
                 }
@@ -108,11 +116,26 @@ namespace Android.Headless
             });
             if (LauncherActivity == null)
                 throw new InvalidOperationException("The app has no activity with MainLauncher = true");
+            StartLauncher();
+            return App;
+        }
+
+        /// <summary>
+        /// The user taps the app's icon: the launcher activity starts when the task has no
+        /// activity left; a task still running just comes back to the front, as on Android.
+        /// </summary>
+        public static void Launch()
+        {
+            if (CurrentActivity == null)
+                StartLauncher();
+        }
+
+        static void StartLauncher()
+        {
             var launch = new Intent(App, LauncherActivity);
             launch.SetAction(Intent.ActionMain).AddCategory(Intent.CategoryLauncher).AddFlags(ActivityFlags.NewTask);
             StartActivity(App, launch, -1);
             Ui.WaitIdle();
-            return App;
         }
     }
 }

@@ -43,6 +43,12 @@ namespace Android.Headless
 
         #region activities
 
+        /// <summary>The address schemes other apps on the phone open (the store, the browser).</summary>
+        static readonly string[] OtherApps = { "market", "http", "https" };
+
+        /// <summary>Addresses the app handed to other apps to show, oldest first.</summary>
+        public static readonly List<string> Viewed = new List<string>();
+
         /// <summary>The activities of the task, bottom first; the last is on screen.</summary>
         public static readonly List<Activity> BackStack = new List<Activity>();
 
@@ -72,15 +78,40 @@ namespace Android.Headless
             return null;
         }
 
+        /// <summary>The app's activity whose intent filter takes an intent that names no class (by its action and type), or null.</summary>
+        static Type Resolve(Intent intent)
+        {
+            if (intent.Component != null || intent.Action == null)
+                return null;
+            foreach (var declared in IntentFilters)
+            {
+                foreach (var filter in declared.Value)
+                {
+                    var types = (filter.DataMimeTypes ?? new string[0]).Concat(filter.DataMimeType == null ? new string[0] : new[] { filter.DataMimeType }).ToList();
+                    if (filter.Actions.Contains(intent.Action) && (types.Count == 0 ? intent.Type == null
+                        : intent.Type != null && types.Any(t => t == intent.Type || t == "*/*" || t.EndsWith("/*") && intent.Type.StartsWith(t.Substring(0, t.Length - 1)))))
+                        return declared.Key;
+                }
+            }
+            return null;
+        }
+
         /// <summary>
-        /// Starts the activity the intent names, on the UI thread: the current one pauses, the new
+        /// Starts the activity the intent names (or whose intent filter takes it), on the UI thread: the current one pauses, the new
         /// one runs OnCreate, OnStart, OnPostCreate, OnResume, then the old one stops. SingleTop on
         /// the same class, or ClearTop onto an existing one, delivers OnNewIntent instead; ClearTask
         /// finishes the rest of the task.
         /// </summary>
         public static void StartActivity(Context caller, Intent intent, int requestCode)
         {
-            var type = TypeOf(intent.Component);
+            var type = TypeOf(intent.Component) ?? Resolve(intent);
+            if (type == null && intent.Action == Intent.ActionView && intent.Data != null && OtherApps.Contains(intent.Data.Scheme))
+            {
+                // The phone's store or browser shows the address; the app stays as it is.
+                lock (Viewed)
+                    Viewed.Add(intent.Data.ToString());
+                return;
+            }
             if (type == null)
                 throw new ActivityNotFoundException("No activity found to handle " + (intent.Action ?? intent.Component?.ClassName));
             Ui.Enqueue(() =>

@@ -40,6 +40,7 @@ namespace Android.Headless
 
         static int toastsPrinted;
         static int crashesPrinted;
+        static int viewedPrinted;
 
         static object Property(object target, string name)
         {
@@ -233,6 +234,12 @@ namespace Android.Headless
             if (toast != null && (toast.IsShowing || toastCount > toastsPrinted))
                 sb.Append("toast: ").Append(toast.Text).Append('\n');
             toastsPrinted = toastCount;
+            lock (Viewed)
+            {
+                foreach (var address in Viewed.Skip(viewedPrinted))
+                    sb.Append("opened in another app: ").Append(address).Append('\n');
+                viewedPrinted = Viewed.Count;
+            }
             lock (Crashes)
             {
                 foreach (var crash in Crashes.Skip(crashesPrinted))
@@ -280,8 +287,9 @@ namespace Android.Headless
         }
 
         /// <summary>
-        /// The visible view with that id name ("bLogin"), or else with that text, or else the first
-        /// of that class ("ListView", for views without an id); throws when there is none.
+        /// The visible view with that id name ("bLogin"), or else with that text, or else a field
+        /// with that hint, or else the first of that class ("ListView", for views without an id);
+        /// throws when there is none.
         /// </summary>
         public static View Find(string idOrText)
         {
@@ -291,6 +299,7 @@ namespace Android.Headless
             var all = Roots().SelectMany(Visible).ToList();
             var view = (id != 0 ? all.FirstOrDefault(v => v.Id == id) : null)
                 ?? all.OfType<TextView>().FirstOrDefault(t => string.Equals(t.Text, idOrText, StringComparison.OrdinalIgnoreCase))
+                ?? all.OfType<EditText>().FirstOrDefault(t => string.Equals(t.Hint, idOrText, StringComparison.OrdinalIgnoreCase))
                 ?? all.FirstOrDefault(v => string.Equals(v.GetType().Name, idOrText, StringComparison.OrdinalIgnoreCase));
             if (view == null)
                 throw new InvalidOperationException("No view \"" + idOrText + "\" on the screen");
@@ -535,15 +544,16 @@ namespace Android.Headless
 
         /// <summary>
         /// Another app hands the app a file: an ACTION_SEND intent with the file's type and a
-        /// stream extra (and the text itself for plain text), to the launcher activity.
+        /// stream extra (and the text itself for plain text), to the activity whose intent filter
+        /// takes it.
         /// </summary>
         public static void Share(string file)
         {
             var path = Path.GetFullPath(file);
             if (!File.Exists(path))
                 throw new FileNotFoundException("No such file", path);
-            var intent = new Intent(App, LauncherActivity);
-            intent.SetAction(Intent.ActionSend).AddFlags(ActivityFlags.NewTask);
+            var intent = new Intent(Intent.ActionSend);
+            intent.AddFlags(ActivityFlags.NewTask);
             intent.SetType(mimeTypes.TryGetValue(Path.GetExtension(path), out var type) ? type : "application/octet-stream");
             intent.PutExtra(Intent.ExtraStream, Android.Net.Uri.FromFile(new Java.IO.File(path)));
             if (intent.Type == "text/plain")

@@ -27,6 +27,7 @@ namespace Alvonix.Droid.Activities
 	/// by Drive.
 	/// </summary>
 	[Activity (Label = "Alvonix", MainLauncher = true, Icon = "@drawable/icon", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait, AlwaysRetainTaskState = true)]
+	[IntentFilter (new[] { Intent.ActionView, Intent.ActionSend }, Categories = new[] { Intent.CategoryDefault }, DataMimeTypes = new[] { "text/plain", "application/epub+zip", "application/x-mobipocket-ebook", "application/pdf", "application/vnd.openxmlformats-officedocument.wordprocessingml.document", "image/*" })]
 	public class LaunchActivity : AlvonixActivity
 	{
 		private bool _isRegisterFragmentDisplayed = false;
