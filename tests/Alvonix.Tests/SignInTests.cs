@@ -250,6 +250,8 @@ namespace Alvonix.Tests
             finally
             {
                 File.Delete(old);
+                Close();
+                Eltadex.Xamarin.Instances.Database.Run(c => c.DeleteAll<MobileProject>());
             }
         }
 
