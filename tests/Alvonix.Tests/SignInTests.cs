@@ -132,13 +132,19 @@ namespace Alvonix.Tests
         }
 
         [Fact]
-        public void RegistrationOpensTheProjectsScreenAndATakenEmailIsRefused()
+        public void RegistrationChecksItsFieldsOpensTheProjectsScreenAndRefusesATakenEmail()
         {
             var email = NewEmail();
             foreach (var taken in new[] { false, true })
             {
                 Start();
                 Device.Tap("bGotoRegister");
+                if (!taken)
+                {
+                    Device.Tap("Send");
+                    Assert.True(Shows("Please enter a valid email address."));
+                    Device.PressDialog("OK");
+                }
                 Device.Type("Email", email);
                 Device.Type("Password", "pw12345");
                 Device.Tap("Send");
