@@ -18,7 +18,8 @@ namespace Stubs.Device
   tap <id|text>          tap a view (by id name, e.g. bLogin, by its text, or by its
                          class for views without an id, e.g. ListView); on a settings
                          screen, a preference by key or title
-  type <id> <text>       type into a text field (replaces its text)
+  type <id> <text>       type into a text field (replaces its text); into a menu item's
+                         search field (by its title, e.g. search), type and submit
   item <id> <row>        tap a row of a list or spinner
   long <id> <row>        long-press a row of a list
   menu [<item>]          show the options menu, or pick an item (by title or id)
@@ -35,7 +36,10 @@ namespace Stubs.Device
 
         public static int Main(string[] args)
         {
-            var server = Stubs.Server.Server.Start();
+            // A device folder kept between runs (ALVONIX_DEVICE_DIR) keeps the server's accounts and
+            // files beside it, so a restart signs the stored user in again.
+            var kept = Environment.GetEnvironmentVariable("ALVONIX_DEVICE_DIR");
+            var server = Stubs.Server.Server.Start(0, string.IsNullOrEmpty(kept) ? null : Path.Combine(kept, "server"));
             HostMap.Apply(server.BaseUrl);
             Console.WriteLine("server stand-in on " + server.BaseUrl);
             try

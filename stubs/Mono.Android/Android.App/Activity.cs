@@ -258,7 +258,8 @@ namespace Android.App
         internal void PerformPostCreate(Bundle state) { OnPostCreate(state); }
         internal void PerformResume() { State = ActivityState.Resumed; OnResume(); DispatchResumeFragments(); OnPostResume(); BuildOptionsMenu(); }
         internal virtual void DispatchResumeFragments() { }
-        internal void PerformPause() { State = ActivityState.Paused; OnPause(); }
+        internal void PerformPause() { State = ActivityState.Paused; DispatchPauseFragments(); OnPause(); }
+        internal virtual void DispatchPauseFragments() { }
         internal void PerformStop() { State = ActivityState.Stopped; OnStop(); }
         internal void PerformDestroy() { State = ActivityState.Destroyed; OnDestroy(); }
         internal void PerformNewIntent(Intent intent) { OnNewIntent(intent); }

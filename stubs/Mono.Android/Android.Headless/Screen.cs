@@ -98,6 +98,8 @@ namespace Android.Headless
                 sb.Append(on ? " [x]" : " [ ]");
             if (v is ImageView image && image.ImageResource != 0)
                 sb.Append(" (image ").Append(NameOf(image.ImageResource) ?? image.ImageResource.ToString()).Append(')');
+            if (v is ImageView picture && picture.ImageBitmap != null)
+                sb.Append(" (bitmap ").Append(picture.ImageBitmap.Width).Append('x').Append(picture.ImageBitmap.Height).Append(')');
             if (v is ProgressBar bar)
                 sb.Append(bar.Indeterminate ? " (busy)" : " (" + bar.Progress + "/" + bar.Max + ")");
             if (v is Android.Webkit.WebView web && web.Url != null)
@@ -113,6 +115,9 @@ namespace Android.Headless
         {
             if (v.Visibility != ViewStates.Visible)
                 return;
+            // A list with no rows shows its empty view in its place.
+            if (v is ListView empty && empty.Rows.Count == 0 && empty.EmptyView != null)
+                v = empty.EmptyView;
             sb.Append(' ', depth * 2).Append(prefix).Append(Label(v)).Append('\n');
             if (v is ViewGroup group)
             {
@@ -441,6 +446,15 @@ namespace Android.Headless
         {
             Touch(() =>
             {
+                // A menu item's search field (by the item's title): the query is typed and sent
+                // with the keyboard's search key.
+                var search = (CurrentActivity?.OptionsMenu as Menu)?.Items.Where(i => i.IsVisible && string.Equals(i.TitleFormatted, idOrText, StringComparison.OrdinalIgnoreCase))
+                    .Select(i => i.ActionView).OfType<SearchView>().FirstOrDefault();
+                if (search != null && OpenDialog == null)
+                {
+                    search.SetQuery(text, true);
+                    return;
+                }
                 if (!(Find(idOrText) is TextView field))
                     throw new InvalidOperationException(idOrText + " is not a text field");
                 field.Text = text;

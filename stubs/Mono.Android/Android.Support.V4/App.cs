@@ -83,6 +83,9 @@ namespace Android.Support.V4.App
         public virtual void OnViewCreated(View view, Bundle savedInstanceState) { }
         public virtual void OnActivityCreated(Bundle savedInstanceState) { }
         public virtual void OnStart() { }
+        /// <summary>Whether OnResume ran and OnPause has not run since.</summary>
+        public bool IsResumed { get; internal set; }
+
         public virtual void OnResume() { }
         public virtual void OnPause() { }
         public virtual void OnStop() { }
@@ -105,10 +108,12 @@ namespace Android.Support.V4.App
             OnActivityCreated(null);
             OnStart();
             OnResume();
+            IsResumed = true;
         }
 
         internal virtual void PerformRemove()
         {
+            IsResumed = false;
             OnPause();
             OnStop();
             if (View != null)
@@ -162,11 +167,15 @@ namespace Android.Support.V4.App
         public void SetListShown(bool shown)
         {
             ListShown = shown;
+            if (list != null)
+                list.Visibility = shown ? ViewStates.Visible : ViewStates.Gone;
         }
 
         public void SetEmptyText(string text)
         {
             EmptyText = text;
+            if (list != null)
+                list.EmptyView = new TextView(list.Context) { Id = Android.Resource.Id.Empty, Text = text };
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
@@ -199,6 +208,7 @@ namespace Android.Support.V4.App
             OnActivityCreated(null);
             OnStart();
             OnResume();
+            IsResumed = true;
         }
     }
 
@@ -226,7 +236,23 @@ namespace Android.Support.V4.App
 
         internal override void DispatchResumeFragments()
         {
+            // The activity's fragments resume and pause with it; one added while the activity was
+            // being created had its OnResume when it was added.
+            foreach (var fragment in SupportFragmentManager.Fragments.Where(f => !f.IsResumed))
+            {
+                fragment.IsResumed = true;
+                fragment.OnResume();
+            }
             OnResumeFragments();
+        }
+
+        internal override void DispatchPauseFragments()
+        {
+            foreach (var fragment in SupportFragmentManager.Fragments.Where(f => f.IsResumed))
+            {
+                fragment.IsResumed = false;
+                fragment.OnPause();
+            }
         }
 
         readonly Dictionary<int, Fragment> resultFragments = new Dictionary<int, Fragment>();

@@ -5,6 +5,9 @@ namespace Android.Widget
 {
     public abstract partial class AdapterView
     {
+        /// <summary>The view shown instead of the list while its adapter has no rows (ListFragment's empty text).</summary>
+        public Android.Views.View EmptyView { get; set; }
+
         /// <summary>The row's id: the position unless the view's adapter gives ids.</summary>
         protected virtual long RowId(int position)
         {

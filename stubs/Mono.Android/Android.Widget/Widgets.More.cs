@@ -489,7 +489,8 @@ namespace Android.Widget
         {
             Query = query ?? "";
             queryListener?.OnQueryTextChange(Query);
-            if (submit)
+            // As on Android, a blank query is not submitted.
+            if (submit && Query.Trim().Length > 0)
                 queryListener?.OnQueryTextSubmit(Query);
         }
 

@@ -297,9 +297,21 @@ namespace Android.Widget
             get { return rows; }
         }
 
+        bool isFillPosted;
+
         void OnDataSetChanged(object sender, EventArgs e)
         {
-            Fill();
+            // On the UI thread the rows are built again at the next layout pass, as on Android, so
+            // items added one by one lay the list out once.
+            if (!Android.OS.Looper.MainLooper.IsCurrentThread)
+            {
+                Fill();
+            }
+            else if (!isFillPosted)
+            {
+                isFillPosted = true;
+                Post(() => { isFillPosted = false; Fill(); });
+            }
         }
 
         void Fill()

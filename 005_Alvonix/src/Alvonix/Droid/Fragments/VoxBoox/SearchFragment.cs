@@ -168,12 +168,11 @@ namespace Alvonix.Droid.Fragments.VoxBoox
         {
             Activity.HideKeyboard();
 
-            // A new query clears earlier results and always searches by title, whatever mode the
-            // fragment opened with.
+            // A new query clears earlier results and always searches by title from the first page,
+            // whatever mode the fragment opened with (the same query again too).
             _adapter.Clear();
             SetListShown(false);
-            _library.Mode = Library.SearchMode.Title;
-            _library.Data = query;
+            _library = new Library(Library.SearchMode.Title, query);
             GetNextPage();
 
             Eltadex.Xamarin.Android.Libs.AnalyticsV2.Utils.SendEventAsync(EasyTracker.Tracker, "Voxboox", "Search performed", "", 0);
