@@ -196,6 +196,7 @@ namespace Alvonix.Tests
             Assert.Equal(sections[1].Id, kept.SectionId);
             Assert.True(kept.Seconds >= 1);
 
+            // Back on the search, the same query again lists the book again (from its first page).
             Device.Back();
             book = OpenBook("Persuasion");
             Device.Tap("ImageView");
