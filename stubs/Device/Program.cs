@@ -18,7 +18,9 @@ namespace Stubs.Device
   tap <id|text>          tap a view (by id name, e.g. bLogin, by its text, or by its
                          class for views without an id, e.g. ListView); on a settings
                          screen, a preference by key or title
-  type <id> <text>       type into a text field (by id name, or by its hint; replaces its text)
+  type <id> <text>       type into a text field (by id name, or by its hint; replaces its
+                         text); into a menu item's search field (by its title, e.g.
+                         search), type and submit
   item <id> <row>        tap a row of a list or spinner
   long <id> <row>        long-press a row of a list
   menu [<item>]          show the options menu, or pick an item (by title or id)
@@ -36,8 +38,13 @@ namespace Stubs.Device
 
         public static int Main(string[] args)
         {
-            // ALVONIX_SERVER_DIR keeps the server's accounts and projects between runs.
+            // ALVONIX_SERVER_DIR keeps the server's accounts and projects between runs; a device
+            // folder kept between runs (ALVONIX_DEVICE_DIR) keeps them beside it by default, so a
+            // restart signs the stored user in again.
             var serverDir = System.Environment.GetEnvironmentVariable("ALVONIX_SERVER_DIR");
+            var kept = System.Environment.GetEnvironmentVariable("ALVONIX_DEVICE_DIR");
+            if (string.IsNullOrEmpty(serverDir) && !string.IsNullOrEmpty(kept))
+                serverDir = Path.Combine(kept, "server");
             var server = Stubs.Server.Server.Start(0, string.IsNullOrEmpty(serverDir) ? null : serverDir);
             HostMap.Apply(server.BaseUrl);
             Console.WriteLine("server stand-in on " + server.BaseUrl + (string.IsNullOrEmpty(serverDir) ? " (set ALVONIX_SERVER_DIR to keep its data between runs)" : ", data in " + serverDir));
