@@ -88,7 +88,8 @@ namespace Stubs.Server
             }
             if (long.TryParse(q["since"], out var since))
             {
-                books = books.Where(b => new DateTimeOffset(DateTime.SpecifyKind(DateTime.Parse((string)b["added"], CultureInfo.InvariantCulture), DateTimeKind.Utc)).ToUnixTimeSeconds() >= since);
+                // The catalogue dates its books in days before today, so "latest" stays the same set.
+                books = books.Where(b => DateTimeOffset.UtcNow.AddDays(-(int)b["added_days_ago"]).ToUnixTimeSeconds() >= since);
             }
             var title = q["title"].ToString();
             var author = q["author"].ToString();
