@@ -94,6 +94,7 @@ namespace Alvonix.Tests
             Assert.Equal(Result.Ok, caller.Answer);
             var source = Assert.IsType<GoogleDriveSource>(caller.Picked);
             Assert.Equal("Chapter one.", File.ReadAllText(source.Value));
+            Assert.Equal("notes.txt", source.GenerateProjectName());
             Assert.NotEqual(drive, Path.GetDirectoryName(source.Value));
             caller.Finish();
             Looper.MainLooper.WaitIdle();

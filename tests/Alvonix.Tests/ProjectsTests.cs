@@ -46,11 +46,17 @@ namespace Alvonix.Tests
             Assert.True(Device.WaitFor(() => Device.CurrentActivity is LaunchActivity shown && shown.FindViewById(R.Id.bLoginGuest) != null));
             Device.Tap("bLoginGuest");
             Assert.True(Device.WaitFor(() => Device.CurrentActivity is ProjectsActivity, 20000));
-            // The projects screen shown again in the process offers its help popup.
+            CloseHelp();
+            return (ProjectsActivity)Device.CurrentActivity;
+        }
+
+        /// <summary>The projects screen shown again offers its help popup while the user has no projects.</summary>
+        static void CloseHelp()
+        {
+            Assert.True(Device.WaitFor(() => Device.CurrentActivity is ProjectsActivity));
             Device.Settle(500);
             if (Device.OpenDialog != null)
                 Device.PressDialog("Close");
-            return (ProjectsActivity)Device.CurrentActivity;
         }
 
         /// <summary>The user adds a free-text page from the projects screen and saves the new project.</summary>
@@ -79,14 +85,93 @@ namespace Alvonix.Tests
             Device.PickMenu("Done");
             Assert.Equal("Please enter at least 20 characters.", Device.LatestToast.Text);
             Device.Back();
-            Assert.True(Device.WaitFor(() => Device.Screen().Contains("Create your first project")));
-            Device.PressDialog("Close");
+            CloseHelp();
             var details = NewFreeTextProject("Fox story", "The quick brown fox jumps over the lazy dog.");
 
             Assert.True(Device.WaitFor(() => details.FindViewById<TextView>(R.Id.project_file_tv)?.Text == "Page 1: Ready", 30000));
             var mp3 = Directory.GetFiles(Utils.GetMp3Path(), "*.mp3").Select(f => new FileInfo(f)).OrderBy(f => f.LastWriteTimeUtc).Last();
             Assert.True(mp3.Length > 1000);
             Assert.Equal(crashes, Device.Crashes.Count);
+        }
+
+        /// <summary>The new project screen after the source screen, with the page's own name.</summary>
+        static void SaveNewProject(string name)
+        {
+            Assert.True(Device.WaitFor(() => Device.CurrentActivity is ProjectDetailsActivity && ((TextView)Device.Find("txtProjectName")).Text == name));
+            Device.PickMenu("Save");
+        }
+
+        static void WaitForFirstPage(string status)
+        {
+            Assert.True(Device.WaitFor(() => (Device.CurrentActivity as ProjectDetailsActivity)?.FindViewById<TextView>(R.Id.project_file_tv)?.Text == "Page 1: " + status, 30000));
+        }
+
+        [Fact]
+        public void WebPageIsRefusedWhenInvalidAndConvertedWhenValid()
+        {
+            SignInAsGuest();
+            Device.PickMenu("Web page");
+            Device.Type("EditText", "localhost");
+            Device.PressDialog("positive");
+            Assert.Equal("Please enter a valid web address.", Device.LatestToast.Text);
+            CloseHelp();
+
+            Device.PickMenu("Web page");
+            Device.Type("EditText", "www.reader-help.example/instructions.html");
+            Device.PressDialog("positive");
+            SaveNewProject("http://www.reader-help.example/instructions.html");
+            WaitForFirstPage("Ready");
+        }
+
+        [Fact]
+        public void PdfFileFromTheDeviceAsksItsPasswordAndIsConverted()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, "Papers")).FullName;
+            var content = "BT /F1 14 Tf 20 100 Td (A page from a PDF document.) Tj ET";
+            var objects = new[] { "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 300 200] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
+                "<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream", "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>" };
+            var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
+            var offsets = objects.Select((o, i) => { var at = pdf.Length; pdf.Append(i + 1).Append(" 0 obj\n").Append(o).Append("\nendobj\n"); return at; }).ToList();
+            var xref = pdf.Length;
+            pdf.Append("xref\n0 6\n0000000000 65535 f \n").Append(string.Concat(offsets.Select(o => o.ToString("D10") + " 00000 n \n")));
+            pdf.Append("trailer\n<< /Size 6 /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            File.WriteAllText(Path.Combine(folder, "paper.pdf"), pdf.ToString());
+            SignInAsGuest();
+
+            Device.PickMenu("File");
+            Device.Settle();
+            if (Device.OpenDialog != null)
+                Device.PressDialog("Yes");
+            int Row(string name) => ((ListView)Device.Find("List")).Rows.Select(r => r.FindViewById<TextView>(R.Id.file_picker_text).Text).ToList().IndexOf(name);
+            Device.Item("List", Row("Papers"));
+            Device.Item("List", Row("paper.pdf"));
+            Assert.Equal("PDF password", ((AlertDialog)Device.OpenDialog).Title);
+            Device.PressDialog("positive");
+            SaveNewProject("paper");
+            WaitForFirstPage("Ready");
+        }
+
+        [Fact]
+        public void GalleryPhotoIsSavedAsAPageAndTheCameraIsNotAvailable()
+        {
+            var pictures = Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryPictures).AbsolutePath;
+            Directory.CreateDirectory(pictures);
+            // A JPEG's frame header: 1000 x 2000 pixels.
+            File.WriteAllBytes(Path.Combine(pictures, "photo.jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xC0, 0, 17, 8, 0x03, 0xE8, 0x07, 0xD0, 3, 1, 0x22, 0, 2, 0x11, 1, 3, 0x11, 1, 0xFF, 0xD9 });
+            SignInAsGuest();
+
+            Device.PickMenu("Camera");
+            Assert.Equal("No camera is available.", Device.LatestToast.Text);
+            CloseHelp();
+
+            Device.PickMenu("Gallery");
+            Assert.True(Device.WaitFor(() => Device.CurrentActivity is ProjectDetailsActivity));
+            var name = ((TextView)Device.Find("txtProjectName")).Text;
+            Assert.StartsWith("Image: ", name);
+            Assert.Single(Directory.GetFiles(Utils.GetDocsPath(), name.Substring(7) + "*.jpg"));
+            Device.PickMenu("Save");
+            WaitForFirstPage("Processing failed");
         }
 
         [Fact]

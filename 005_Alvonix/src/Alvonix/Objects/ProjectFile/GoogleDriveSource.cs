@@ -13,6 +13,7 @@ namespace Alvonix.Objects.ProjectFile
 	    /// <summary>
 	    /// The display name is kept apart from Value because Value holds a local file path.
 	    /// </summary>
+	    [JsonProperty]
 	    private string _name = "";
 	    /// <summary>
 	    /// Initializes a new instance of the <see cref="GoogleDriveSource"/> class.

@@ -19,7 +19,9 @@ namespace Alvonix.Objects.ProjectFile
 
         /// <summary>
         /// Decides both Type and Id, so Camera and Gallery are told apart from this flag alone.
+        /// It travels in the JSON under the constructor's parameter name.
         /// </summary>
+        [JsonProperty("isCamera")]
         private bool _isCamera;
 
 	    /// <summary>

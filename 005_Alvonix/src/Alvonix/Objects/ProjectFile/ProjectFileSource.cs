@@ -131,8 +131,7 @@ namespace Alvonix.Objects.ProjectFile
 							src = JsonConvert.DeserializeObject<UrlSource>(json);
 							break;
 						case SourceType.Camera:
-						// Camera and Gallery share one class; the camera flag is private, so it is
-						// not carried in the JSON.
+						// Camera and Gallery share one class; the JSON carries the camera flag.
 						case SourceType.Gallery:
 							src = JsonConvert.DeserializeObject<PictureSource>(json);
 							break;
