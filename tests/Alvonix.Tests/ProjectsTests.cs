@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Alvonix.Droid.Activities;
@@ -190,6 +191,103 @@ namespace Alvonix.Tests
 
             Assert.True(Device.WaitFor(() => Device.LatestToast?.Text == "The project was deleted."));
             Assert.Equal(0, list.Adapter.Count);
+        }
+
+        static MobileProject Stored(string name)
+        {
+            return Eltadex.Xamarin.Instances.Database.Run(c => c.Table<MobileProject>().ToList()).Single(p => p.Name == name);
+        }
+
+        [Fact]
+        public void OfflineProjectDetailsAreChangedAndItIsConvertedToTheAlvonixVoice()
+        {
+            SignInAsGuest();
+            Device.PickMenu("Free text");
+            Device.Type("txt_free_text", "A page the phone reads with its own engine.");
+            Device.PickMenu("Done");
+            Assert.True(Device.WaitFor(() => Device.CurrentActivity is ProjectDetailsActivity));
+            Device.Tap("btnTTSEngine");
+            Device.PressDialog("1");
+            Device.Type("txtProjectName", "Offline");
+            Device.PickMenu("Save");
+            WaitForFirstPage("Ready");
+            Assert.True(Stored("Offline").IsOfflineTTS);
+
+            Device.Tab(2);
+            Device.Tap("projectDetailsButtonReadingSpeed");
+            Device.PressDialog("4");
+            Device.Tap("projectDetailsButtonTTSLanguage");
+            Device.PressDialog("4");
+            Assert.Equal("Fast", ((TextView)Device.Find("projectDetailsButtonReadingSpeed")).Text);
+            Assert.True(Device.WaitFor(() => Stored("Offline").ReadingSpeed == 1 && Stored("Offline").LocaleString.StartsWith("fr")));
+
+            Device.Tap("projectDetailsButtonConvertAlvonix");
+            Device.PressDialog("1");
+            Assert.True(Device.WaitFor(() => Device.LatestToast?.Text == "The project now uses the Alvonix voice."));
+            Assert.False(Stored("Offline").IsOfflineTTS);
+            WaitForFirstPage("Ready");
+        }
+
+        [Fact]
+        public void PagesBeyondTheCreditsAreNotAllowedAndGoOfflineInstead()
+        {
+            SignInAsGuest();
+            var text = string.Join(" ", Enumerable.Range(0, 320).Select(i => "Sentence number " + i + " tells a little more of the story."));
+            NewFreeTextProject("Long story", text);
+            List<MobileProjectFile> Pages() => Eltadex.Xamarin.Instances.Database.Run(c => c.Table<MobileProjectFile>().ToList()).Where(f => f.ProjectId == Stored("Long story").Id).ToList();
+            Assert.True(Device.WaitFor(() => Pages().Count > 5 && Pages().All(f => f.IsReady() || f.IsNotAllowed()) && Pages().Any(f => f.IsNotAllowed()), 60000));
+            // The page list may offer the upgrade at once; else the user opens the project again.
+            Device.Settle(1000);
+            if (!Device.Screen().Contains("Not enough credits"))
+            {
+                Device.Back();
+                Assert.True(Device.WaitFor(() => Device.CurrentActivity is ProjectsActivity));
+                Device.Item("projects_listView", 0);
+            }
+
+            Assert.True(Device.WaitFor(() => Device.Screen().Contains("Not enough credits")));
+            Device.PressDialog("Use offline speech");
+            Assert.True(Device.WaitFor(() => Pages().All(f => f.IsReady())));
+            Assert.Contains(Pages(), f => f.IsOfflineTTS);
+        }
+
+        [Fact]
+        public void FailedPageIsRetriedAndAPageIsDeleted()
+        {
+            SignInAsGuest();
+            Device.PickMenu("Web page");
+            Device.Type("EditText", "www.reader-help.example/missing.html");
+            Device.PressDialog("positive");
+            SaveNewProject("http://www.reader-help.example/missing.html");
+            WaitForFirstPage("Processing failed");
+
+            Device.Tap("project_file_current_project_file_layout");
+            Device.PressDialog("0");
+            Assert.True(Device.WaitFor(() => Device.Screen().Contains("Page 1: Processing\"")));
+            WaitForFirstPage("Processing failed");
+            Assert.True(Device.WaitFor(() => Device.OpenDialog == null));
+
+            Device.Tap("project_file_current_project_file_layout");
+            Device.PressDialog("2");
+            Assert.True(Device.WaitFor(() => ((ExpandableListView)Device.Find("project_files_fragment_lv")).Rows.Count == 0));
+            Assert.True(Device.WaitFor(() => Eltadex.Xamarin.Instances.Database.Run(c => c.Table<MobileProjectFile>().Count()) == 0));
+        }
+
+        [Fact]
+        public void TextOptionsWithoutTheEditingFeatureLeadToTheShop()
+        {
+            SignInAsGuest();
+            Device.PickMenu("Free text");
+            Device.Type("txt_free_text", "A page whose text options the user wants to change.");
+            Device.PickMenu("Done");
+            Assert.True(Device.WaitFor(() => Device.CurrentActivity is ProjectDetailsActivity));
+            Device.Tap("btnProjectOptions");
+            Assert.True(Device.WaitFor(() => Device.CurrentActivity is ProjectTextEditingOptionsActivity));
+
+            Device.Tap("projectTextEditingOptions_option_links");
+            Assert.Contains("Text options are part of the subscription.", Device.Screen());
+            Device.PressDialog("OK");
+            Assert.True(Device.WaitFor(() => Device.CurrentActivity is StoreActivity));
         }
     }
 }
