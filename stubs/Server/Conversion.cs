@@ -1,5 +1,5 @@
 // Part of the server stand-in (stubs/Server): the conversion work the app's backend does for a
-// page - text from the upload (free text, a URL, a .txt/.html/.pdf file), speech with Debian's
+// page - text from the upload (free text, a URL, a .txt/.html/.pdf file, a photo through tesseract-ocr), speech with Debian's
 // espeak-ng, MP3 with Debian's lame.
 using System;
 using System.Collections.Generic;
@@ -26,6 +26,10 @@ namespace Stubs.Server
                     return new List<string> { HtmlToText(File.ReadAllText(path)) };
                 case ".pdf":
                     return FromPdf(path, password);
+                case ".jpg":
+                case ".jpeg":
+                case ".png":
+                    return FromPhoto(path);
                 default:
                     throw new NotSupportedException("No text can be taken from " + name);
             }
@@ -54,6 +58,22 @@ namespace Stubs.Server
             finally
             {
                 File.Delete(output);
+            }
+        }
+
+        /// <summary>The text in a photo (camera or gallery), read with Debian's tesseract-ocr.</summary>
+        public static List<string> FromPhoto(string path)
+        {
+            var output = Path.GetTempFileName();
+            try
+            {
+                Tools.Run("tesseract", path, output);
+                return new List<string> { File.ReadAllText(output + ".txt") };
+            }
+            finally
+            {
+                File.Delete(output);
+                File.Delete(output + ".txt");
             }
         }
 

@@ -154,12 +154,13 @@ namespace Alvonix.Tests
         }
 
         [Fact]
-        public void GalleryPhotoIsSavedAsAPageAndTheCameraIsNotAvailable()
+        public void GalleryPhotoIsReadOnTheServerAndTheCameraIsNotAvailable()
         {
             var pictures = Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryPictures).AbsolutePath;
             Directory.CreateDirectory(pictures);
-            // A JPEG's frame header: 1000 x 2000 pixels.
-            File.WriteAllBytes(Path.Combine(pictures, "photo.jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xC0, 0, 17, 8, 0x03, 0xE8, 0x07, 0xD0, 3, 1, 0x22, 0, 2, 0x11, 1, 3, 0x11, 1, 0xFF, 0xD9 });
+            // A photo of the words "HELLO WORLD" in block letters (PNG).
+            File.WriteAllBytes(Path.Combine(pictures, "photo.png"), Convert.FromBase64String(
+                "iVBORw0KGgoAAAANSUhEUgAAAbwAAABaCAAAAADmsbwoAAABDklEQVR42u3YQQqEMAxA0d7/0gpuxZC0FWx9fzUMmSnxrWw7tGzNI4AneIIHT/AET/DgCZ7gwRM8wRM8eIIneIIHT/AED562wGtX8fctLP6fzFlPk/dTCgsn9sqcFW9d3b1vL3jw4MGDBw8evD/gjcOMzFQJR/aaNTNrL3jw4MGDBw8ePHjw4MGDBw8ePHjw4OUvTDMX06vgZT7Hv31vd3jw4MGDBw8evD/g7f2qMI43AQAePHjw4MGDBw8evMSMVwV48ODBgwcPHrw38Pour6szT5NHV3mq6qXzrN1TW8CDBw8ePHjw4C2Lp+8HD57gCR48wRM8wYMneIIHT/AET/DgCZ7gCR48wRM8eFqqEx6dFUcfcn64AAAAAElFTkSuQmCC"));
             SignInAsGuest();
 
             Device.PickMenu("Camera");
@@ -172,7 +173,9 @@ namespace Alvonix.Tests
             Assert.StartsWith("Image: ", name);
             Assert.Single(Directory.GetFiles(Utils.GetDocsPath(), name.Substring(7) + "*.jpg"));
             Device.PickMenu("Save");
-            WaitForFirstPage("Processing failed");
+            WaitForFirstPage("Ready");
+            var page = Eltadex.Xamarin.Instances.Database.Run(c => c.Table<MobileProjectFile>().ToList()).Last();
+            Assert.Contains("HELLO WORLD", page.TextOriginal);
         }
 
         [Fact]
