@@ -217,6 +217,7 @@ namespace Alvonix.Tests
             Assert.True(Stored("Offline").IsOfflineTTS);
 
             Device.Tab(2);
+            Assert.Equal("eSpeak NG", ((TextView)Device.Find("projectDetailsButtonTTSEngine")).Text);
             Device.Tap("projectDetailsButtonReadingSpeed");
             Device.PressDialog("4");
             Device.Tap("projectDetailsButtonTTSLanguage");

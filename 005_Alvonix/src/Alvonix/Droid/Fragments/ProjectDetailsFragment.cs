@@ -80,7 +80,7 @@ namespace Alvonix.Droid.Fragments
 
                     // Falls back to the "alvonix" entry's value when the project's engine package
                     // is not among the known engines; a missing "alvonix" key throws before this.
-                    engine = _activity.TTSEngines.FirstOrDefault (t => t.Key == _project.TTSEnginePackage).Key ?? engine;
+                    engine = _activity.TTSEngines.FirstOrDefault (t => t.Key == _project.TTSEnginePackage).Value ?? engine;
                     buttonTTSEngine.Text = engine;
 
                     buttonTTSEngine.SetOnClickListener (new Click (v => {
