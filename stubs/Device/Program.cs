@@ -18,7 +18,8 @@ namespace Stubs.Device
   tap <id|text>          tap a view (by id name, e.g. bLogin, by its text, or by its
                          class for views without an id, e.g. ListView); on a settings
                          screen, a preference by key or title
-  type <id> <text>       type into a text field (replaces its text)
+  type <id> <text>       type into a text field (replaces its text); on a seek bar
+                         (e.g. SeekBar), drag it to that position
   item <id> <row>        tap a row of a list or spinner
   long <id> <row>        long-press a row of a list
   menu [<item>]          show the options menu, or pick an item (by title or id)
@@ -26,6 +27,8 @@ namespace Stubs.Device
   dialog <button>        press a button of the open dialog (positive, negative, neutral,
                          its text, a list item's number)
   back                   press Back
+  notification <id> [<action>]
+                         tap a notification, or its action button (e.g. Quit)
   share <file>           another app hands the app a file
   network on|off         turn the device's network on or off
   wait <ms>              let time pass
@@ -121,6 +124,7 @@ namespace Stubs.Device
                 case "tab": Android.Headless.Device.Tab(int.Parse(Arg(1))); return true;
                 case "dialog": Android.Headless.Device.PressDialog(Rest()); return true;
                 case "back": Android.Headless.Device.Back(); return true;
+                case "notification": Android.Headless.Device.PressNotification(int.Parse(Arg(1)), parts.Length > 2 ? parts[2] : null); return true;
                 case "share": Android.Headless.Device.Share(Rest()); return true;
                 case "network":
                     var on = Arg(1).ToLowerInvariant();

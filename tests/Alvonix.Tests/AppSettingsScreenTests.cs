@@ -44,7 +44,10 @@ namespace Alvonix.Tests
             var db = Eltadex.Xamarin.Instances.Database;
             db.Populate(typeof(MobileUser), typeof(MobileUserSettings), typeof(AppSettings), typeof(MobileVoice));
             db.Run(c => c.InsertOrReplace(new MobileUser { Id = 1 }));
-            db.Run(c => c.InsertOrReplace(new MobileUserSettings { UserId = 1, DefaultVoiceId = 3, DocumentFontSize = 20 }));
+            var seeded = new MobileUserSettings { UserId = 1, DefaultVoiceId = 3, DocumentFontSize = 20 };
+            db.Run(c => c.InsertOrReplace(seeded));
+            // The app keeps its settings in memory once read (an earlier test's user may be there).
+            seeded.Update();
             MobileUser.Get(true);
             AppSettings.Set(new AppSettings { Voices = new List<MobileVoice> { new MobileVoice { Id = 3, Name = "Anna" } }, AllowedFontSize = new List<int> { 16, 20, 24 } });
             int crashes = Device.Crashes.Count;

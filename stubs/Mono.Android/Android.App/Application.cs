@@ -84,13 +84,22 @@ namespace Android.App
         {
         }
 
+        int foregroundId;
+
+        /// <summary>The notification shows while the service runs in the foreground.</summary>
         public void StartForeground(int id, Notification notification)
         {
             ForegroundNotification = notification;
+            foregroundId = id;
+            lock (NotificationManager.Shown)
+                NotificationManager.Shown[id] = notification;
         }
 
         public void StopForeground(bool removeNotification)
         {
+            if (ForegroundNotification != null && removeNotification)
+                lock (NotificationManager.Shown)
+                    NotificationManager.Shown.Remove(foregroundId);
             ForegroundNotification = null;
         }
 

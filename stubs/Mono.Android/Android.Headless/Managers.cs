@@ -295,7 +295,8 @@ namespace Android.Headless
                 return;
             lock (running)
                 running.Remove(r.Service.GetType());
-            Ui.Send(() => r.Service.OnDestroy());
+            // A destroyed service's foreground notification goes with it.
+            Ui.Send(() => { r.Service.OnDestroy(); r.Service.StopForeground(true); });
         }
 
         /// <summary>

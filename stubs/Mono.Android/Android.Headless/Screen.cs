@@ -63,6 +63,13 @@ namespace Android.Headless
             return Property(activity, "SupportActionBar") ?? Property(activity, "ActionBar");
         }
 
+        /// <summary>The view the action bar shows beside its title (SetCustomView, while shown), or null.</summary>
+        static View CustomViewOf(Activity activity)
+        {
+            var bar = ActionBarOf(activity);
+            return bar != null && Property(bar, "DisplayShowCustomEnabled") is true ? Property(bar, "CustomView") as View : null;
+        }
+
         /// <summary>The action bar's tab titles, with the selected one's index (-1 when it shows no tabs).</summary>
         public static IList<string> Tabs(Activity activity, out int selected)
         {
@@ -188,6 +195,16 @@ namespace Android.Headless
                 var tabs = Tabs(activity, out var selected);
                 if (tabs.Count > 0)
                     sb.Append("tabs: ").Append(string.Join("  ", tabs.Select((t, i) => "[" + i + "] " + t + (i == selected ? " *" : "")))).Append('\n');
+                if (CustomViewOf(activity) is View custom)
+                {
+                    sb.Append("action bar:\n");
+                    Describe(custom, sb, 1, "");
+                }
+                if (activity.CurrentActionMode is ActionMode mode && !mode.IsFinished)
+                {
+                    sb.Append("action mode:\n");
+                    DescribeMenu(mode.Menu, sb, "  ");
+                }
                 for (int i = 0; i < activity.ContentRoot.ChildCount; i++)
                     Describe(activity.ContentRoot.GetChildAt(i), sb, 1, "");
                 if (activity is PreferenceActivity settings && settings.PreferenceScreen != null)
@@ -260,6 +277,8 @@ namespace Android.Headless
             var activity = CurrentActivity;
             if (activity != null)
                 yield return activity.ContentRoot;
+            if (activity != null && CustomViewOf(activity) is View custom)
+                yield return custom;
         }
 
         static void NoDialog()
@@ -281,7 +300,8 @@ namespace Android.Headless
 
         /// <summary>
         /// The visible view with that id name ("bLogin"), or else with that text, or else the first
-        /// of that class ("ListView", for views without an id); throws when there is none.
+        /// of that class ("ListView", for views without an id), or else the image showing that
+        /// drawable ("navigation_next"); throws when there is none.
         /// </summary>
         public static View Find(string idOrText)
         {
@@ -291,7 +311,8 @@ namespace Android.Headless
             var all = Roots().SelectMany(Visible).ToList();
             var view = (id != 0 ? all.FirstOrDefault(v => v.Id == id) : null)
                 ?? all.OfType<TextView>().FirstOrDefault(t => string.Equals(t.Text, idOrText, StringComparison.OrdinalIgnoreCase))
-                ?? all.FirstOrDefault(v => string.Equals(v.GetType().Name, idOrText, StringComparison.OrdinalIgnoreCase));
+                ?? all.FirstOrDefault(v => string.Equals(v.GetType().Name, idOrText, StringComparison.OrdinalIgnoreCase))
+                ?? all.OfType<ImageView>().FirstOrDefault(i => i.ImageResource != 0 && NameOf(i.ImageResource) == "drawable/" + idOrText);
             if (view == null)
                 throw new InvalidOperationException("No view \"" + idOrText + "\" on the screen");
             return view;
@@ -401,11 +422,18 @@ namespace Android.Headless
             }
         }
 
-        /// <summary>The user types into a text field (its text is replaced).</summary>
+        /// <summary>The user types into a text field (its text is replaced), or drags a seek bar to a position.</summary>
         public static void Type(string idOrText, string text)
         {
             Touch(() =>
             {
+                if (Find(idOrText) is SeekBar bar)
+                {
+                    if (!bar.Enabled)
+                        throw new InvalidOperationException(idOrText + " is disabled");
+                    bar.Drag(int.Parse(text));
+                    return;
+                }
                 if (!(Find(idOrText) is TextView field))
                     throw new InvalidOperationException(idOrText + " is not a text field");
                 field.Text = text;
@@ -463,6 +491,17 @@ namespace Android.Headless
         /// <summary>The user picks a menu item by title (or item id); the activity, then its fragments, get it.</summary>
         public static void PickMenu(string titleOrId)
         {
+            ActionMode mode = null;
+            Ui.Send(() => mode = CurrentActivity?.CurrentActionMode);
+            var action = mode == null || mode.IsFinished ? null : ((Menu)mode.Menu).Items
+                .FirstOrDefault(i => string.Equals(i.TitleFormatted, titleOrId, StringComparison.OrdinalIgnoreCase) || i.ItemId.ToString() == titleOrId);
+            if (action != null)
+            {
+                // The contextual action bar covers the action bar: its items go to its callback.
+                NoDialog();
+                Touch(() => mode.ClickItem(action.ItemId));
+                return;
+            }
             var item = MenuItems().FirstOrDefault(i => string.Equals(i.TitleFormatted, titleOrId, StringComparison.OrdinalIgnoreCase))
                 ?? MenuItems().FirstOrDefault(i => i.ItemId.ToString() == titleOrId);
             if (item == null)
@@ -513,7 +552,7 @@ namespace Android.Headless
             });
         }
 
-        /// <summary>The user presses Back: an open dialog is cancelled (when it may be), else the activity gets OnBackPressed.</summary>
+        /// <summary>The user presses Back: an open dialog is cancelled (when it may be), else an action mode ends, else the activity gets OnBackPressed.</summary>
         public static void Back()
         {
             Touch(() =>
@@ -521,6 +560,8 @@ namespace Android.Headless
                 var dialog = OpenDialog;
                 if (dialog != null)
                     dialog.Cancel();
+                else if (CurrentActivity?.CurrentActionMode is ActionMode mode && !mode.IsFinished)
+                    mode.Finish();
                 else
                     CurrentActivity?.OnBackPressed();
             });
@@ -550,6 +591,23 @@ namespace Android.Headless
                 intent.PutExtra(Intent.ExtraText, File.ReadAllText(path));
             StartActivity(App, intent, -1);
             Settle();
+        }
+
+        /// <summary>
+        /// The user taps a notification (by its id), or one of its action buttons (by title): the
+        /// pending intent is sent.
+        /// </summary>
+        public static void PressNotification(int id, string action = null)
+        {
+            Notification shown;
+            lock (NotificationManager.Shown)
+                if (!NotificationManager.Shown.TryGetValue(id, out shown))
+                    throw new InvalidOperationException("No notification " + id);
+            var intent = action == null ? shown.ContentIntent
+                : shown.Actions.FirstOrDefault(a => string.Equals(a.Key, action, StringComparison.OrdinalIgnoreCase)).Value;
+            if (intent == null)
+                throw new InvalidOperationException("The notification has no " + (action ?? "content intent"));
+            Touch(() => intent.Send());
         }
 
         /// <summary>The device's network goes on or off (the connectivity broadcast is sent).</summary>

@@ -23,11 +23,12 @@ namespace Eltadex.Xamarin.Services.MediaPlayer
             Prepared,
             SeekComplete,
             Stopped,
-            Paused,
 
             // The names the app's player service and its listeners use for the states above.
             Started = Playing,
             PLAYING = Playing,
+            // A loaded page that is not playing: the listen screen shows it ready to play.
+            Paused = Prepared,
             Completed = Finished,
             End = Finished,
             Error = ErrorPreparing,
