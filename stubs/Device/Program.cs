@@ -18,8 +18,10 @@ namespace Stubs.Device
   tap <id|text>          tap a view (by id name, e.g. bLogin, by its text, or by its
                          class for views without an id, e.g. ListView); on a settings
                          screen, a preference by key or title
-  type <id> <text>       type into a text field (replaces its text); on a seek bar
-                         (e.g. SeekBar), drag it to that position
+  type <id> <text>       type into a text field (by id name, or by its hint; replaces its
+                         text); into a menu item's search field (by its title, e.g.
+                         search), type and submit; on a seek bar (e.g. SeekBar), drag it
+                         to that position
   item <id> <row>        tap a row of a list or spinner
   long <id> <row>        long-press a row of a list
   menu [<item>]          show the options menu, or pick an item (by title or id)
@@ -27,9 +29,9 @@ namespace Stubs.Device
   dialog <button>        press a button of the open dialog (positive, negative, neutral,
                          its text, a list item's number)
   back                   press Back
-  notification <id> [<action>]
-                         tap a notification, or its action button (e.g. Quit)
   share <file>           another app hands the app a file
+  notification <text>    tap a notification's action (by its title) or the notification
+  launch                 tap the app's icon (starts it again once it has closed)
   network on|off         turn the device's network on or off
   wait <ms>              let time pass
   screen                 print the screen again
@@ -37,9 +39,16 @@ namespace Stubs.Device
 
         public static int Main(string[] args)
         {
-            var server = Stubs.Server.Server.Start();
+            // ALVONIX_SERVER_DIR keeps the server's accounts and projects between runs; a device
+            // folder kept between runs (ALVONIX_DEVICE_DIR) keeps them beside it by default, so a
+            // restart signs the stored user in again.
+            var serverDir = System.Environment.GetEnvironmentVariable("ALVONIX_SERVER_DIR");
+            var kept = System.Environment.GetEnvironmentVariable("ALVONIX_DEVICE_DIR");
+            if (string.IsNullOrEmpty(serverDir) && !string.IsNullOrEmpty(kept))
+                serverDir = Path.Combine(kept, "server");
+            var server = Stubs.Server.Server.Start(0, string.IsNullOrEmpty(serverDir) ? null : serverDir);
             HostMap.Apply(server.BaseUrl);
-            Console.WriteLine("server stand-in on " + server.BaseUrl);
+            Console.WriteLine("server stand-in on " + server.BaseUrl + (string.IsNullOrEmpty(serverDir) ? " (set ALVONIX_SERVER_DIR to keep its data between runs)" : ", data in " + serverDir));
             try
             {
                 var app = Assembly.Load("Alvonix.Droid");
@@ -124,8 +133,9 @@ namespace Stubs.Device
                 case "tab": Android.Headless.Device.Tab(int.Parse(Arg(1))); return true;
                 case "dialog": Android.Headless.Device.PressDialog(Rest()); return true;
                 case "back": Android.Headless.Device.Back(); return true;
-                case "notification": Android.Headless.Device.PressNotification(int.Parse(Arg(1)), parts.Length > 2 ? parts[2] : null); return true;
                 case "share": Android.Headless.Device.Share(Rest()); return true;
+                case "notification": Android.Headless.Device.PressNotification(Rest()); return true;
+                case "launch": Android.Headless.Device.Launch(); Android.Headless.Device.Settle(); return true;
                 case "network":
                     var on = Arg(1).ToLowerInvariant();
                     if (on != "on" && on != "off")

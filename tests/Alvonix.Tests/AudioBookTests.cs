@@ -15,6 +15,7 @@ namespace Alvonix.Tests
         public void Dispose()
         {
             ListenTests.Leave();
+            AppStart.NewInstall();
         }
 
         [Fact]

@@ -17,11 +17,12 @@ namespace Alvonix.Tests
     {
         /// <summary>
         /// After each test the user quits through the app (Back, then Yes), which stops its
-        /// services and signs out, so the next test on the device starts from the login screen.
+        /// services and signs out; then the app is as newly installed.
         /// </summary>
         public void Dispose()
         {
             Leave();
+            AppStart.NewInstall();
         }
 
         internal static void Leave()
@@ -34,25 +35,18 @@ namespace Alvonix.Tests
                 Device.PressDialog("positive");
                 Device.WaitFor(() => Device.CurrentActivity == null);
             }
+            // The signed-out guest's projects are no one's.
+            Eltadex.Xamarin.Instances.Database.Run(c => c.DeleteAll<global::Objects.Mobile.MobileProject>());
+            Eltadex.Xamarin.Instances.Database.Run(c => c.DeleteAll<global::Objects.Mobile.MobileProjectFile>());
         }
 
         /// <summary>
-        /// From the start: signs in as a guest (unless a user is already signed in), adds a
-        /// free-text page as a new project (spoken by the device's engine when offline) and waits
-        /// until the server has made the page ready.
+        /// From the start: signs in as a new guest, adds a free-text page as a new project (spoken
+        /// by the device's engine when offline) and waits until the server has made it ready.
         /// </summary>
         internal static ProjectDetailsActivity NewProject(string text, bool offline)
         {
-            var server = Stubs.Server.Server.Shared;
-            if (!(Device.CurrentActivity is ProjectsActivity))
-            {
-                Device.Boot(typeof(Alvonix.Droid.AlvonixApp).Assembly);
-                Assert.True(Device.WaitFor(() => Device.CurrentActivity is ProjectsActivity ||
-                    Device.CurrentActivity is LaunchActivity && Device.OpenDialog == null && Device.CurrentActivity.FindViewById(R.Id.bLoginGuest) != null, 20000));
-                if (Device.CurrentActivity is LaunchActivity)
-                    Device.Tap("bLoginGuest");
-                Assert.True(Device.WaitFor(() => Device.CurrentActivity is ProjectsActivity, 20000));
-            }
+            AppStart.NewGuest();
             // The user once declined to rate the app, so no rating dialog covers the new project.
             Eltadex.Xamarin.Instances.Database.Run(c => c.CreateTable<global::Objects.Mobile.Rating>());
             Eltadex.Xamarin.Instances.Database.Run(c => c.InsertOrReplace(new global::Objects.Mobile.Rating
@@ -145,7 +139,7 @@ namespace Alvonix.Tests
             Assert.True(Device.WaitFor(() => project.MediaService.IsPlaying));
             Assert.Same(project.MediaService, Device.GetService<Alvonix.Droid.Services.Player.MediaPlayerService>());
 
-            Device.PressNotification(827301, "Quit");
+            Device.PressNotification("Quit");
 
             Assert.True(Device.WaitFor(() => Device.CurrentActivity == null));
             Assert.Null(Device.GetService<Alvonix.Droid.Services.Player.MediaPlayerService>());

@@ -86,7 +86,7 @@ namespace Android.App
 
         int foregroundId;
 
-        /// <summary>The notification shows while the service runs in the foreground.</summary>
+        /// <summary>The service runs in the foreground: its notification shows until it stops being so.</summary>
         public void StartForeground(int id, Notification notification)
         {
             ForegroundNotification = notification;
@@ -97,7 +97,7 @@ namespace Android.App
 
         public void StopForeground(bool removeNotification)
         {
-            if (ForegroundNotification != null && removeNotification)
+            if (removeNotification && ForegroundNotification != null)
                 lock (NotificationManager.Shown)
                     NotificationManager.Shown.Remove(foregroundId);
             ForegroundNotification = null;
@@ -170,5 +170,20 @@ namespace Android.App
         public bool Exported { get; set; }
         public bool Enabled { get; set; }
         public string Process { get; set; }
+    }
+
+    /// <summary>An &lt;intent-filter&gt; of the activity: the intents other apps may start it with.</summary>
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
+    public sealed partial class IntentFilterAttribute : Attribute
+    {
+        public IntentFilterAttribute(string[] actions)
+        {
+            Actions = actions;
+        }
+
+        public string[] Actions { get; private set; }
+        public string[] Categories { get; set; }
+        public string DataMimeType { get; set; }
+        public string[] DataMimeTypes { get; set; }
     }
 }

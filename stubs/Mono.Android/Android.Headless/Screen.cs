@@ -40,6 +40,7 @@ namespace Android.Headless
 
         static int toastsPrinted;
         static int crashesPrinted;
+        static int viewedPrinted;
 
         static object Property(object target, string name)
         {
@@ -105,10 +106,12 @@ namespace Android.Headless
                 sb.Append(on ? " [x]" : " [ ]");
             if (v is ImageView image && image.ImageResource != 0)
                 sb.Append(" (image ").Append(NameOf(image.ImageResource) ?? image.ImageResource.ToString()).Append(')');
+            if (v is ImageView picture && picture.ImageBitmap != null)
+                sb.Append(" (bitmap ").Append(picture.ImageBitmap.Width).Append('x').Append(picture.ImageBitmap.Height).Append(')');
             if (v is ProgressBar bar)
                 sb.Append(bar.Indeterminate ? " (busy)" : " (" + bar.Progress + "/" + bar.Max + ")");
             if (v is Android.Webkit.WebView web && web.Url != null)
-                sb.Append(" (").Append(web.Url).Append(')');
+                sb.Append(" (").Append(web.Url).Append(web.Title == null ? "" : " \"" + web.Title + "\"").Append(')');
             if (v is Spinner spinner)
                 sb.Append(" (row ").Append(spinner.SelectedItemPosition).Append(')');
             if (!v.Enabled)
@@ -120,6 +123,9 @@ namespace Android.Headless
         {
             if (v.Visibility != ViewStates.Visible)
                 return;
+            // A list with no rows shows its empty view in its place.
+            if (v is ListView empty && empty.Rows.Count == 0 && empty.EmptyView != null)
+                v = empty.EmptyView;
             sb.Append(' ', depth * 2).Append(prefix).Append(Label(v)).Append('\n');
             if (v is ViewGroup group)
             {
@@ -250,6 +256,12 @@ namespace Android.Headless
             if (toast != null && (toast.IsShowing || toastCount > toastsPrinted))
                 sb.Append("toast: ").Append(toast.Text).Append('\n');
             toastsPrinted = toastCount;
+            lock (Viewed)
+            {
+                foreach (var address in Viewed.Skip(viewedPrinted))
+                    sb.Append("opened in another app: ").Append(address).Append('\n');
+                viewedPrinted = Viewed.Count;
+            }
             lock (Crashes)
             {
                 foreach (var crash in Crashes.Skip(crashesPrinted))
@@ -299,9 +311,9 @@ namespace Android.Headless
         }
 
         /// <summary>
-        /// The visible view with that id name ("bLogin"), or else with that text, or else the first
-        /// of that class ("ListView", for views without an id), or else the image showing that
-        /// drawable ("navigation_next"); throws when there is none.
+        /// The visible view with that id name ("bLogin"), or else with that text, or else a field
+        /// with that hint, or else the first of that class ("ListView", for views without an id),
+        /// or else the image showing that drawable ("navigation_next"); throws when there is none.
         /// </summary>
         public static View Find(string idOrText)
         {
@@ -311,6 +323,7 @@ namespace Android.Headless
             var all = Roots().SelectMany(Visible).ToList();
             var view = (id != 0 ? all.FirstOrDefault(v => v.Id == id) : null)
                 ?? all.OfType<TextView>().FirstOrDefault(t => string.Equals(t.Text, idOrText, StringComparison.OrdinalIgnoreCase))
+                ?? all.OfType<EditText>().FirstOrDefault(t => string.Equals(t.Hint, idOrText, StringComparison.OrdinalIgnoreCase))
                 ?? all.FirstOrDefault(v => string.Equals(v.GetType().Name, idOrText, StringComparison.OrdinalIgnoreCase))
                 ?? all.OfType<ImageView>().FirstOrDefault(i => i.ImageResource != 0 && NameOf(i.ImageResource) == "drawable/" + idOrText);
             if (view == null)
@@ -320,15 +333,50 @@ namespace Android.Headless
 
         static void Touch(Action action)
         {
-            Ui.Send(action);
+            Ui.Send(() =>
+            {
+                try
+                {
+                    action();
+                }
+                catch (Exception e)
+                {
+                    // What the app's code throws on the UI thread is uncaught there: the app's
+                    // handlers hear it first, as on a phone (the device's refusals of a touch are
+                    // not the app's).
+                    var error = e is TargetInvocationException && e.InnerException != null ? e.InnerException : e;
+                    if (ThrownByDevice(error) || !Android.Runtime.AndroidEnvironment.RaiseUnhandled(error))
+                        throw;
+                }
+            });
             Settle();
         }
 
-        /// <summary>Lets the UI thread run what the touch started (posts due now and a short while after).</summary>
+        static bool ThrownByDevice(Exception e)
+        {
+            for (var type = e.TargetSite?.DeclaringType; type != null; type = type.DeclaringType)
+                if (type == typeof(Device))
+                    return true;
+            return false;
+        }
+
+        /// <summary>
+        /// Lets the UI thread run what the touch started (posts due now and a short while after),
+        /// and waits, as a user would, while a progress dialog is up (at most 15 seconds).
+        /// </summary>
         public static void Settle(int millis = 300)
         {
             Ui.WaitIdle();
             Thread.Sleep(millis);
+            var end = DateTime.UtcNow.AddSeconds(15);
+            while (DateTime.UtcNow < end)
+            {
+                Dialog open = null;
+                Ui.Send(() => open = OpenDialog);
+                if (!(open is ProgressDialog))
+                    break;
+                Thread.Sleep(100);
+            }
             Ui.WaitIdle();
         }
 
@@ -427,6 +475,15 @@ namespace Android.Headless
         {
             Touch(() =>
             {
+                // A menu item's search field (by the item's title): the query is typed and sent
+                // with the keyboard's search key.
+                var search = (CurrentActivity?.OptionsMenu as Menu)?.Items.Where(i => i.IsVisible && string.Equals(i.TitleFormatted, idOrText, StringComparison.OrdinalIgnoreCase))
+                    .Select(i => i.ActionView).OfType<SearchView>().FirstOrDefault();
+                if (search != null && OpenDialog == null)
+                {
+                    search.SetQuery(text, true);
+                    return;
+                }
                 if (Find(idOrText) is SeekBar bar)
                 {
                     if (!bar.Enabled)
@@ -519,7 +576,7 @@ namespace Android.Headless
             {
                 NoDialog();
                 var bar = ActionBarOf(CurrentActivity) ?? throw new InvalidOperationException("The screen has no action bar");
-                Call(bar, "SelectTab", Call(bar, "GetTabAt", index));
+                Call(bar, "SelectTab", Call(bar, "GetTabAt", index) ?? throw new InvalidOperationException("No tab " + index));
             });
         }
 
@@ -576,15 +633,16 @@ namespace Android.Headless
 
         /// <summary>
         /// Another app hands the app a file: an ACTION_SEND intent with the file's type and a
-        /// stream extra (and the text itself for plain text), to the launcher activity.
+        /// stream extra (and the text itself for plain text), to the activity whose intent filter
+        /// takes it.
         /// </summary>
         public static void Share(string file)
         {
             var path = Path.GetFullPath(file);
             if (!File.Exists(path))
                 throw new FileNotFoundException("No such file", path);
-            var intent = new Intent(App, LauncherActivity);
-            intent.SetAction(Intent.ActionSend).AddFlags(ActivityFlags.NewTask);
+            var intent = new Intent(Intent.ActionSend);
+            intent.AddFlags(ActivityFlags.NewTask);
             intent.SetType(mimeTypes.TryGetValue(Path.GetExtension(path), out var type) ? type : "application/octet-stream");
             intent.PutExtra(Intent.ExtraStream, Android.Net.Uri.FromFile(new Java.IO.File(path)));
             if (intent.Type == "text/plain")
@@ -594,20 +652,19 @@ namespace Android.Headless
         }
 
         /// <summary>
-        /// The user taps a notification (by its id), or one of its action buttons (by title): the
-        /// pending intent is sent.
+        /// The user taps a notification's action button by its title, or the notification itself
+        /// by its title: its pending intent is sent.
         /// </summary>
-        public static void PressNotification(int id, string action = null)
+        public static void PressNotification(string actionOrTitle)
         {
-            Notification shown;
+            PendingIntent intent;
             lock (NotificationManager.Shown)
-                if (!NotificationManager.Shown.TryGetValue(id, out shown))
-                    throw new InvalidOperationException("No notification " + id);
-            var intent = action == null ? shown.ContentIntent
-                : shown.Actions.FirstOrDefault(a => string.Equals(a.Key, action, StringComparison.OrdinalIgnoreCase)).Value;
+                intent = NotificationManager.Shown.Values.SelectMany(n => n.Actions)
+                    .FirstOrDefault(a => string.Equals(a.Key, actionOrTitle, StringComparison.OrdinalIgnoreCase)).Value
+                    ?? NotificationManager.Shown.Values.FirstOrDefault(n => string.Equals(n.ContentTitle, actionOrTitle, StringComparison.OrdinalIgnoreCase))?.ContentIntent;
             if (intent == null)
-                throw new InvalidOperationException("The notification has no " + (action ?? "content intent"));
-            Touch(() => intent.Send());
+                throw new InvalidOperationException("No notification or notification action \"" + actionOrTitle + "\"");
+            Touch(intent.Send);
         }
 
         /// <summary>The device's network goes on or off (the connectivity broadcast is sent).</summary>
