@@ -20,7 +20,8 @@ namespace Stubs.Device
                          screen, a preference by key or title
   type <id> <text>       type into a text field (by id name, or by its hint; replaces its
                          text); into a menu item's search field (by its title, e.g.
-                         search), type and submit
+                         search), type and submit; on a seek bar (e.g. SeekBar), drag it
+                         to that position
   item <id> <row>        tap a row of a list or spinner
   long <id> <row>        long-press a row of a list
   menu [<item>]          show the options menu, or pick an item (by title or id)
