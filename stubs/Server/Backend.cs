@@ -240,7 +240,7 @@ namespace Stubs.Server
                 Country = user.Str("Country"),
                 Gender = user.Bool("Gender"),
                 DateOfBirth = user.Date("DateOfBirth"),
-                PagesLeft = Setting("NewAccountPages", 0),
+                PagesLeft = 0, // credits come only from purchases, the app's free-credit actions or a test's own call
                 SubscriptionExpiration = DateTime.MinValue
             };
             account.SetPassword(password);

@@ -47,6 +47,8 @@ namespace Alvonix.Tests
         internal static ProjectDetailsActivity NewProject(string text, bool offline)
         {
             AppStart.NewGuest();
+            // A new account has no pages; the test credits a few, as a purchase would.
+            Stubs.Server.Server.Shared.AddPages(global::Objects.Mobile.MobileUser.Get().Email, 5);
             // The user once declined to rate the app, so no rating dialog covers the new project.
             Eltadex.Xamarin.Instances.Database.Run(c => c.CreateTable<global::Objects.Mobile.Rating>());
             Eltadex.Xamarin.Instances.Database.Run(c => c.InsertOrReplace(new global::Objects.Mobile.Rating

@@ -49,6 +49,8 @@ namespace Alvonix.Tests
             Device.Tap("bLoginGuest");
             Assert.True(Device.WaitFor(() => Device.CurrentActivity is ProjectsActivity, 20000));
             CloseHelp();
+            // A new account has no pages; the test credits a few, as a purchase would.
+            server.AddPages(MobileUser.Get().Email, 5);
             return (ProjectsActivity)Device.CurrentActivity;
         }
 
