@@ -159,9 +159,18 @@ namespace Alvonix.Tests
         {
             var pictures = Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryPictures).AbsolutePath;
             Directory.CreateDirectory(pictures);
-            // A photo of the words "HELLO WORLD" in block letters (PNG).
-            File.WriteAllBytes(Path.Combine(pictures, "photo.png"), Convert.FromBase64String(
+            // A photo of the words "HELLO WORLD" in block letters (PNG), drawn twice as large on a
+            // 2400 px wide page, beyond the app's 1600 px limit.
+            var small = SkiaSharp.SKBitmap.Decode(Convert.FromBase64String(
                 "iVBORw0KGgoAAAANSUhEUgAAAbwAAABaCAAAAADmsbwoAAABDklEQVR42u3YQQqEMAxA0d7/0gpuxZC0FWx9fzUMmSnxrWw7tGzNI4AneIIHT/AET/DgCZ7gwRM8wRM8eIIneIIHT/AED562wGtX8fctLP6fzFlPk/dTCgsn9sqcFW9d3b1vL3jw4MGDBw8evD/gjcOMzFQJR/aaNTNrL3jw4MGDBw8ePHjw4MGDBw8ePHjw4OUvTDMX06vgZT7Hv31vd3jw4MGDBw8evD/g7f2qMI43AQAePHjw4MGDBw8evMSMVwV48ODBgwcPHrw38Pour6szT5NHV3mq6qXzrN1TW8CDBw8ePHjw4C2Lp+8HD57gCR48wRM8wYMneIIHT/AET/DgCZ7gCR48wRM8eFqqEx6dFUcfcn64AAAAAElFTkSuQmCC"));
+            using (var photo = new SkiaSharp.SKBitmap(2400, 600))
+            using (var canvas = new SkiaSharp.SKCanvas(photo))
+            using (var file = File.Create(Path.Combine(pictures, "photo.png")))
+            {
+                canvas.Clear(SkiaSharp.SKColors.White);
+                canvas.DrawBitmap(small, SkiaSharp.SKRect.Create(756, 210, 888, 180));
+                SkiaSharp.SKImage.FromBitmap(photo).Encode(SkiaSharp.SKEncodedImageFormat.Png, 100).SaveTo(file);
+            }
             SignInAsGuest();
 
             Device.PickMenu("Camera");
@@ -172,7 +181,8 @@ namespace Alvonix.Tests
             Assert.True(Device.WaitFor(() => Device.CurrentActivity is ProjectDetailsActivity));
             var name = ((TextView)Device.Find("txtProjectName")).Text;
             Assert.StartsWith("Image: ", name);
-            Assert.Single(Directory.GetFiles(Utils.GetDocsPath(), name.Substring(7) + "*.jpg"));
+            var copy = Android.Graphics.BitmapFactory.DecodeFile(Assert.Single(Directory.GetFiles(Utils.GetDocsPath(), name.Substring(7) + "*.jpg")));
+            Assert.Equal(1200, copy.Width); // 2400 px halved: within PictureSource.MAX_IMAGE_SIZE
             Device.PickMenu("Save");
             WaitForFirstPage("Ready");
             var page = Eltadex.Xamarin.Instances.Database.Run(c => c.Table<MobileProjectFile>().ToList()).Last();
