@@ -98,6 +98,33 @@ namespace Alvonix.Tests
             Assert.Equal(crashes, Device.Crashes.Count);
         }
 
+        [Fact]
+        public void UserRunningLowOnPagesIsOfferedTheSubscriptionOnce()
+        {
+            var server = Stubs.Server.Server.Shared;
+            server.SetAppSetting("SubscriptionPromotionPages", new[] { 5 });
+            try
+            {
+                SignInAsGuest();
+                NewFreeTextProject("Fox story", "The quick brown fox jumps over the lazy dog.");
+                WaitForFirstPage("Ready");
+                // The page list may offer it at once; else the projects screen does.
+                Device.Settle(1000);
+                if (!Device.Screen().Contains("Running low on pages"))
+                    Device.Back();
+                Assert.True(Device.WaitFor(() => Device.Screen().Contains("Running low on pages")), Device.Screen());
+                Assert.Contains("You have 4 pages left", Device.Screen());
+                Device.PressDialog("Yes");
+                // The shop buys the promoted subscription at once; Google Play sells nothing here.
+                Assert.True(Device.WaitFor(() => Device.CurrentActivity is StoreActivity && Device.LatestToast?.Text == "The purchase could not be completed.", 20000), Device.Screen());
+                Assert.Equal("5,", MobileUser.Get().PromotionsShownForPagesLeft);
+            }
+            finally
+            {
+                server.SetAppSetting("SubscriptionPromotionPages", new[] { 2 });
+            }
+        }
+
         /// <summary>The new project screen after the source screen, with the page's own name.</summary>
         static void SaveNewProject(string name)
         {
@@ -128,7 +155,7 @@ namespace Alvonix.Tests
         }
 
         [Fact]
-        public void PdfFileFromTheDeviceAsksItsPasswordAndIsConverted()
+        public void FileFromTheDeviceIsRefusedWhenTooLargeAndAPdfAsksItsPassword()
         {
             var folder = Directory.CreateDirectory(Path.Combine(Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, "Papers")).FullName;
             var content = "BT /F1 14 Tf 20 100 Td (A page from a PDF document.) Tj ET";
@@ -141,6 +168,7 @@ namespace Alvonix.Tests
             pdf.Append("xref\n0 6\n0000000000 65535 f \n").Append(string.Concat(offsets.Select(o => o.ToString("D10") + " 00000 n \n")));
             pdf.Append("trailer\n<< /Size 6 /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
             File.WriteAllText(Path.Combine(folder, "paper.pdf"), pdf.ToString());
+            File.WriteAllText(Path.Combine(folder, "large.txt"), new string('a', 5242881));
             SignInAsGuest();
 
             Device.PickMenu("File");
@@ -149,6 +177,8 @@ namespace Alvonix.Tests
                 Device.PressDialog("Yes");
             int Row(string name) => ((ListView)Device.Find("List")).Rows.Select(r => r.FindViewById<TextView>(R.Id.file_picker_text).Text).ToList().IndexOf(name);
             Device.Item("List", Row("Papers"));
+            Device.Item("List", Row("large.txt"));
+            Assert.Equal("The file is too large. The largest file allowed is 5120 KB.", Device.LatestToast.Text);
             Device.Item("List", Row("paper.pdf"));
             Assert.Equal("PDF password", ((AlertDialog)Device.OpenDialog).Title);
             Device.PressDialog("positive");
@@ -249,6 +279,8 @@ namespace Alvonix.Tests
         public void PagesBeyondTheCreditsAreNotAllowedAndGoOfflineInstead()
         {
             SignInAsGuest();
+            // The user has already seen the subscription offer, so it does not cover the upgrade.
+            MobileUser.Get().PromotionsShownForPagesLeft = "2,";
             var text = string.Join(" ", Enumerable.Range(0, 320).Select(i => "Sentence number " + i + " tells a little more of the story."));
             NewFreeTextProject("Long story", text);
             List<MobileProjectFile> Pages() => Eltadex.Xamarin.Instances.Database.Run(c => c.Table<MobileProjectFile>().ToList()).Where(f => f.ProjectId == Stored("Long story").Id).ToList();
