@@ -25,6 +25,13 @@ namespace Stubs.Server
             { "RemoveTextInsideParentheses", 8 }, { "RemoveLinks", 16 }
         };
 
+        /// <summary>A page's statuses while the conversion worker is on it.</summary>
+        private static readonly ProjectFileStatus[] UnderWay =
+        {
+            ProjectFileStatus.ImageUploaded, ProjectFileStatus.InOCR, ProjectFileStatus.OCRFinished, ProjectFileStatus.InTranslation,
+            ProjectFileStatus.TranslationFinished, ProjectFileStatus.InTTS
+        };
+
         private readonly object _locker = new object();
         private readonly JsonObject _settings;
         private readonly string _stateFile;
@@ -48,7 +55,7 @@ namespace Stubs.Server
             _worker = new Thread(Work) { IsBackground = true, Name = "server-converter" };
             _worker.Start();
             // Pages left in the queue when the server last stopped go on.
-            foreach (var page in _state.Pages.Where(p => !p.Removed && (p.Status == ProjectFileStatus.ImageUploaded || p.Status == ProjectFileStatus.InOCR || p.Status == ProjectFileStatus.OCRFinished || p.Status == ProjectFileStatus.InTTS)))
+            foreach (var page in _state.Pages.Where(p => !p.Removed && UnderWay.Contains(p.Status)))
             {
                 _queue.Add(page.Id);
             }
@@ -383,7 +390,7 @@ namespace Stubs.Server
             var request = context.Request;
             return new
             {
-                f.Id, f.ProjectId, f.Name, TextOriginal = f.Text ?? f.Original, TextTranslated = (string)null, ServerStatus = f.Status,
+                f.Id, f.ProjectId, f.Name, TextOriginal = f.Text ?? f.Original, f.TextTranslated, ServerStatus = f.Status,
                 DownloadLink = f.Mp3File == null ? null : request.Scheme + "://" + request.Host + request.PathBase + "/api/projectfile/Download/" + f.Mp3File,
                 f.AudioDuration
             };
@@ -591,6 +598,7 @@ namespace Stubs.Server
             }
             page.Name = page.SourceName ?? NameOf(data);
             page.Text = null;
+            page.TextTranslated = null;
 
             // A file announced but not sent (or lost here) is asked for again: the app re-sends
             // the file for a page whose status is ErrorUnknown.
@@ -694,7 +702,8 @@ namespace Stubs.Server
 
         /// <summary>
         /// One page at a time: its text is taken from the upload (and cut into pages, the others
-        /// becoming the upload's additional files), then spoken into an MP3.
+        /// becoming the upload's additional files), translated for a translated project, then
+        /// spoken into an MP3 (the translation, if any).
         /// </summary>
         private void Work()
         {
@@ -738,7 +747,7 @@ namespace Stubs.Server
             lock (_locker)
             {
                 page = _state.Pages.FirstOrDefault(p => p.Id == id);
-                if (page == null || page.Removed || page.Status == ProjectFileStatus.NotAllowed || page.Status >= ProjectFileStatus.WaitingForDownload)
+                if (page == null || page.Removed || !UnderWay.Contains(page.Status))
                 {
                     return;
                 }
@@ -795,6 +804,36 @@ namespace Stubs.Server
                 }
             }
 
+            // A translated project's page is translated from its text's language to the language
+            // of the voice it is translated to; a failure fails the page as a failed step does.
+            string from = null, to = null;
+            bool translating;
+            lock (_locker)
+            {
+                if (page.Removed)
+                {
+                    return;
+                }
+                translating = project.TextTranslatedToVoiceId > 0 && page.TextTranslated == null;
+                if (translating)
+                {
+                    from = Apertium(project.TextLanguageVoiceId);
+                    to = Apertium(project.TextTranslatedToVoiceId);
+                    page.Status = ProjectFileStatus.InTranslation;
+                    Save();
+                }
+            }
+            if (translating)
+            {
+                var translated = Translation.Translate(page.Text, from, to);
+                lock (_locker)
+                {
+                    page.TextTranslated = translated;
+                    page.Status = ProjectFileStatus.TranslationFinished;
+                    Save();
+                }
+            }
+
             string voice;
             int wordsPerMinute;
             lock (_locker)
@@ -830,7 +869,7 @@ namespace Stubs.Server
             double seconds;
             try
             {
-                seconds = Speech.ToMp3(page.Text, voice, wordsPerMinute, Setting("Mp3Bitrate", 32), Path.Combine(_mp3s, name));
+                seconds = Speech.ToMp3(page.TextTranslated ?? page.Text, voice, wordsPerMinute, Setting("Mp3Bitrate", 32), Path.Combine(_mp3s, name));
             }
             catch (Exception)
             {
@@ -854,6 +893,12 @@ namespace Stubs.Server
                 page.Status = ProjectFileStatus.WaitingForDownload;
                 Save();
             }
+        }
+
+        /// <summary>The Apertium language of a voice (null for an unknown voice).</summary>
+        private string Apertium(int voiceId)
+        {
+            return (string)_settings["Voices"].AsArray().FirstOrDefault(v => (int)v["Id"] == voiceId)?["Apertium"];
         }
 
         /// <summary>The page texts of an upload, after the project's editing options and its page range.</summary>

@@ -1,6 +1,6 @@
 // Part of the server stand-in (stubs/Server): the conversion work the app's backend does for a
-// page - text from the upload (free text, a URL, a .txt/.html/.pdf file, a photo through tesseract-ocr), speech with Debian's
-// espeak-ng, MP3 with Debian's lame.
+// page - text from the upload (free text, a URL, a .txt/.html/.pdf file, a photo through tesseract-ocr), a translated
+// project's text through Debian's apertium, speech with Debian's espeak-ng, MP3 with Debian's lame.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -165,6 +165,35 @@ namespace Stubs.Server
                 pages.Add(text);
             }
             return pages;
+        }
+    }
+
+    public static class Translation
+    {
+        /// <summary>
+        /// Translates text with apertium from one language to another, both as Apertium names
+        /// them (eng, spa); a pair whose package is not installed makes apertium fail.
+        /// </summary>
+        public static string Translate(string text, string from, string to)
+        {
+            if (string.IsNullOrEmpty(from) || string.IsNullOrEmpty(to))
+            {
+                throw new NotSupportedException("No translation from " + from + " to " + to);
+            }
+            var input = Path.GetTempFileName();
+            var output = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(input, text);
+                // -u: unknown words are left as they are, without apertium's * marks.
+                Tools.Run("apertium", "-u", from + "-" + to, input, output);
+                return File.ReadAllText(output);
+            }
+            finally
+            {
+                File.Delete(input);
+                File.Delete(output);
+            }
         }
     }
 

@@ -123,6 +123,8 @@ namespace Stubs.Server
         /// <summary>What the app sent as Data: free text, a URL, or its local path of the file.</summary>
         public string Original { get; set; }
         public string Text { get; set; }
+        /// <summary>Text in the language of a translated project's voice (null until translated).</summary>
+        public string TextTranslated { get; set; }
         public string SourceFile { get; set; }
         public string SourceName { get; set; }
         public string FilePassword { get; set; }

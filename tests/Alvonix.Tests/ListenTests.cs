@@ -42,9 +42,10 @@ namespace Alvonix.Tests
 
         /// <summary>
         /// From the start: signs in as a new guest, adds a free-text page as a new project (spoken
-        /// by the device's engine when offline) and waits until the server has made it ready.
+        /// by the device's engine when offline; translated from the language named) and waits
+        /// until the server has made it ready.
         /// </summary>
-        internal static ProjectDetailsActivity NewProject(string text, bool offline)
+        internal static ProjectDetailsActivity NewProject(string text, bool offline, string translateFrom = null)
         {
             AppStart.NewGuest();
             // A new account has no pages; the test credits a few, as a purchase would.
@@ -60,6 +61,11 @@ namespace Alvonix.Tests
             {
                 Device.Tap("btnTTSEngine");
                 Device.PressDialog("1");
+            }
+            if (translateFrom != null)
+            {
+                Device.Tap("btnTranslateFrom");
+                Device.PressDialog(System.Array.IndexOf(((Android.App.AlertDialog)Device.OpenDialog).Items, translateFrom).ToString());
             }
             Device.PickMenu("Save");
             var project = (ProjectDetailsActivity)Device.CurrentActivity;
