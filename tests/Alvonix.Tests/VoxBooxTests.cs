@@ -187,13 +187,20 @@ namespace Alvonix.Tests
 
             Device.Tap("ImageView");
             Shown("control_blue30_pause");
+            // The section plays through the app's player service, as a source of its own (no project page).
+            var player = Device.GetService<Alvonix.Droid.Services.Player.MediaPlayerService>();
+            Assert.True(player.IsPlaying);
+            Assert.Null(player.Details);
             // The first section ends and the next one plays.
             Shown("TextView \"Chapter 2\"", 40000);
             Device.Wait(1500);
+            Assert.True(player.IsPlaying && player.CurrentPosition >= 1000);
             Device.Tap("ImageView");
             Shown("control_blue30_play");
+            Assert.False(player.IsPlaying);
             var kept = book.ServiceBinder.Service.Book.GetLastPosition();
             Assert.Equal(sections[1].Id, kept.SectionId);
+            Assert.Equal(player.CurrentPosition / 1000, kept.Seconds);
             Assert.True(kept.Seconds >= 1);
 
             // Back on the search, the same query again lists the book again (from its first page).
@@ -202,6 +209,7 @@ namespace Alvonix.Tests
             Device.Tap("ImageView");
             Shown("TextView \"Chapter 2\"");
             Assert.Contains("control_blue30_pause", Device.Screen());
+            Assert.True(player.IsPlaying && player.CurrentPosition >= kept.Seconds * 1000);
             Quit();
         }
 

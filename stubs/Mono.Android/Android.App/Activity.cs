@@ -261,7 +261,8 @@ namespace Android.App
         internal void PerformPause() { State = ActivityState.Paused; DispatchPauseFragments(); OnPause(); }
         internal virtual void DispatchPauseFragments() { }
         internal void PerformStop() { State = ActivityState.Stopped; OnStop(); }
-        internal void PerformDestroy() { State = ActivityState.Destroyed; OnDestroy(); }
+        internal void PerformDestroy() { State = ActivityState.Destroyed; OnDestroy(); DispatchDestroyFragments(); }
+        internal virtual void DispatchDestroyFragments() { }
         internal void PerformNewIntent(Intent intent) { OnNewIntent(intent); }
         internal void PerformActivityResult(int requestCode, Result resultCode, Intent data) { OnActivityResult(requestCode, resultCode, data); }
 

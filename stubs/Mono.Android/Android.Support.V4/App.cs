@@ -113,8 +113,9 @@ namespace Android.Support.V4.App
 
         internal virtual void PerformRemove()
         {
+            if (IsResumed)
+                OnPause();
             IsResumed = false;
-            OnPause();
             OnStop();
             if (View != null)
             {
@@ -253,6 +254,13 @@ namespace Android.Support.V4.App
                 fragment.IsResumed = false;
                 fragment.OnPause();
             }
+        }
+
+        /// <summary>The activity's fragments go with it: their views, then themselves.</summary>
+        internal override void DispatchDestroyFragments()
+        {
+            foreach (var fragment in SupportFragmentManager.Fragments)
+                SupportFragmentManager.Remove(fragment);
         }
 
         readonly Dictionary<int, Fragment> resultFragments = new Dictionary<int, Fragment>();

@@ -474,8 +474,26 @@ namespace Alvonix.Droid.Services.Player
             }
         }
 
+        /// <summary>
+        /// A source set here (a VoxBoox section) is no project page: the project and its page
+        /// details are let go, so playback, progress and completion take the base player's way
+        /// until Load or PlayFile loads a page again.
+        /// </summary>
+        public override void SetDataSource(string source)
+        {
+            Project = null;
+            Details = null;
+            base.SetDataSource(source);
+        }
+
         protected override void MediaPlayerCompletion(object sender, EventArgs e)
         {
+            if (Details == null)
+            {
+                base.MediaPlayerCompletion(sender, e);
+                return;
+            }
+
             // Moves to the next page; after the last page this index equals the page count, which
             // PlayFile treats as Finished.
             PlayFile(Details.CurrentIndex + 1, MobileUserSettings.Get(true).IsAutoPlayNextPage);
@@ -498,7 +516,7 @@ namespace Alvonix.Droid.Services.Player
 
         public override void Play()
         {
-            if (Details.CurrentFile.IsOfflineTTS)
+            if (Details != null && Details.CurrentFile.IsOfflineTTS)
             {
                 if (TTS != null && TTS.IsAvailable)
                 {
@@ -515,6 +533,12 @@ namespace Alvonix.Droid.Services.Player
 
         public override void Pause()
         {
+            if (Details == null)
+            {
+                base.Pause();
+                return;
+            }
+
             if (IsPlaying)
             {
                 if (Details.CurrentFile.IsOfflineTTS)
@@ -536,6 +560,12 @@ namespace Alvonix.Droid.Services.Player
         /// </summary>
         public override void SeekTo(int position)
         {
+            if (Details == null)
+            {
+                base.SeekTo(position);
+                return;
+            }
+
             if (Details.CurrentFile.IsOfflineTTS)
             {
                 if (TTS == null || !TTS.IsAvailable)
@@ -575,6 +605,12 @@ namespace Alvonix.Droid.Services.Player
         /// </summary>
         protected override void UpdateProgress()
         {
+            if (Details == null)
+            {
+                base.UpdateProgress();
+                return;
+            }
+
             if (!IsPlaying || Details == null || Details.CurrentFile == null)
                 return;
 
