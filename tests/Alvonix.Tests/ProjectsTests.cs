@@ -318,6 +318,10 @@ namespace Alvonix.Tests
             Assert.True(retried.Result);
             WaitForFirstPage("Processing failed");
             Assert.True(Device.WaitFor(() => Device.OpenDialog == null));
+            // With the audiobook feature but no page ready, there is nothing to join.
+            MobileUser.Get().EnabledFeatures |= global::Objects.Enums.UserSpecialFeatures.AllowEditing;
+            Device.PickMenu("Audiobook");
+            Assert.Equal("No page is ready yet.", Device.LatestToast.Text);
 
             Device.Tap("project_file_current_project_file_layout");
             Device.PressDialog("2");
