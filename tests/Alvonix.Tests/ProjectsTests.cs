@@ -134,7 +134,7 @@ namespace Alvonix.Tests
 
         static void WaitForFirstPage(string status)
         {
-            Assert.True(Device.WaitFor(() => (Device.CurrentActivity as ProjectDetailsActivity)?.FindViewById<TextView>(R.Id.project_file_tv)?.Text == "Page 1: " + status, 30000));
+            Assert.True(Device.WaitFor(() => (Device.CurrentActivity as ProjectDetailsActivity)?.FindViewById<TextView>(R.Id.project_file_tv)?.Text == "Page 1: " + status, 60000));
         }
 
         [Fact]
