@@ -87,6 +87,10 @@ namespace Alvonix.Tests
             Assert.True(stored.IsFromDB);
             Assert.Equal(new[] { 1, 2 }, stored.Sections.Select(s => s.Number));
             Assert.Equal("Wells, H. G.", stored.GetAuthorName());
+            // A saved book keeps its position; the saved tab reads it as the share of sections reached.
+            book.SetLastPosition(book.Sections[0].Id, 30);
+            book.SetLastPosition(book.Sections[1].Id, 5);
+            Assert.Equal(100, Library.LoadSavedBooks().Single(b => b.Id == 104).GetPercentRead());
 
             var deleted = new TaskCompletionSource<Book>();
             service.OnBookDatabaseOperation += (s, b) => deleted.TrySetResult(b);
