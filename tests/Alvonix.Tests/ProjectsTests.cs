@@ -268,6 +268,21 @@ namespace Alvonix.Tests
             Assert.Equal("Fast", ((TextView)Device.Find("projectDetailsButtonReadingSpeed")).Text);
             Assert.True(Device.WaitFor(() => Stored("Offline").ReadingSpeed == 1 && Stored("Offline").LocaleString.StartsWith("fr")));
 
+            // Opened again from the projects list, it keeps its language and creation time, and
+            // its page is spoken in French.
+            Device.Back();
+            Assert.True(Device.WaitFor(() => Device.CurrentActivity is ProjectsActivity && ((ListView)Device.Find("projects_listView")).Adapter?.Count > 0));
+            Device.Item("projects_listView", 0);
+            Assert.True(Device.WaitFor(() => Device.CurrentActivity is ProjectDetailsActivity shown && Device.Tabs(shown, out _).Contains("Listen")));
+            Device.Tab(2);
+            Assert.Equal("French (France)", ((TextView)Device.Find("projectDetailsButtonTTSLanguage")).Text);
+            Assert.Equal(Stored("Offline").CreationTime.ToString("g"), ((TextView)Device.Find("projectDetailsTextCreationTime")).Text);
+            var player = ((ProjectDetailsActivity)Device.CurrentActivity).MediaService;
+            Device.Tab(1);
+            Assert.True(Device.WaitFor(() => player.IsPlaying && player.TTS.IsSpeaking, 10000));
+            Assert.Equal("fr", player.TTS.GetCurrentLanguage().Code);
+            Device.Tab(2);
+
             Device.Tap("projectDetailsButtonConvertAlvonix");
             Device.PressDialog("1");
             Assert.True(Device.WaitFor(() => Device.LatestToast?.Text == "The project now uses the Alvonix voice."));

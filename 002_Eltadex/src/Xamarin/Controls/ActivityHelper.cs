@@ -1,6 +1,9 @@
 using System;
+using System.Reflection;
 using Android.Content;
 using Eltadex.Xamarin.Base.Infrastructure;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
 
 namespace Eltadex.Xamarin.Controls
 {
@@ -20,9 +23,30 @@ namespace Eltadex.Xamarin.Controls
             public object Value { get; set; }
         }
 
+        /// <summary>
+        /// The object is carried whole: members the server's JSON leaves out ([JsonIgnore], such as
+        /// a project's locale and creation time) are written too.
+        /// </summary>
+        private class WholeObjectResolver : DefaultContractResolver
+        {
+            protected override JsonProperty CreateProperty(MemberInfo member, MemberSerialization memberSerialization)
+            {
+                var property = base.CreateProperty(member, memberSerialization);
+                property.Ignored = false;
+                return property;
+            }
+        }
+
+        private static readonly JsonSerializerSettings WholeObjectSettings = Json.GetDefaultSettings();
+
+        static ActivityHelper()
+        {
+            WholeObjectSettings.ContractResolver = new WholeObjectResolver();
+        }
+
         public static Intent SetDataObject(object obj, Intent intent)
         {
-            intent.PutExtra(DATA_OBJECT_EXTRA, Json.Serialize(new DataObjectHolder { Value = obj }));
+            intent.PutExtra(DATA_OBJECT_EXTRA, Json.Serialize(new DataObjectHolder { Value = obj }, WholeObjectSettings));
             return intent;
         }
 
@@ -48,7 +72,7 @@ namespace Eltadex.Xamarin.Controls
             if (string.IsNullOrEmpty(json))
                 return default(T);
 
-            var holder = Json.Deserialize<DataObjectHolder>(json);
+            var holder = Json.Deserialize<DataObjectHolder>(json, WholeObjectSettings);
             return holder != null && holder.Value is T ? (T)holder.Value : default(T);
         }
     }
