@@ -42,6 +42,15 @@ namespace Alvonix.Tests
             Assert.Equal(0xFF, bytes[0]);
             Assert.Equal(0xE0, bytes[1] & 0xE0);
             Assert.False(File.Exists(Path.Combine(Alvonix.Objects.Utils.GetMp3Path(), "temp.wav")));
+
+            // When the phone's speech fails (here it cannot write the WAV), the job ends as failed.
+            var wav = Directory.CreateDirectory(Path.Combine(Alvonix.Objects.Utils.GetMp3Path(), "temp.wav"));
+            Device.PickMenu("Audiobook");
+            Device.PressDialog("positive");
+            Assert.True(Device.WaitFor(() => Device.LatestToast?.Text == "The audiobook could not be created.", 60000));
+            wav.Delete();
+            Assert.False(Device.OpenDialog is ProgressDialog);
+            Assert.DoesNotContain("notification 827302", Device.Screen());
             MobileUser.Get().EnabledFeatures &= ~Features.AllowEditing;
         }
 

@@ -425,6 +425,7 @@ namespace Alvonix.Droid.Services.Player
             var details = new PlayerDetails();
             switch (args.Type)
             {
+                case TextToSpeech.SpeechEvent.Error:
                 case TextToSpeech.SpeechEvent.Stopped:
                     details.Status = BasePlayerDetails.PlayerStatus.ErrorOccurred;
                     break;
