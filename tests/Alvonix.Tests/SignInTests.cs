@@ -329,6 +329,12 @@ namespace Alvonix.Tests
 
                 Assert.True(Device.WaitFor(() => Device.CurrentActivity is ProjectDetailsActivity, 15000));
                 Assert.True(Shows("A letter handed over"));
+
+                // The file is handled once: Back from its new project shows the projects list.
+                Device.Back();
+                Assert.True(OnProjects());
+                Device.Settle(1000);
+                Assert.IsType<ProjectsActivity>(Device.CurrentActivity);
             }
             finally
             {

@@ -226,6 +226,8 @@ namespace Alvonix.Droid.Activities
 
             if (source != null)
             {
+                // The source is handled once: Back from its new project shows the list.
+                Intent.RemoveExtra(ActivityHelper.DATA_OBJECT_EXTRA);
                 ProjectDetailsActivity.StartForNewProject(this, source);
                 return true;
             }
