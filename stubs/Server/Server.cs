@@ -37,6 +37,9 @@ namespace Stubs.Server
 
         public Backend Backend => _backend;
 
+        /// <summary>The SignalR 2 hub stand-in (SignalR.cs), at BaseUrl + "/signalr".</summary>
+        public SignalR SignalR => _app.Services.GetRequiredService<SignalR>();
+
         private Server(WebApplication app, Backend backend, string tempDir)
         {
             _app = app;
@@ -78,6 +81,7 @@ namespace Stubs.Server
             var folder = Directory.CreateDirectory(dataDir ?? tempDir).FullName;
             var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
             builder.Logging.ClearProviders();
+            builder.Services.AddSingleton(new SignalR(builder.Configuration["hubAuthorization"]));
             // In-process the asked port wins over any ASPNETCORE_URLS; the command line may name its own.
             if (!isUrlsFromConfig || builder.Configuration["urls"] == null)
             {
@@ -107,6 +111,7 @@ namespace Stubs.Server
             app.UseRouting();
             backend.Map(app);
             librivox.Map(app);
+            app.Services.GetRequiredService<SignalR>().Map(app);
             MapSites(app);
 
             app.StartAsync().GetAwaiter().GetResult();
@@ -186,6 +191,7 @@ namespace Stubs.Server
             // A page's URL that names one of the app's hosts is read from this server too.
             HostMap.Apply(server.BaseUrl);
             Console.WriteLine("Server stand-in listening on " + server.BaseUrl + " (Ctrl+C stops it)");
+            Console.WriteLine("SignalR hub " + SignalR.HUB + " at " + server.BaseUrl + "/signalr, Authorization: " + server.SignalR.Authorization);
             // Ctrl+C or SIGTERM stop the host; then the server is stopped.
             server._app.WaitForShutdownAsync().GetAwaiter().GetResult();
             server.Stop();
