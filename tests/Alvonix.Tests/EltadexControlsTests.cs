@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -26,6 +27,12 @@ namespace Alvonix.Tests
         {
             public override int Id { get { return 1; } }
             public string Url { get; set; }
+        }
+
+        public class PageProgress
+        {
+            public string Page { get; set; }
+            public int Percent { get; set; }
         }
 
         [Fact]
@@ -126,6 +133,28 @@ namespace Alvonix.Tests
             fragment.ListView.PerformItemClick(2);
             Assert.Equal(Path.Combine(root.FullName, "a.PDF"), picked.FullName);
             root.Delete(true);
+        }
+
+        [Fact]
+        public void APageScriptsNativeEventReachesItsSubscriberUntilUnsubscribed()
+        {
+            var view = new Eltadex.Xamarin.Controls.Web.WebView(new Activity());
+            var received = new List<PageProgress>();
+            view.Subscribe<PageProgress>("progress", p => received.Add(p));
+            // The page's script: JsBridgeAndroid.FireNativeEvent(name, JSON.stringify(data)), by the exported name.
+            var bridge = view.JavascriptObjects["JsBridgeAndroid"];
+            var fire = bridge.GetType().GetMethods().Single(m => m.GetCustomAttribute<Java.Interop.ExportAttribute>()?.Name == "FireNativeEvent"
+                && m.IsDefined(typeof(Android.Webkit.JavascriptInterfaceAttribute)));
+            Action<string, string> script = (name, json) => fire.Invoke(bridge, new object[] { name, json });
+
+            script("progress", "{\"Page\":\"intro\",\"Percent\":40}");
+            script("closed", "{}");
+            view.Unsubscribe("progress");
+            script("progress", "{\"Page\":\"intro\",\"Percent\":80}");
+
+            var progress = Assert.Single(received);
+            Assert.Equal("intro", progress.Page);
+            Assert.Equal(40, progress.Percent);
         }
     }
 }

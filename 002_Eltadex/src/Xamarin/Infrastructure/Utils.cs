@@ -38,7 +38,7 @@ namespace Eltadex.Xamarin.Infrastructure
 
             return _taskContacts = Task<List<Contact>>.Factory.StartNew(() =>
             {
-                return book.ToList();
+                return book.Where(c => !isWithPhoneOnly || c.Phones.Any()).ToList();
             });
         }
 		public static string GetDurationString(int msDuration)
