@@ -6,6 +6,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using Android.Headless;
 using Stubs.Server;
 
@@ -18,7 +19,8 @@ namespace Stubs.Device
   tap <id|text>          tap a view (by id name, e.g. bLogin, by its text, or by its
                          class for views without an id, e.g. ListView); on a settings
                          screen, a preference by key or title
-  type <id> <text>       type into a text field (by id name, or by its hint; replaces its
+  type <id> <text>       type into a text field (by id name, or by its hint, in quotes
+                         when it has spaces: type ""First name"" Ann; replaces its
                          text); into a menu item's search field (by its title, e.g.
                          search), type and submit; on a seek bar (e.g. SeekBar), drag it
                          to that position
@@ -32,7 +34,8 @@ namespace Stubs.Device
   share <file>           another app hands the app a file
   notification <text>    tap a notification's action (by its title) or the notification
   launch                 tap the app's icon (starts it again once it has closed)
-  network on|off         turn the device's network on or off
+  network on|off         turn the device's network on or off (while off, the app's
+                         requests fail to connect)
   wait <ms>              let time pass
   screen                 print the screen again
   quit                   end";
@@ -118,7 +121,14 @@ namespace Stubs.Device
             switch (command)
             {
                 case "tap": Android.Headless.Device.Tap(Rest()); return true;
-                case "type": Android.Headless.Device.Type(Arg(1), parts.Length > 2 ? parts[2] : ""); return true;
+                case "type":
+                    // A hint with spaces is given in quotes: type "First name" Ann
+                    var quoted = Regex.Match(Rest(), "^\"([^\"]+)\"\\s*(.*)$");
+                    if (quoted.Success)
+                        Android.Headless.Device.Type(quoted.Groups[1].Value, quoted.Groups[2].Value);
+                    else
+                        Android.Headless.Device.Type(Arg(1), parts.Length > 2 ? parts[2] : "");
+                    return true;
                 case "item": Android.Headless.Device.Item(Arg(1), int.Parse(Arg(2))); return true;
                 case "long": Android.Headless.Device.LongItem(Arg(1), int.Parse(Arg(2))); return true;
                 case "menu":

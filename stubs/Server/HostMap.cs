@@ -13,7 +13,7 @@ namespace Stubs.Server
     /// The host map: host name -> path prefix on the server. Apply registers WebRequest prefix
     /// creators for http and https of each host, so "https://librivox.org/api/feed/authors" is
     /// requested as "http://127.0.0.1:PORT/librivox/api/feed/authors". The app's URLs stay as
-    /// they are.
+    /// they are. While the device's network is off, the app's requests fail to connect instead.
     /// </summary>
     public static class HostMap
     {
@@ -90,6 +90,11 @@ namespace Stubs.Server
         {
             public WebRequest Create(Uri uri)
             {
+                // The device (Android.Headless) says whether this is the app's request while its network is off.
+                if (AppContext.GetData("Android.Headless.Offline") is Func<bool> offline && offline())
+                {
+                    throw new WebException("Network is unreachable (" + uri.Host + ")", WebExceptionStatus.ConnectFailure);
+                }
                 // CreateHttp does not consult the prefix table, so this cannot loop.
                 return WebRequest.CreateHttp(Resolve(uri));
             }

@@ -47,7 +47,7 @@ namespace Alvonix.Tests
         static string Shown() => (Device.OpenDialog as AlertDialog)?.Message;
 
         [Fact]
-        public void HelpShowsInstructionsTakesATicketAndTellsTheVersion()
+        public void HelpShowsInstructionsTakesATicketAndTellsTheVersionWithItsLinks()
         {
             SignIn();
             Device.PickMenu("Help");
@@ -58,6 +58,8 @@ namespace Alvonix.Tests
             Device.Tab(2);
             Assert.Contains("Version " + Device.VersionName, ((TextView)Device.Find("tvInstalled")).Text);
             Assert.Contains("eula", ((TextView)Device.Find("tvEula")).Text);
+            Device.Tap("tvEula");
+            Assert.Equal("http://www.reader-help.example/eula.html", Device.Viewed.Last());
 
             Device.Tab(1);
             Device.Type("evEmail", "not-an-address");

@@ -323,7 +323,9 @@ namespace Alvonix.Tests
             Device.PickMenu("Audiobook");
             Assert.Equal("No page is ready yet.", Device.LatestToast.Text);
 
-            Device.Tap("project_file_current_project_file_layout");
+            // The page's row, under its status, opens the same options.
+            Device.Item("project_files_fragment_lv", 0);
+            Device.Item("project_files_fragment_lv", 1);
             Device.PressDialog("2");
             Assert.True(Device.WaitFor(() => ((ExpandableListView)Device.Find("project_files_fragment_lv")).Rows.Count == 0));
             Assert.True(Device.WaitFor(() => Eltadex.Xamarin.Instances.Database.Run(c => c.Table<MobileProjectFile>().Count()) == 0));

@@ -111,7 +111,7 @@ namespace Alvonix.Tests
         }
 
         [Fact]
-        public void AMalformedEmailIsRefusedAndAWrongPasswordShowsTheAppsError()
+        public void AMalformedEmailIsRefusedAndAWrongPasswordOrNoNetworkShowsTheAppsError()
         {
             var email = NewEmail();
             RegisterOnServer(email, "secret1");
@@ -128,6 +128,14 @@ namespace Alvonix.Tests
             Device.Tap("bLogin");
             Assert.True(Shows("Wrong email or password."));
             Assert.IsType<LaunchActivity>(Device.CurrentActivity);
+            Assert.Null(MobileUser.Get());
+
+            // With the network off the right password gets no answer: the app's alert for a failed login.
+            Device.PressDialog("OK");
+            Device.Network(false);
+            Device.Type("etLoginPassword", "secret1");
+            Device.Tap("bLogin");
+            Assert.True(Device.WaitFor(() => Device.OpenDialog is Android.App.AlertDialog alert && string.IsNullOrEmpty(alert.Message)));
             Assert.Null(MobileUser.Get());
         }
 

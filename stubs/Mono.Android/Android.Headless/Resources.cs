@@ -446,6 +446,7 @@ namespace Android.Headless
                 var hint = Attr(e, "hint");
                 if (hint != null)
                     text.Hint = ResolveText(context, hint);
+                text.AutoLinkWeb = Attr(e, "autoLink") is string links && (links.Contains("web") || links == "all");
             }
             if (v is ImageView image)
             {

@@ -497,12 +497,22 @@ namespace Android.Headless
             });
         }
 
+        /// <summary>The view the user means, refused when it is a list without that row (a list's rows on screen, a spinner's choices).</summary>
+        static View ListWithRow(string idOrText, int row)
+        {
+            var view = Find(idOrText);
+            var rows = view is Spinner spinner ? spinner.Adapter?.Count ?? 0 : view is AdapterView list ? list.ChildCount : -1;
+            if (rows >= 0 && (row < 0 || row >= rows))
+                throw new InvalidOperationException(idOrText + " has no row " + row);
+            return view;
+        }
+
         /// <summary>The user taps a row of a list, spinner or expandable list.</summary>
         public static void Item(string idOrText, int row)
         {
             Touch(() =>
             {
-                switch (Find(idOrText))
+                switch (ListWithRow(idOrText, row))
                 {
                     case ExpandableListView tree: tree.PerformRowClick(row); break;
                     case Spinner spinner: spinner.SetSelection(row); break;
@@ -517,7 +527,7 @@ namespace Android.Headless
         {
             Touch(() =>
             {
-                if (!(Find(idOrText) is AdapterView list))
+                if (!(ListWithRow(idOrText, row) is AdapterView list))
                     throw new InvalidOperationException(idOrText + " is not a list");
                 list.PerformItemLongClick(row);
             });

@@ -107,6 +107,7 @@ namespace Android.OS
         {
             current = this;
             SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(this));
+            Android.Headless.Device.AppWork.Value = true;
             while (true)
             {
                 Action next = null;

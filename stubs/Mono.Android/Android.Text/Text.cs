@@ -1,5 +1,6 @@
 // Stand-in for android.text: Html.FromHtml gives the text the markup shows; input types and the
-// link movement method are kept by the text views that get them.
+// link movement method are kept by the text views that get them; a text view's web links
+// (android:autoLink) open in another app when tapped.
 using System;
 using System.Net;
 using System.Text.RegularExpressions;
@@ -84,6 +85,19 @@ namespace Android.Widget
         public Android.Text.InputTypes InputType { get; set; }
 
         public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
+
+        /// <summary>The layout's android:autoLink names web addresses ("web" or "all"): they are links.</summary>
+        internal bool AutoLinkWeb { get; set; }
+
+        /// <summary>A tap on a text with a web link opens its address in another app, as the link's span does.</summary>
+        public override bool PerformClick()
+        {
+            var link = AutoLinkWeb && Enabled ? Regex.Match(Text ?? "", @"https?://\S*[\w/]") : Match.Empty;
+            if (!link.Success)
+                return base.PerformClick();
+            Context.StartActivity(new Android.Content.Intent(Android.Content.Intent.ActionView, Android.Net.Uri.Parse(link.Value)));
+            return true;
+        }
 
         /// <summary>Setting formatted text shows its plain text.</summary>
         public Android.Text.ISpanned TextFormatted

@@ -78,7 +78,15 @@ namespace Android.Webkit
                     chromeClient?.OnProgressChanged(this, 100);
                     client?.OnPageFinished(this, url);
                 };
-                var request = url.StartsWith("http", StringComparison.OrdinalIgnoreCase) ? System.Net.WebRequest.Create(url) : null;
+                System.Net.WebRequest request = null;
+                try
+                {
+                    request = url.StartsWith("http", StringComparison.OrdinalIgnoreCase) ? System.Net.WebRequest.Create(url) : null;
+                }
+                catch (System.Net.WebException)
+                {
+                    // The device's network is off: the page finishes with no title.
+                }
                 if (request == null || !request.RequestUri.IsLoopback)
                 {
                     finish();

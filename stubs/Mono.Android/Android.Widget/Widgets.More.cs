@@ -186,7 +186,7 @@ namespace Android.Widget
     /// <summary>
     /// A two-level list: its rows are the groups and, under each expanded group, the group's
     /// children (asked of the adapter). Tapping a group expands or collapses it; tapping a child
-    /// raises ChildClick.
+    /// raises ChildClick. A click reports the adapter's group or child id, as on Android.
     /// </summary>
     public partial class ExpandableListView : ListView
     {
@@ -297,7 +297,7 @@ namespace Android.Widget
             var view = rows[position];
             if (p.Value < 0)
             {
-                var args = new GroupClickEventArgs(this, view, p.Key, p.Key) { Handled = false };
+                var args = new GroupClickEventArgs(this, view, p.Key, adapter.GetGroupId(p.Key)) { Handled = false };
                 GroupClick?.Invoke(this, args);
                 if (!args.Handled)
                 {
@@ -308,7 +308,7 @@ namespace Android.Widget
                 }
                 return true;
             }
-            var childArgs = new ChildClickEventArgs(this, view, p.Key, p.Value, p.Value);
+            var childArgs = new ChildClickEventArgs(this, view, p.Key, p.Value, adapter.GetChildId(p.Key, p.Value));
             ChildClick?.Invoke(this, childArgs);
             return ChildClick != null;
         }
@@ -324,7 +324,7 @@ namespace Android.Widget
         public bool PerformChildClick(int groupPosition, int childPosition)
         {
             var view = GetChildView(groupPosition, childPosition);
-            var args = new ChildClickEventArgs(this, view, groupPosition, childPosition, childPosition);
+            var args = new ChildClickEventArgs(this, view, groupPosition, childPosition, adapter.GetChildId(groupPosition, childPosition));
             ChildClick?.Invoke(this, args);
             return args.Handled;
         }

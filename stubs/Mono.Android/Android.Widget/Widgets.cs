@@ -138,6 +138,8 @@ namespace Android.Widget
         int GetChildrenCount(int groupPosition);
         View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent);
         View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent);
+        long GetGroupId(int groupPosition);
+        long GetChildId(int groupPosition, int childPosition);
     }
 
     public abstract partial class BaseExpandableListAdapter : Java.Lang.Object, IExpandableListAdapter
