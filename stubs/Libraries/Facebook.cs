@@ -11,12 +11,16 @@ namespace Facebook
 {
     public class FacebookClient
     {
-        /// <summary>The local test account: its id, name, e-mail and the token it signs in with.</summary>
+        /// <summary>The local test account: its id, name, e-mail, profile (birthday as MM/DD/YYYY) and the token it signs in with.</summary>
         public static readonly Dictionary<string, object> TestUser = new Dictionary<string, object>
         {
             { "id", "100000000000001" },
             { "name", "Test User" },
+            { "first_name", "Test" },
+            { "last_name", "User" },
             { "email", "test@localhost" },
+            { "gender", "female" },
+            { "birthday", "07/15/1990" },
         };
 
         public static string TestUserToken = "local-test-user-token";

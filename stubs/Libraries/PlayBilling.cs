@@ -1,9 +1,14 @@
 // Stand-in for play.billing.v3 (Google Play in-app billing v3: BillingService, its requests and
-// responses, Security). The device's store answers unpaid: it has no purchases and a buy fails.
-// Only a test's own call changes that (Store.Products, Store.Purchases, Store.PaymentSucceeds).
+// responses, Security). The device's store answers unpaid: it sells the products of its catalogue
+// (Data/store.json, beside the server stand-in's settings), but it has no purchases and a buy
+// fails at payment. Only a test's own call changes that (Store.Products, Store.Purchases,
+// Store.PaymentSucceeds).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
@@ -19,8 +24,13 @@ namespace play.billing.v3
     /// <summary>The store the device's billing service talks to.</summary>
     public static class Store
     {
-        /// <summary>The products on sale (none unless a test adds some).</summary>
-        public static readonly List<SkuDetail> Products = new List<SkuDetail>();
+        /// <summary>The products on sale: the store's catalogue, priced in US dollars (a test may add more).</summary>
+        public static readonly List<SkuDetail> Products = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Data", "store.json")))["Products"].AsArray()
+            .Select(p => new SkuDetail
+            {
+                Sku = (string)p["Sku"], Type = "inapp", Title = (string)p["Title"], Description = (string)p["Description"],
+                Price = "$" + (string)p["Price"], PriceDecimal = decimal.Parse((string)p["Price"], CultureInfo.InvariantCulture),
+            }).ToList();
 
         /// <summary>What the user owns (nothing unless a test adds it).</summary>
         public static readonly List<Purchase> Purchases = new List<Purchase>();

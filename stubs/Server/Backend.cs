@@ -125,7 +125,7 @@ namespace Stubs.Server
             Route(app, "users/PostedToFacebook", (c, p) => Reward(c, "FacebookPostPages", a => a.HasPostedToFacebook, a => a.HasPostedToFacebook = true));
             Route(app, "users/PlusOne", (c, p) => Reward(c, "PlusOnePages", a => a.HasGivenPlusOne, a => a.HasGivenPlusOne = true));
             Route(app, "users/GetMyProjects", GetMyProjects);
-            Route(app, "users/GetAppSettings", (c, p) => Results.Json(AppSettings(), Server.Json));
+            Route(app, "users/GetAppSettings", (c, p) => Results.Json(AppSettings(Caller(c)), Server.Json));
             Route(app, "users/GetDefaultUserSettings", (c, p) => Results.Json(_settings["DefaultUserSettings"], Server.Json));
             Route(app, "users/SubmitTicket", SubmitTicket);
             Route(app, "project/Save", SaveProject);
@@ -134,7 +134,14 @@ namespace Stubs.Server
             Route(app, "project/ConvertToOfflineTTS", ConvertToOfflineTTS);
             Route(app, "project/ConvertToAlvonix", ConvertToAlvonix);
             Route(app, "projectfile/Upload", Upload);
-            Route(app, "projectfile/GetStatus", (c, p) => PageRequest(c, p, null));
+            Route(app, "projectfile/GetStatus", (c, p) => PageRequest(c, p, page =>
+            {
+                // A page refused for want of pages goes on once the account has pages, as on upload.
+                if (page.Status == ProjectFileStatus.NotAllowed && (page.Charged || TryCharge(Caller(c), page)))
+                {
+                    Queue(page, page.Text == null ? ProjectFileStatus.ImageUploaded : ProjectFileStatus.OCRFinished);
+                }
+            }));
             Route(app, "projectfile/SetDownloaded", (c, p) => PageRequest(c, p, page =>
             {
                 if (page.Status == ProjectFileStatus.WaitingForDownload) page.Status = ProjectFileStatus.Downloaded;
@@ -334,9 +341,15 @@ namespace Stubs.Server
             return Results.Json(account.PagesLeft, Server.Json);
         }
 
-        private JsonNode AppSettings()
+        /// <summary>The app settings; the caller's store leaves out the free-credit products (the app's -1, post on Facebook, and -3, +1) the account has used.</summary>
+        private JsonNode AppSettings(Account account)
         {
             var settings = _settings["AppSettings"].DeepClone().AsObject();
+            var products = settings["Store"]["Products"].AsArray();
+            foreach (var used in products.Where(p => ((int)p["Id"] == -1 && account?.HasPostedToFacebook == true) || ((int)p["Id"] == -3 && account?.HasGivenPlusOne == true)).ToList())
+            {
+                products.Remove(used);
+            }
             settings["Voices"] = new JsonArray(_settings["Voices"].AsArray().Select(v => (JsonNode)new JsonObject
             {
                 ["Id"] = v["Id"].DeepClone(), ["Name"] = v["Name"].DeepClone(), ["LanguageName"] = v["LanguageName"].DeepClone(), ["AndroidLocale"] = v["AndroidLocale"].DeepClone()

@@ -141,7 +141,7 @@ namespace Stubs.Server
                     ["id"] = ((int)book["id"] * 100 + i + 1).ToString(),
                     ["section_number"] = (i + 1).ToString(),
                     ["title"] = (string)s["title"],
-                    ["listen_url"] = ARCHIVE + "/download/" + ident + "/" + Mp3Name(book, i + 1),
+                    ["listen_url"] = (bool?)book["archive_links_only"] == true ? "" : ARCHIVE + "/download/" + ident + "/" + Mp3Name(book, i + 1),
                     ["language"] = (string)book["language"],
                     ["playtime"] = PlayTime(book, s).ToString()
                 }).ToArray());

@@ -301,6 +301,24 @@ namespace Alvonix.Tests
         }
 
         [Fact]
+        public void PageRefusedForWantOfPagesIsConvertedOnRetryOnceTheUserHasPages()
+        {
+            SignInAsGuest();
+            var email = MobileUser.Get().Email;
+            Stubs.Server.Server.Shared.AddPages(email, -5);
+            NewFreeTextProject("Waiting", "A page that waits until the user has pages.");
+            WaitForFirstPage("Not allowed");
+
+            Stubs.Server.Server.Shared.AddPages(email, 1);
+            Device.Tap("project_file_current_project_file_layout");
+            // The page's options: get more pages, convert to offline speech, retry, ...
+            Assert.True(Device.WaitFor(() => Device.OpenDialog != null));
+            Device.PressDialog("2");
+            WaitForFirstPage("Ready");
+            Assert.Equal(0, MobileUser.Get().PagesLeft);
+        }
+
+        [Fact]
         public void FailedPageIsRetriedAndAPageIsDeleted()
         {
             SignInAsGuest();

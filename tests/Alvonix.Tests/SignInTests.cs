@@ -183,6 +183,9 @@ namespace Alvonix.Tests
             Assert.True(OnProjects());
             Assert.Equal(LoginMethod.Facebook, MobileUser.Get().LoginMethod);
             Assert.Equal(decimal.Parse((string)Facebook.FacebookClient.TestUser["id"]), MobileUser.Get().FacebookId);
+            // The account registers with the Facebook profile's names, gender and birthday.
+            var user = MobileUser.Get();
+            Assert.Equal(new object[] { "Test", "User", false, new DateTime(1990, 7, 15) }, new object[] { user.FirstName, user.LastName, user.Gender, user.DateOfBirth.Date });
         }
 
         /// <summary>A guest signs in, leaves the app, and starts it again with the network off.</summary>

@@ -124,35 +124,39 @@ namespace Alvonix.Tests
         [Fact]
         public void BuyingThroughGooglePlayEndsUnpaidWithNoCredit()
         {
-            var onSale = new play.billing.v3.SkuDetail { Sku = "pages_100", Type = "inapp", Title = "100 pages", Description = "Pages", Price = "€ 2,49", PriceDecimal = 2.49m };
-            lock (play.billing.v3.Store.Products)
-                play.billing.v3.Store.Products.Add(onSale);
+            AppStart.NewGuest();
+            var pages = MobileUser.Get().PagesLeft;
+            OpenShop();
+            int toasts = Device.Toasts.Count;
+
+            // The product shows as the store's catalogue sells it.
+            var onSale = play.billing.v3.Store.Products.Single(p => p.Sku == "pages_100");
+            Assert.Equal(onSale.Price, Price(Row("100 pages")));
+            Assert.Equal(onSale.Description, ((ListView)Device.Find("lvProducts")).Rows[Row("100 pages")].FindViewById<TextView>(R.Id.tvDescription).Text);
+            Device.Item("lvProducts", Row("100 pages"));
+
+            Assert.True(Device.WaitFor(() => AppStart.Toasted(toasts, R.String.shop_failure)));
+            Assert.Equal(pages, MobileUser.Get().PagesLeft);
+            lock (play.billing.v3.Store.Purchases)
+                Assert.Empty(play.billing.v3.Store.Purchases);
+
+            // Paid for (the test's own call), the purchase goes to the server, which cannot verify it.
+            play.billing.v3.Store.PaymentSucceeds = true;
             try
             {
-                AppStart.NewGuest();
-                var pages = MobileUser.Get().PagesLeft;
-                OpenShop();
-                int toasts = Device.Toasts.Count;
-
-                Assert.Equal("€ 2,49", Price(Row("100 pages")));
                 Device.Item("lvProducts", Row("100 pages"));
-
-                Assert.True(Device.WaitFor(() => AppStart.Toasted(toasts, R.String.shop_failure)));
-                Assert.Equal(pages, MobileUser.Get().PagesLeft);
-                lock (play.billing.v3.Store.Purchases)
-                    Assert.Empty(play.billing.v3.Store.Purchases);
+                Assert.True(Device.WaitFor(() => Device.Screen().Contains("The purchase could not be verified.")));
             }
             finally
             {
-                lock (play.billing.v3.Store.Products)
-                    play.billing.v3.Store.Products.Remove(onSale);
+                play.billing.v3.Store.PaymentSucceeds = false;
             }
+            Assert.Equal(pages, MobileUser.Get().PagesLeft);
         }
 
         [Fact]
         public void OnAKindleTheAmazonPurchaseEndsUnpaid()
         {
-            JavaSide.AmazonPurchasing.AddItem("pages_100", "100 pages", "Pages", "2.49");
             var model = Android.OS.Build.Model;
             Android.OS.Build.Model = "KFTT";
             try
@@ -162,7 +166,7 @@ namespace Alvonix.Tests
                 OpenShop();
                 int toasts = Device.Toasts.Count;
 
-                Assert.EndsWith("2.49", Price(Row("100 pages")));
+                Assert.EndsWith("1.99", Price(Row("100 pages")));
                 Device.Item("lvProducts", Row("100 pages"));
 
                 Assert.True(Device.WaitFor(() => AppStart.Toasted(toasts, R.String.shop_failure)));
@@ -218,6 +222,18 @@ namespace Alvonix.Tests
             Assert.True(Device.WaitFor(() => MobileUser.Get().PagesLeft > pages));
 
             var rows = ((ListView)Device.Find("lvProducts")).Rows.Select(r => r.FindViewById<TextView>(R.Id.tvProductName).Text);
+            Assert.DoesNotContain("Share on Facebook", rows);
+            Assert.DoesNotContain("+1 the app", rows);
+
+            // Started again, the user signs in and the shop, from the server's settings, still leaves them out.
+            AppStart.CloseAll();
+            MobileUser.Get(true);
+            AppStart.ForgetSettings();
+            AppStart.Launch();
+            AppStart.BackOnProjects();
+            OpenShop();
+            rows = ((ListView)Device.Find("lvProducts")).Rows.Select(r => r.FindViewById<TextView>(R.Id.tvProductName).Text);
+            Assert.Contains("Redeem a coupon", rows);
             Assert.DoesNotContain("Share on Facebook", rows);
             Assert.DoesNotContain("+1 the app", rows);
         }

@@ -2,13 +2,16 @@
 // com.amazon.inapp.purchasing (PurchasingManager, PurchasingObserver, Item and the response
 // objects) and the jar's com.amazon.payments.AppPurchasingObserver with its PurchaseDataStorage,
 // which turns the service's responses into AppPurchasingObserverListener calls. The service
-// answers the user id request with a local user, knows no SKU (every SKU is reported
+// answers the user id request with a local user, knows the SKUs of the store's catalogue
+// (Data/store.json, beside the server stand-in's settings; every other SKU is reported
 // unavailable unless a test's own call puts it on sale), and fails every purchase: nothing is
 // ever paid. Answers come later, on the main thread, through the registered observer, as
 // Amazon's service sends them.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using System.Threading;
 using Android.Runtime;
 
@@ -26,10 +29,12 @@ namespace JavaSide
         static IntPtr observer;
 
         /// <summary>
-        /// The SKUs on sale: none, unless a test's own call puts one in (AddItem). Nothing is
-        /// ever bought: a purchase fails even for these.
+        /// The SKUs on sale: the store's catalogue (its prices in US dollars, without the
+        /// symbol), and any a test's own call puts in (AddItem). Nothing is ever bought: a
+        /// purchase fails even for these.
         /// </summary>
-        static readonly Dictionary<string, Item> catalogue = new Dictionary<string, Item>();
+        static readonly Dictionary<string, Item> catalogue = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Data", "store.json")))["Products"].AsArray()
+            .ToDictionary(p => (string)p["Sku"], p => new Item { Sku = (string)p["Sku"], Title = (string)p["Title"], Description = (string)p["Description"], Price = (string)p["Price"] });
 
         /// <summary>Puts an item on sale (for a test's own use): item data requests then report it.</summary>
         public static void AddItem(string sku, string title, string description, string price)
