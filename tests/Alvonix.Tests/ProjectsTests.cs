@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Alvonix.Droid.Activities;
 using Alvonix.Objects;
 using Android.App;
@@ -22,7 +23,7 @@ namespace Alvonix.Tests
     [Collection("Device screens")]
     public class ProjectsTests : IDisposable
     {
-        /// <summary>The device is left as the other screens' tests expect it: no screen open, no user.</summary>
+        /// <summary>The device is left as the other screens' tests expect it: no screen open, no user, the credits dialog not shown yet (as in a new process).</summary>
         public void Dispose()
         {
             Device.Settle();
@@ -31,7 +32,11 @@ namespace Alvonix.Tests
             Device.Settle();
             Eltadex.Xamarin.Instances.Database.Run(c => c.DeleteAll<MobileUser>());
             MobileUser.Get(true);
+            CreditsDialogShown.SetValue(null, false);
         }
+
+        /// <summary>Whether the page list's credits dialog has shown in this process (it shows once).</summary>
+        static readonly FieldInfo CreditsDialogShown = typeof(Alvonix.Droid.Fragments.ProjectFilesFragment).GetField("_hasShownNotEnoughCreditsDialog", BindingFlags.NonPublic | BindingFlags.Static);
 
         /// <summary>A new guest signs in on a phone with no projects from the login screen and lands on the projects screen.</summary>
         internal static ProjectsActivity SignInAsGuest()
@@ -304,12 +309,19 @@ namespace Alvonix.Tests
         public void PageRefusedForWantOfPagesIsConvertedOnRetryOnceTheUserHasPages()
         {
             SignInAsGuest();
+            // The user has already seen the credits dialog (it shows once a process).
+            CreditsDialogShown.SetValue(null, true);
             var email = MobileUser.Get().Email;
             Stubs.Server.Server.Shared.AddPages(email, -5);
             NewFreeTextProject("Waiting", "A page that waits until the user has pages.");
             WaitForFirstPage("Not allowed");
 
             Stubs.Server.Server.Shared.AddPages(email, 1);
+            // The user opens the project again, whose page list then holds the page, and retries it.
+            Device.Back();
+            Assert.True(Device.WaitFor(() => Device.CurrentActivity is ProjectsActivity));
+            Device.Item("projects_listView", 0);
+            Assert.True(Device.WaitFor(() => Device.Screen().Contains("#tvProjectStatus \"Not allowed\"")));
             Device.Tap("project_file_current_project_file_layout");
             // The page's options: get more pages, convert to offline speech, retry, ...
             Assert.True(Device.WaitFor(() => Device.OpenDialog != null));
