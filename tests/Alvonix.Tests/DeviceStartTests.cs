@@ -4,10 +4,23 @@ using Xunit;
 
 namespace Alvonix.Tests
 {
-    /// <summary>Tests that boot the app on the device: the device is one per process, so they run alone.</summary>
+    /// <summary>
+    /// Tests that boot the app on the device: the device is one per process, so they run alone,
+    /// and each starts with the screens the one before left closed and their work finished.
+    /// </summary>
     [CollectionDefinition("Device screens", DisableParallelization = true)]
+    [DeviceLeft]
     public class DeviceCollection
     {
+    }
+
+    /// <summary>Before each test of the collection, whatever the last one left open on the device is closed.</summary>
+    public class DeviceLeftAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+    {
+        public override void Before(System.Reflection.MethodInfo methodUnderTest)
+        {
+            AppStart.CloseAll();
+        }
     }
 
     [Collection("Device screens")]

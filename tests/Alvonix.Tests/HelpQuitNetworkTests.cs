@@ -30,6 +30,7 @@ namespace Alvonix.Tests
             if (Device.App == null)
                 Device.Boot(typeof(Alvonix.Droid.AlvonixApp).Assembly);
             Device.SetConnected(true);
+            AppStart.CloseAll();
             Eltadex.Xamarin.Instances.Database.Run(c => c.DeleteAll<MobileUser>());
             MobileUser.Get(true);
             var launch = new Intent(Device.App, typeof(LaunchActivity));

@@ -26,10 +26,7 @@ namespace Alvonix.Tests
         /// <summary>The device is left as the other screens' tests expect it: no screen open, no user, the credits dialog not shown yet (as in a new process).</summary>
         public void Dispose()
         {
-            Device.Settle();
-            foreach (var activity in Device.BackStack.ToList())
-                Device.FinishActivity(activity);
-            Device.Settle();
+            AppStart.CloseAll();
             Eltadex.Xamarin.Instances.Database.Run(c => c.DeleteAll<MobileUser>());
             MobileUser.Get(true);
             CreditsDialogShown.SetValue(null, false);
@@ -45,6 +42,7 @@ namespace Alvonix.Tests
             if (Device.App == null)
                 Device.Boot(typeof(Alvonix.Droid.AlvonixApp).Assembly);
             // A phone with no user and no projects kept from earlier tests.
+            AppStart.CloseAll();
             Eltadex.Xamarin.Instances.Database.Run(c => { c.DeleteAll<MobileUser>(); c.DeleteAll<MobileProject>(); c.DeleteAll<MobileProjectFile>(); });
             MobileUser.Get(true);
             var launch = new Intent(Device.App, typeof(LaunchActivity));

@@ -44,16 +44,7 @@ namespace Alvonix.Tests
         static void Close()
         {
             Booted();
-            // What the last screens still had posted may start another one meanwhile.
-            for (int i = 0; i < 10 && Device.CurrentActivity != null; i++)
-            {
-                List<Android.App.Activity> open;
-                lock (Device.BackStack)
-                    open = Device.BackStack.ToList();
-                foreach (var activity in Enumerable.Reverse(open))
-                    Device.FinishActivity(activity);
-                Device.Settle();
-            }
+            AppStart.CloseAll();
             Assert.Null(Device.CurrentActivity);
         }
 

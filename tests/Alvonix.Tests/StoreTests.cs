@@ -49,15 +49,26 @@ namespace Alvonix.Tests
             typeof(ProjectsActivity).GetField("_hasStarted", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         }
 
-        /// <summary>Whatever is open on the device is closed.</summary>
+        /// <summary>
+        /// Whatever is open on the device is closed, and the work its screens started on the UI
+        /// thread (a list's load from OnStart, a request from a touch) has finished, so none of it
+        /// reaches what comes next (a removed or another user).
+        /// </summary>
         public static void CloseAll()
         {
-            Activity[] open;
-            lock (Device.BackStack)
-                open = Device.BackStack.ToArray();
-            foreach (var activity in open.Reverse())
-                activity.Finish();
-            Device.WaitFor(() => !Device.BackStack.Any());
+            // That work may open another screen meanwhile.
+            for (int i = 0; i < 10; i++)
+            {
+                Activity[] open;
+                lock (Device.BackStack)
+                    open = Device.BackStack.ToArray();
+                foreach (var activity in open.Reverse())
+                    activity.Finish();
+                Device.WaitFor(() => !Device.BackStack.Any());
+                Device.WaitFor(() => AppWork.Pending == 0, 60000);
+                if (Device.CurrentActivity == null)
+                    break;
+            }
         }
 
         /// <summary>Back on the projects screen, which then shows its help on creating a project: the user closes it.</summary>
