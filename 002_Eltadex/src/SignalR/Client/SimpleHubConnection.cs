@@ -181,6 +181,8 @@ namespace Eltadex.SignalR.Client
         private void DataReceived(string obj)
         {
             var args = JObject.Parse(obj);
+            if (_methodsListenerInfo == null)
+                return;
             var method = _methodsListenerInfo.FirstOrDefault(t=> string.Equals(t.Name, args.GetValue("M").ToString(), StringComparison.CurrentCultureIgnoreCase) && t.CustomAttributes.Any(x => x.AttributeType == typeof(RegisterClientMethodAttribute)));
 
             // An unknown method name throws on the receive thread rather than being ignored.
