@@ -50,7 +50,12 @@ namespace Eltadex.Xamarin.Base.Infrastructure
 
 		public static T Deserialize<T>(string json, JsonSerializerSettings settings = null)
         {
-            return JsonConvert.DeserializeObject<T>(json, settings ?? GetDefaultSettings());
+            if (settings == null)
+            {
+                settings = GetDefaultSettings();
+                settings.TypeNameHandling = TypeNameHandling.None;
+            }
+            return JsonConvert.DeserializeObject<T>(json, settings);
         }
 
 		public static T DeserializeAnonymos<T>(string json, T anon)
