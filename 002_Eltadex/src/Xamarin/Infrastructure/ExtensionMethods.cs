@@ -121,9 +121,9 @@ namespace Eltadex.Xamarin.Infrastructure
             {
                 using (var ft = act.FragmentManager.BeginTransaction())
                 {
-                    // The passed fragment instance is not used; a fresh T is created through the
-                    // new() constraint. Any state set on the argument is therefore lost.
-                    ft.Replace(container, new T()).Commit();
+                    // The passed fragment instance is used; a fresh T is created through the
+                    // new() constraint only when none is given.
+                    ft.Replace(container, fragment ?? new T()).Commit();
                 }
             });
         }
@@ -352,11 +352,11 @@ namespace Eltadex.Xamarin.Infrastructure
                 {
                     GC.Collect();
                     options.InSampleSize = options.InSampleSize * 2;
+                    attemps--;
                     try
                     {
                         copy = await Android.Graphics.BitmapFactory.DecodeFileAsync(path, options);
                         isBad = copy == null;
-                        attemps--;
                     }
                     catch
                     {
