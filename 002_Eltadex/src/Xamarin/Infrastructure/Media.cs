@@ -141,8 +141,24 @@ namespace Eltadex.Xamarin.Infrastructure
         {
 			return Task.Factory.StartNew<Bitmap>(() =>
             {
-                var imageUrl = new Java.Net.URL(url);
-                return BitmapFactory.DecodeStream(imageUrl.OpenConnection().InputStream);
+                Bitmap bmp = null;
+                try
+                {
+                    var imageUrl = new Java.Net.URL(url);
+                    bmp = BitmapFactory.DecodeStream(imageUrl.OpenConnection().InputStream);
+                    if (success != null) success(bmp);
+                    return bmp;
+                }
+                catch (Exception ex)
+                {
+                    if (fail == null) throw;
+                    fail(bmp, ex);
+                    return bmp;
+                }
+                finally
+                {
+                    if (always != null) always(bmp);
+                }
             });
 
         }
