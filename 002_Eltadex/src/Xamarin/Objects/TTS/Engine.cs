@@ -278,8 +278,8 @@ namespace Eltadex.Xamarin.Objects.TTS
         /// </summary>
         public void Dispose()
         {
-            // This throws if the task has not completed yet.
-            if (_tInitialization != null && _tInitialization.Task != null)
+            // Disposing throws if the task has not completed yet, so only a completed task is disposed.
+            if (_tInitialization != null && _tInitialization.Task != null && _tInitialization.Task.IsCompleted)
                 _tInitialization.Task.Dispose();
 
             if (Provider != null)
