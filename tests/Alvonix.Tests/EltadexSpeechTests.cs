@@ -54,6 +54,12 @@ namespace Alvonix.Tests
         }
 
         [Fact]
+        public void TextIsCutAfterEachSentenceMark()
+        {
+            Assert.Equal(new[] { "Wait! ", "Go on? ", "Yes. ", "No" }, Utils.CutToSentences("Wait! Go on? Yes. No"));
+        }
+
+        [Fact]
         public async System.Threading.Tasks.Task PausingRaisesStoppedInsteadOfCompleted()
         {
             var tts = Start();

@@ -19,7 +19,7 @@ namespace Eltadex.Xamarin.Objects.TTS
 
                         // Example: "Hi. Ok!" gives "Hi. " and "Ok!"; the last alternative can also
                         // match empty strings.
-                        var matches = Regex.Matches (text.Trim (), @".*?\.\s|.*?!\s|.*?\?\s|.*?;\s|.*?:\s|.*\s?", RegexOptions.Multiline | RegexOptions.IgnoreCase);
+                        var matches = Regex.Matches (text.Trim (), @".*?[.!?;:]\s|.*\s?", RegexOptions.Multiline | RegexOptions.IgnoreCase);
 
                         for (int i = 0; i < matches.Count; i++) {
                                 // Empty matches produced by the catch-all pattern are skipped.
