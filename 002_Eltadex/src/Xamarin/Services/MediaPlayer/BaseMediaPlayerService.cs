@@ -189,7 +189,11 @@ namespace Eltadex.Xamarin.Services.MediaPlayer
             {
                 _isContinuePlaying = false;
                 if (IsMediaPlayerValid)
+                {
+                    ResetProgressHandler();
                     MediaPlayer.Start();
+                    UpdateProgress();
+                }
             }
         }
 
@@ -271,7 +275,14 @@ namespace Eltadex.Xamarin.Services.MediaPlayer
                         MediaPlayer.Completion -= MediaPlayerCompletion;
                         MediaPlayer.Prepared -= MediaPlayer_Prepared;
 
-                        MediaPlayer.Stop();
+                        try
+                        {
+                            MediaPlayer.Stop();
+                        }
+                        catch (IllegalStateException)
+                        {
+                            // Stop is not allowed before the player is prepared; release still proceeds.
+                        }
                         MediaPlayer.Reset();
                         MediaPlayer.Release();
                         MediaPlayer.Dispose();
