@@ -173,7 +173,15 @@ namespace Eltadex.Xamarin.Social.Facebook
                         var photoUrl = string.Format("https://graph.facebook.com/{0}/picture?type={1}&access_token={2}", Instances.Facebook.UserId, "square", accessToken);
                         // This download blocks, but it runs inside the task continuation and not
                         // on the UI thread.
-                        Instances.Facebook.UserPhoto = BitmapFactory.DecodeStream(new Java.Net.URL(photoUrl).OpenStream());
+                        try
+                        {
+                            Instances.Facebook.UserPhoto = BitmapFactory.DecodeStream(new Java.Net.URL(photoUrl).OpenStream());
+                        }
+                        catch (Exception)
+                        {
+                            // The profile request succeeded, so login still completes without a photo.
+                            Instances.Facebook.UserPhoto = null;
+                        }
                     }
 
                     // Dialogs, results and finishing must happen on the UI thread, so control hops
