@@ -15,6 +15,7 @@ namespace Eltadex.Xamarin.Android.LameEncoder
         }
 
         private readonly IntPtr _handle;
+        private bool _disposed;
 
         #region Dll Imports
 
@@ -83,10 +84,10 @@ namespace Eltadex.Xamarin.Android.LameEncoder
 
         public void Dispose()
         {
-            if (_handle != IntPtr.Zero)
+            if (_handle != IntPtr.Zero && !_disposed)
             {
-                // The handle is closed whenever it is non-zero, so calling this a second time
-                // passes the same handle to lame_close again.
+                // The handle is closed only once, even if this is called a second time.
+                _disposed = true;
                 lame_close(_handle);
             }
 
@@ -145,9 +146,9 @@ namespace Eltadex.Xamarin.Android.LameEncoder
             {
                 VerifyHandle();
 
-                // The channel count is set to 1 here, and the stereo or mono choice is passed
-                // separately through lame_set_mode.
-                lame_set_num_channels(_handle, 1);
+                // The channel count follows the mode, and the stereo or mono choice is also passed
+                // through lame_set_mode.
+                lame_set_num_channels(_handle, mode == Mode.Mono ? 1 : 2);
                 lame_set_in_samplerate(_handle, sampleRate);
                 lame_set_out_samplerate(_handle, sampleRate);
                 lame_set_quality(_handle, quality);
