@@ -175,6 +175,7 @@
 
         // Initialize interstitial ad
         bool isLoading = true;
+        var loadLock = new object();
 
         this.UI.ShowLoading("Loading", "Please wait...", false);
 
@@ -189,7 +190,13 @@
         };
 
         handler.OnAdLoadingFinished += (s, res) => {
-          isLoading = false;
+          lock (loadLock) {
+            if (!isLoading) {
+              return;
+            }
+
+            isLoading = false;
+          }
           // A zero handle means the Java ad object is already gone, so Show would fail.
           bool isLoaded = res && interstitial.Handle != IntPtr.Zero;
 
@@ -216,12 +223,19 @@
         }
 
         // Timeout watchdog: if loading has not finished after InterstitialLoadTimeoutMS, the
-        // spinner is hidden and the caller resumes. isLoading is read from a worker thread without
-        // synchronisation.
+        // spinner is hidden and the caller resumes. isLoading is shared with the load callback
+        // under loadLock.
         Task.Factory.StartNew(delegate {
           Task.Delay(AppSettings.InterstitialLoadTimeoutMS).Wait();
 
-          if (isLoading) {
+          bool isTimedOut;
+
+          lock (loadLock) {
+            isTimedOut = isLoading;
+            isLoading = false;
+          }
+
+          if (isTimedOut) {
             RunOnUiThread(() => {
               UI.HideLoading();
 
@@ -362,7 +376,7 @@
       private void RestartApp() {
         using (var act = new Intent(this, typeof(LaunchActivity))) {
           // Clears the task so the launch screen starts alone on a fresh back stack.
-          act.SetFlags(ActivityFlags.ClearTop | ActivityFlags.ClearTask);
+          act.SetFlags(ActivityFlags.NewTask | ActivityFlags.ClearTop | ActivityFlags.ClearTask);
 
           this.Finish();
           this.StartActivity(act);
