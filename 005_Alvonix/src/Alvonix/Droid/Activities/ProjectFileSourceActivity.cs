@@ -112,6 +112,10 @@ namespace Alvonix.Droid.Activities
                     EndWithResult(_source.Value);
                 }
             }
+            else if (item.ItemId == Android.Resource.Id.Home)
+            {
+                OnBackPressed();
+            }
             item.Dispose();
             return true; 
         }
