@@ -44,6 +44,7 @@ namespace Alvonix.Droid.Adapters.VoxBoox
     /// </summary>
     public BooksListAdapter(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer)
     {
+      _lastPositionsCausedEvent = new List<int>();
       Initialize();
     }
 
@@ -54,8 +55,7 @@ namespace Alvonix.Droid.Adapters.VoxBoox
     public BooksListAdapter(Context context)
       : base(context, Android.Resource.Layout.SimpleListItem1)
     {
-      // This list only exists when the context constructor runs; the handle constructor leaves it
-      // null.
+      // Each constructor creates this list before the adapter is used.
       _lastPositionsCausedEvent = new List<int>();
       Initialize();
     }
