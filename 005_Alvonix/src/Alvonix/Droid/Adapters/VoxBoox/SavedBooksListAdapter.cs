@@ -70,6 +70,13 @@ namespace Alvonix.Droid.Adapters.VoxBoox
           ivCover.SetImageBitmap(BitmapFactory.DecodeByteArray(cover, 0, cover.Length));
         }
       }
+      else
+      {
+        using (var ivCover = view.FindViewById<ImageView>(Resource.Id.ivCover))
+        {
+          ivCover.SetImageBitmap(null);
+        }
+      }
 
       using (var tvName = view.FindViewById<TextView>(Resource.Id.tvBookName))
         tvName.Text = book.Title;
