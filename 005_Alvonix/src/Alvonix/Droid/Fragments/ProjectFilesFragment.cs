@@ -737,12 +737,15 @@ namespace Alvonix.Droid.Fragments
                 }
             });
 
-            // The handle check skips a list view whose native peer is gone. The adapter is cast
-            // directly, so it must be the type that SetListViewAdapter installs.
-            if (_isAttachedToActivity && _lv != null && _lv.Handle != IntPtr.Zero)
+            // The handle check skips a list view whose native peer is gone. The adapter is skipped
+            // when it is not yet the type that SetListViewAdapter installs.
+            _activity.RunOnUiThread(() =>
             {
-                ((ProjectFilesExpendableAdapter)_lv.ExpandableListAdapter).ItemChanged(file);
-            }
+                if (_isAttachedToActivity && _lv != null && _lv.Handle != IntPtr.Zero)
+                {
+                    (_lv.ExpandableListAdapter as ProjectFilesExpendableAdapter)?.ItemChanged(file);
+                }
+            });
         }
 
         public void OnProjectFileDownloadProgress(MobileProjectFile file, DownloadProgressChangedEventArgs args)
