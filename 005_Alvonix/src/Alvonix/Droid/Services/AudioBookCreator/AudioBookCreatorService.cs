@@ -240,7 +240,17 @@ namespace Alvonix.Droid.Services.AudioBookCreator
             }
 
             if (!isError)
-                AppendMp3(mp3Bytes);
+            {
+                try
+                {
+                    AppendMp3(mp3Bytes);
+                }
+                catch
+                {
+                    Log.Debug(LOG_TAG, "APPEND EX: " + _currentIdenx.ToString());
+                    UpdateStatus(AudioBookCreatorStatus.Status.Error);
+                }
+            }
             else
                 UpdateStatus(AudioBookCreatorStatus.Status.Error);
         }
