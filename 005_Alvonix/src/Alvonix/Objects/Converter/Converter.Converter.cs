@@ -82,10 +82,12 @@ namespace Alvonix.Objects.Converter
                 // Files that are already ready, or whose LocalId is already queued, are dropped; a
                 // file being converted right now is skipped below, so duplicates never enter the
                 // queue.
-                files = files.Where(t => !t.IsReady() && !_workingQueue.Select(q => q.LocalId).Contains(t.LocalId)).ToList();
-                foreach (MobileProjectFile file in files) {
-                    if (!IsBeingConverted(file)) {
-                        _workingQueue.Add(file);
+                lock (_workingQueue) {
+                    files = files.Where(t => !t.IsReady() && !_workingQueue.Select(q => q.LocalId).Contains(t.LocalId)).ToList();
+                    foreach (MobileProjectFile file in files) {
+                        if (!IsBeingConverted(file)) {
+                            _workingQueue.Add(file);
+                        }
                     }
                 }
                 // Listeners hear "working" only when the queue holds something after the add.
