@@ -134,7 +134,7 @@ namespace Alvonix.Objects.Converter
 
             // If the project was not already created on the server, then this is the first time for 
             // the upload, add the file as part of this request.
-            if ((_file.Id < 1 && _file.IsFromPhysicalFile) || _file.ServerStatus == ProjectFileStatus.ErrorUnknown)
+            if ((_file.Id < 1 || _file.ServerStatus == ProjectFileStatus.ErrorUnknown) && _file.IsFromPhysicalFile)
             {
                 var fileName = Path.GetFileName(_file.TextOriginal);
                 fileParams = new List<FileParameter>
