@@ -58,7 +58,8 @@ namespace Objects
 			{
 				humanReadablePair.HumanReadableName =
 					resourceManager.GetString(
-						FormatEnumValue(enumType, humanReadablePair.Value));
+						FormatEnumValue(enumType, humanReadablePair.Value),
+						cultureInfo);
 				if ((humanReadablePair.HumanReadableName == null) &&
 					(humanReadableAttribute != null))
 				{
