@@ -113,10 +113,6 @@ namespace Objects.LibriVox
             IsFromDB = false;
             try
             {
-                // Throws if Sections is null; the empty catch then skips the database deletes too.
-                foreach (var section in Sections)
-                    File.Delete(section.GetFilePath());
-
                 Instances.Database.Run(t =>
                 {
                     t.Delete<Book>(Id);
@@ -124,6 +120,12 @@ namespace Objects.LibriVox
                     t.Execute("delete from Bookmark where BookId=?", Id);
                     t.Execute("delete from Genre where BookId=?", Id);
                 });
+
+                // Section files are removed after the database rows, so a missing list or a file
+                // that cannot be deleted leaves no rows behind.
+                if (Sections != null)
+                    foreach (var section in Sections)
+                        File.Delete(section.GetFilePath());
             }
             catch{}
         }
@@ -302,6 +304,8 @@ namespace Objects.LibriVox
             // The web request runs synchronously on every call, even for books loaded from the
             // database.
             var bookFromWeb = _network.RestGet<Book>("audiobooks?format=json&extended=1&id=" + Id).Data;
+            if (bookFromWeb == null)
+                return false;
 
             // Local values win; the web copy only fills gaps. Genres and sections are always
             // replaced, though.
