@@ -161,11 +161,11 @@ namespace Objects.LibriVox
                 case SearchMode.Lateset:
                     return "?since=" + GetUnixTime() + additionalFields;
                 case SearchMode.Author:
-                    return "?author=" + data + additionalFields;
+                    return "?author=" + Uri.EscapeDataString(data ?? "") + additionalFields;
                 case SearchMode.Genre:
-                    return "?genre=^" + data + additionalFields;
+                    return "?genre=^" + Uri.EscapeDataString(data ?? "") + additionalFields;
                 case SearchMode.Title:
-                    return "?title=^" + data + additionalFields;
+                    return "?title=^" + Uri.EscapeDataString(data ?? "") + additionalFields;
                 // MyLibrary and any other mode request the bare endpoint, without paging or field
                 // selection.
                 default:
