@@ -65,7 +65,7 @@ namespace Objects.Mobile
 		public void Update()
 		{
 			// The write is not awaited, so the cache is updated before the row is saved.
-			Eltadex.Xamarin.Instances.Database.RunAsync(c => { return c.Update(this); });
+			Eltadex.Xamarin.Instances.Database.RunAsync(c => { return c.InsertOrReplace(this); });
 			lock (_locker) _userSettings = this;
 		}
 
