@@ -63,7 +63,7 @@ namespace Alvonix.Droid.Activities
             {
                 // ClearTask with ClearTop empties the task, leaving this activity as its only
                 // entry. The passed source travels on the intent and is acted on in OnStart.
-                intent.SetFlags(ActivityFlags.SingleTop | ActivityFlags.ClearTop
+                intent.SetFlags(ActivityFlags.NewTask | ActivityFlags.SingleTop | ActivityFlags.ClearTop
                                 | ActivityFlags.ClearTask);
                 intent.SetDataObject(source);
                 act.StartActivity(intent);
