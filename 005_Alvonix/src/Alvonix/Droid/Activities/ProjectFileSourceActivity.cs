@@ -96,13 +96,11 @@ namespace Alvonix.Droid.Activities
             if (item.ItemId == 1)
             {
                 var txtFreeText = FindViewById<EditText>(Resource.Id.txt_free_text).Text;
-                // When the text is rejected, the toast names 20 as the minimum length. That number
-                // is only shown to the user and is not enforced here, so it must be kept in step
-                // with whatever SetValue checks.
+                // When the text is rejected, the toast names the minimum length that SetValue checks.
                 if (!_source.SetValue(txtFreeText))
                 {
                     using (var toast = Toast.MakeText(this,
-                        string.Format(GetString(Resource.String.projectfilesource_min_text_length), 20), ToastLength.Long))
+                        string.Format(GetString(Resource.String.projectfilesource_min_text_length), FreeTextSource.MIN_TEXT_LENGTH), ToastLength.Long))
                     {
                         toast.Show();
                     }
