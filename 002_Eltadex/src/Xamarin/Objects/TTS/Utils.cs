@@ -26,7 +26,7 @@ namespace Eltadex.Xamarin.Objects.TTS
                                 if (string.IsNullOrEmpty (matches [i].Value))
                                         continue;
                                 // A sentence over the request limit is split further on spaces.
-                                if (matches [i].Value.Length > 3999)
+                                if (matches [i].Value.Length > TextToSpeech.MAX_CHARS_FOR_SPEECH_REQUEST)
                                         res.AddRange (Utils.CutToLength (matches [i].Value));
                                 else
                                         res.Add (matches [i].Value);
@@ -47,7 +47,7 @@ namespace Eltadex.Xamarin.Objects.TTS
                 /// Text is split only on single spaces; one word longer than maxChars still becomes
                 /// its own oversized chunk.
                 /// </summary>
-                public static List<string> CutToLength (string text, int maxChars = 3999)
+                public static List<string> CutToLength (string text, int maxChars = TextToSpeech.MAX_CHARS_FOR_SPEECH_REQUEST)
                 {
                         var chunks = new List<string> ();
                         string textChunk = string.Empty;
