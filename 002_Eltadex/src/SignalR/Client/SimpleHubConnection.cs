@@ -180,9 +180,9 @@ namespace Eltadex.SignalR.Client
         /// </summary>
         private void DataReceived(string obj)
         {
-            var args = JObject.Parse(obj);
             if (_methodsListenerInfo == null)
                 return;
+            var args = JObject.Parse(obj);
             var method = _methodsListenerInfo.FirstOrDefault(t=> string.Equals(t.Name, args.GetValue("M").ToString(), StringComparison.CurrentCultureIgnoreCase) && t.CustomAttributes.Any(x => x.AttributeType == typeof(RegisterClientMethodAttribute)));
 
             // An unknown method name throws on the receive thread rather than being ignored.

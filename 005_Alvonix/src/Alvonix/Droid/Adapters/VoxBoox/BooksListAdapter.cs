@@ -44,7 +44,6 @@ namespace Alvonix.Droid.Adapters.VoxBoox
     /// </summary>
     public BooksListAdapter(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer)
     {
-      _lastPositionsCausedEvent = new List<int>();
       Initialize();
     }
 
@@ -55,8 +54,6 @@ namespace Alvonix.Droid.Adapters.VoxBoox
     public BooksListAdapter(Context context)
       : base(context, Android.Resource.Layout.SimpleListItem1)
     {
-      // Each constructor creates this list before the adapter is used.
-      _lastPositionsCausedEvent = new List<int>();
       Initialize();
     }
     #endregion
@@ -68,6 +65,8 @@ namespace Alvonix.Droid.Adapters.VoxBoox
     /// </summary>
     private void Initialize()
     {
+      // Both constructors come here, so the list exists whichever one created the adapter.
+      _lastPositionsCausedEvent = new List<int>();
       _inflater = (LayoutInflater)Context.GetSystemService(Context.LayoutInflaterService);
     }
 

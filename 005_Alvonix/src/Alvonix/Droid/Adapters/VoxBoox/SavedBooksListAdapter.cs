@@ -63,19 +63,10 @@ namespace Alvonix.Droid.Adapters.VoxBoox
 
       // Display the cover.
       byte[] cover = book.GetCover(true, true);
-      if (cover != null)
+      using (var ivCover = view.FindViewById<ImageView>(Resource.Id.ivCover))
       {
-        using (var ivCover = view.FindViewById<ImageView>(Resource.Id.ivCover))
-        {
-          ivCover.SetImageBitmap(BitmapFactory.DecodeByteArray(cover, 0, cover.Length));
-        }
-      }
-      else
-      {
-        using (var ivCover = view.FindViewById<ImageView>(Resource.Id.ivCover))
-        {
-          ivCover.SetImageBitmap(null);
-        }
+        // A book without a cover clears the image a recycled row may still show.
+        ivCover.SetImageBitmap(cover != null ? BitmapFactory.DecodeByteArray(cover, 0, cover.Length) : null);
       }
 
       using (var tvName = view.FindViewById<TextView>(Resource.Id.tvBookName))
